@@ -1,0 +1,7 @@
+namespace Define.RestApi
+{
+    public enum Method
+    {
+        GET, POST, PUT, DELETE
+    }
+}

@@ -1,0 +1,7 @@
+namespace WorkBench.ComClasses
+{
+    public class WritePendingFlag
+    {
+        public bool flag = false;
+    }
+}

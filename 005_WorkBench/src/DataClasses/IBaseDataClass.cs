@@ -1,0 +1,8 @@
+namespace WorkBench.DataClasses
+{
+
+    public interface IBaseDataClass
+    {
+        void CopyConfigData(IDeviceProperty[] allProperties_Source);
+    }
+}

@@ -1,0 +1,19 @@
+using WorkBench.Customization.Common.DataClasses;
+using WorkBench.Customization.Common.Enums;
+using WorkBench.Customization.Common.Interfaces;
+using WorkBench.Customization.Common.SerialCommunication;
+
+
+namespace WorkBench.DataClasses
+{
+    public class MerlinSentry_Hardware
+    {
+        #region Class Variables
+        public PowSuppType powSuppType;
+        public AOMode aoType;
+        public int relays;
+        public SPTypes spType;
+        public DisplayType displayType;
+        #endregion
+    }
+}

@@ -1,0 +1,18 @@
+namespace WorkBench
+{
+    public enum RegType
+    {
+        NULL = 0,
+        U8 = 1,
+        S8 = 2,
+        U16 = 3,
+        S16 = 4,
+        U32 = 5,
+        S32 = 6,
+        ASCII = 7,
+        F32 = 8,
+        U24 = 9,
+        S24 = 10,
+        STRING = 11
+    }
+}
