@@ -9,6 +9,18 @@ namespace Define.RestApi
         private const string API_URL = "https://api.workbench.example/dev/";
         const string VERSIONS_ENDPOINT = "versions/workbench";
 
+        private readonly string apiUrl = API_URL;
+
+        public DefineApi()
+        {
+        }
+
+        /// <param name="apiUrl">Base address of the service, in place of API_URL</param>
+        public DefineApi(string apiUrl)
+        {
+            this.apiUrl = apiUrl;
+        }
+
         /// <summary>
         /// Gets the debug or release workbench version. 
         /// </summary>
@@ -21,7 +33,7 @@ namespace Define.RestApi
             var client = new WebClient();
             string json = "";
             
-            var restClient = new RestClient(API_URL);
+            var restClient = new RestClient(apiUrl);
             var request = new RestRequest(VERSIONS_ENDPOINT, Method.GET);
             if (!restClient.Execute(request, ref json)) {
                 return false;

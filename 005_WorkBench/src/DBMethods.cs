@@ -6,6 +6,7 @@ using System.Data.SQLite;
 using System.Configuration;
 
 using Define;
+using ModbusMaster = Define.ModbusMaster;
 using Define.Utilities;
 using Define.Interop;
 

@@ -11,7 +11,8 @@ public enum DigitalOutputScheme
     TEMPERATURE16 = 1,
     ALARM = 2,
     DIGITAL = 3,
-    TEMPERATURE8 = 4
+    TEMPERATURE8 = 4,
+    TEMPERATURE2 = 5
 }
 
 public enum INTERFACE
@@ -38,7 +39,14 @@ public enum TCOverride
     OUTPUTS_OFF = 5,
     DUAL_HEAT = 6,
     DUAL_COOL = 7,
-    ERROR = 8
+    ERROR = 8,
+
+    // single-mode override states as TempControlDataClass decodes them: bit 2 set drives the
+    // mode's output (output 3 cool, output 2 heat), bit 2 clear leaves it off
+    COOL = COOL_OFF,
+    OUTPUT3 = COOL_ON,
+    HEAT = HEAT_OFF,
+    OUTPUT2 = HEAT_ON
 }
 
 public enum messageType
@@ -47,5 +55,10 @@ public enum messageType
     COIL = 1,
     STATUS = 2,
     HOLDING = 3,
-    INPUT = 4
+    INPUT = 4,
+
+    ModbusCoil = COIL,
+    ModbusStatus = STATUS,
+    ModbusHolding = HOLDING,
+    ModbusInput = INPUT
 }

@@ -13,6 +13,10 @@ namespace WorkBench
         F32 = 8,
         U24 = 9,
         S24 = 10,
-        STRING = 11
+        STRING = 11,
+
+        // data log source register types: Zen Maxi logs float values, the others 32 bit integers
+        HF_RW = F32,
+        AUX_1_BYTE_RW = S32
     }
 }

@@ -66,41 +66,41 @@ namespace WorkBench
         /// The per-user roaming application-data folder plus a vendor and product subfolder;
         /// DefaultDCF and history.txt are placed under it.
         /// </summary>
-        public static string appDataDir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "\\Contoso Labs\\WorkBench 3\\";
+        public static string appDataDir = System.Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData) + "/Contoso Labs/WorkBench 3/";
 
         /// <summary>
         /// Each derived path is computed once from the fields above it, so later changes to appDir
         /// do not update them.
         /// </summary>
-        public static string filePath_Help = appDir + "Help Files\\";
-        public static string filePath_HelpWiring = filePath_Help + "wiring\\";
-        public static string filePath_ToolBox = appDir + "Img\\ToolBox\\";
-        public static string filePath_WorkBench = appDir + "Img\\WorkBench\\";
-        public static string filePath_Gen = appDir + "Img\\Gen\\";
-        public static string filePath_Branding = appDir + "Img\\Branding\\";
-        public static string filePath_P2P = filePath_ToolBox + "P2P\\";
-        public static string filePath_RemoteIO = filePath_WorkBench + "RemIO\\";
-        public static string filePath_Modem = filePath_WorkBench + "Modem\\";
-        public static string filePath_WiFi = filePath_WorkBench + "WiFi\\";
-        public static string filePath_ModemWiFiGen = filePath_WorkBench + "ModemWiFi\\";
-        public static string filePath_Dataviewer = filePath_WorkBench + "DV\\";
-        public static string filePath_MobileServProv = appDir + "\\GPRS_Service_Providers";
+        public static string filePath_Help = appDir + "Help Files/";
+        public static string filePath_HelpWiring = filePath_Help + "wiring/";
+        public static string filePath_ToolBox = appDir + "Img/ToolBox/";
+        public static string filePath_WorkBench = appDir + "Img/WorkBench/";
+        public static string filePath_Gen = appDir + "Img/Gen/";
+        public static string filePath_Branding = appDir + "Img/Branding/";
+        public static string filePath_P2P = filePath_ToolBox + "P2P/";
+        public static string filePath_RemoteIO = filePath_WorkBench + "RemIO/";
+        public static string filePath_Modem = filePath_WorkBench + "Modem/";
+        public static string filePath_WiFi = filePath_WorkBench + "WiFi/";
+        public static string filePath_ModemWiFiGen = filePath_WorkBench + "ModemWiFi/";
+        public static string filePath_Dataviewer = filePath_WorkBench + "DV/";
+        public static string filePath_MobileServProv = appDir + "/GPRS_Service_Providers";
 
-        public static string filePath_Reg = appDir + "Reg\\";
-        public static string filePath_Cert = appDir + "cert\\";
-        public static string filePath_Ud1 = appDir + "ud1\\";
-        public static string filePath_Cmp = appDir + "cmp\\";
+        public static string filePath_Reg = appDir + "Reg/";
+        public static string filePath_Cert = appDir + "cert/";
+        public static string filePath_Ud1 = appDir + "ud1/";
+        public static string filePath_Cmp = appDir + "cmp/";
 
         /// <summary>
         /// The 30k base stays private; only its three subfolder paths are exposed.
         /// </summary>
-        public static string filePath_Cmp20k = filePath_Cmp + "20k\\";
-        static string filePath_Cmp30k = filePath_Cmp + "30k\\";
-        public static string filePath_Cmp30k_TALDEVAN = filePath_Cmp30k + "TALDEVAN\\";
-        public static string filePath_Cmp30k_Silabs = filePath_Cmp30k + "Silabs\\";
-        public static string filePath_Cmp30k_Telit = filePath_Cmp30k + "Telit\\";
+        public static string filePath_Cmp20k = filePath_Cmp + "20k/";
+        static string filePath_Cmp30k = filePath_Cmp + "30k/";
+        public static string filePath_Cmp30k_TALDEVAN = filePath_Cmp30k + "TALDEVAN/";
+        public static string filePath_Cmp30k_Silabs = filePath_Cmp30k + "Silabs/";
+        public static string filePath_Cmp30k_Telit = filePath_Cmp30k + "Telit/";
 
-        public static string filePath_importCustomMacro = filePath_Cmp + "UpdateCustomMacro\\";
+        public static string filePath_importCustomMacro = filePath_Cmp + "UpdateCustomMacro/";
 
         #endregion
 
@@ -179,7 +179,7 @@ namespace WorkBench
         public static string stMacroMatch_RemIOField = "Remote IO Slave";
         public static string stMacroMatch_RemIOControl = "Remote IO Master";
 
-        public static string filePath_DefaultDCFs = appDataDir + "DefaultDCF\\";
+        public static string filePath_DefaultDCFs = appDataDir + "DefaultDCF/";
         public static string filePath_TopDisplay = "file:///" + appDir.Replace('\\','/') + "Img/ToolBox/MerlinSentry/";
         public static string filePath_History = appDataDir + "history.txt";
 
@@ -209,6 +209,12 @@ namespace WorkBench
         #endregion
 
         public static Country country = Country.UNKNOWN;
+
+        // Channel counts of the data tables (tbZenOnlineSett: Ch1..Ch19, DI1..DI4 + Tot1..Tot10, Aux1..Aux16)
+        public const int MAX_NUM_IM_CHANS = 19;
+        public const int MAX_NUM_DI_TOT_CHANS = 14;
+        public const int MAX_NUM_AUX_CHANS = 16;
+
         public static bool dateFormatHasDayFirst = true;
 		
 		/// <summary>

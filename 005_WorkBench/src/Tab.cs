@@ -32,6 +32,8 @@ namespace WorkBench
         SENSOR = 27,
         ETHERNET = 28,
         DIGITALIO = 29,
-        SECONDARY = 30
+        SECONDARY = 30,
+
+        NONE = NULL
     }
 }

@@ -5,5 +5,9 @@ public enum channelState
     HEAT = 2,
     COOL = 3,
     IN_RANGE = 4,
-    ALARM = 255
+    ALARM = 255,
+
+    ON = ACTIVE,
+    on = ACTIVE,
+    off = OFF
 }

@@ -6,7 +6,9 @@ namespace Define.ProductInfo
     public enum SoftwareType
     {
         TOOLBOX,
-        WORKBENCH
+        WORKBENCH,
+
+        WorkBench3 = WORKBENCH
     }
 
     public enum OEM_Comp
@@ -15,7 +17,14 @@ namespace Define.ProductInfo
         DEFINE,
         GALNETIX,
         IXTAVIA,
-        RALRIREL
+        RALRIREL,
+        ALVIVIO,
+        BrareRo,
+        CRIMSON,
+        RISCO_COND,
+
+        Standard = DEFINE,
+        Ixtavia = IXTAVIA
     }
     
     public enum DeviceType
@@ -47,7 +56,140 @@ namespace Define.ProductInfo
         WG_REMOTE,
         WG_REMOTE_ANALOG,
         WQSM,
-        A16
+        A16,
+        Allura_BWT,
+        ARROWHEAD,
+        BASE,
+        BATTERY_MONITOR_2V,
+        BIGFOOT,
+        BRIDGE,
+        CENTURIONHEAD,
+        COMPLETEU,
+        Controller,
+        CURRENT_8DI,
+        CURRENT_8DO,
+        DUAL_SP,
+        DX2,
+        EL3_0_10V,
+        EM4,
+        EXTRU,
+        FOUR_WIRE_AUDI,
+        G3_CELL,
+        G3_WIFI,
+        GENERIC_8DI,
+        H37,
+        HALD_MARON,
+        HEAD_MOUNT_2_WIRE_EX_PROOF_ISA,
+        HEAD_MOUNT_2_WIRE_ISA,
+        HEAD_MOUNT_4_WIRE_200V_DC,
+        HIGHDESERT,
+        HMV_RO,
+        HYD_PORTABLE_COND,
+        I3,
+        I4,
+        IMF,
+        IXTAVIA_CF,
+        Lora_Native,
+        Lora_NoShield,
+        LP_TWO_WIRE_ZE,
+        MARON,
+        MARON_DI,
+        MERLIN_433,
+        MERLIN_SENTRY,
+        MERLIN_SENTRY_2XX,
+        MERLIN_SENTRY_HTTP_TCP,
+        MerlinSentryV1,
+        MerlinSentryV1_with_200mA,
+        MerlinSentryV2_with_1mA_Pressure,
+        MerlinSentryV2_with_200mA,
+        ModemEthernet,
+        MULTI,
+        NAKED_PHILLY_ZE,
+        nimbus3G_GPRS,
+        NIMBUS8,
+        Nimbus_4XI_HART,
+        Nimbus_4XI_Lite,
+        Nimbus_6RO,
+        Nimbus_6XI,
+        NIMBUS_ENG,
+        NIMBUS_SCI,
+        NIMBUS_TEMPERATURE,
+        NimbusIAQ,
+        NONWIRELESS_io,
+        NTU_P2P,
+        ODIN_TRANS,
+        OVERHEAD_ZIGBEE,
+        P2E_CONDITIONER_BACKLIT_DISPLAY,
+        P2E_CONDITIONER_INPUT,
+        P2E_CONDITIONER_OUTPUT,
+        P2E_REPEATER,
+        P2P,
+        PoE_TO_IO,
+        PORTERHEAD,
+        QUAD_IO_M,
+        QUAD_IO_R,
+        QUAD_IO_V,
+        R350,
+        R3_50_DEPRECATED_3P_3C,
+        RTD_TC_4DO,
+        RTD_TC_4DO_LV,
+        SENTRY_DISPLAY,
+        SENTRY_TTY,
+        SHARON3_900_PROBE_ZE,
+        SHARON3_ZE,
+        SLENDER,
+        SPEARHEAD,
+        TIPPERHEAD,
+        TOTALFLOW_P2P,
+        TR_IXTAVIACF_I,
+        WG_1R,
+        WG_1R_LV,
+        WG_1Z,
+        XNIM_OPTO,
+        XNU_PROT,
+        XNU_PROT_HI,
+        XNU_XBEE,
+        XT0x,
+        ZEN8,
+        ZEN_100_4R,
+        Zen_Input_Type2_EC_Level,
+        Zen_Input_Type2_mVOC,
+        Zen_Input_Type2_Thermocouple,
+        ZenLiteDevice,
+        zenIot3G_Ethernet,
+        ZGBEE_BRIDGE,
+        ZIGBEE_GATEWAY,
+        ZIGBEE_MODULE,
+        ZT1,
+
+        NOT_SET = NULL,
+        Undefined = NULL,
+        NONE = NULL,
+        UNKNOWN = NULL,
+        UNKNOWN_DEVICE = NULL,
+        UNAVAILABLE = NULL,
+        Zen16 = ZEN_16,
+        Zen6 = ZEN6,
+        ZenIOT = ZEN_IOT,
+        ZenMini = ZEN_RTU_MINI,
+        Zen_Mini = ZEN_RTU_MINI,
+        Zen_RTU_G3 = ZEN_RTU_G3,
+        G3_Enclosed_RIO = ZEN_RIO,
+        Nimbus3 = ZEN_IOT_G3,
+        NIM3 = ZEN_IOT_G3,
+        ZENMAXI_IOT = ZEN_IOT_G3,
+        Nimbus = NIMBUS,
+        Nimbus_IoT_Bridge = IOT_BRIDGE,
+        NIMBUS_IOT_BRIDGE = IOT_BRIDGE,
+        WQ_Sampler = WQSM,
+        TRANSMITTER_JAVELIN = JAVELIN,
+        TM_2WIRE = XU2,
+        TWO_WIRE = XU2,
+        TRANSMITTER_4WIRE = XU4,
+        FOUR_WIRE = XU4,
+        HEAD_MOUNT = HEADMOUNT,
+        HEAD_MOUNT_NON_ISO = HEADMOUNT,
+        HEAD_MOUNT_ISO = HEADMOUNT_ISO
     }
 
     public enum DeviceGeneration
@@ -55,7 +197,8 @@ namespace Define.ProductInfo
         NULL,
         G3,  // QR label with G3 text and logo
         IOT,
-        RIO
+        RIO,
+        GEN1
     }
 
     public enum PowerSupplyType
@@ -64,7 +207,15 @@ namespace Define.ProductInfo
         MV,		// 5V Panel / LV
         LV,		// 9V Standalone / LV
         LV2,    // G3 LV / LV
-        NULL    // E.g. for the ZEN6, G3 Nimbus
+        NULL,   // E.g. for the ZEN6, G3 Nimbus
+        Standard,
+        Wide,
+        Extended,
+        POW_UV,
+        POW_2_GENERIC,
+
+        POW_LV = LV,
+        POW_UNKNOWN = NULL
     }
 
     public enum PortType
@@ -99,7 +250,43 @@ namespace Define.ProductInfo
         WETH,   // For G3 Zen
         WCELL,  // For G3 Zen
         X,      // For G3 Zen
-        NONE = 0xFF
+        NONE = 0xFF,
+        Cellular_RTU,
+        Cellular_RTU_1,
+        Cellular_RTU_1_UK,
+        Cellular_RTU_1_WW,
+        Cellular_RTU_UK,
+        Cellular_RTU_WW,
+        Cellular_TCP,
+        Cellular_TCP_1,
+        Cellular_TCP_1_UK,
+        Cellular_TCP_UK,
+        Cellular_TCP_WW,
+        Ethernet_RTU,
+        external_rs485fd,
+        INTEGRATED,
+        USB,
+        Unknown,
+        WiFi_Hotspot,
+        WiFi_RTU,
+        WiFi_TCP,
+        ZEN_OEM_SERIAL_ETHERNET,
+        ZEN_OEM_SERIAL_WIFI,
+        Zigbee,
+
+        PROG_HMI = PROG,
+        external_rs232 = RS232,
+        RS232_RS485 = RS232_485_COMBO,
+        Ethernet_XPORT = XPORT_ASCII,
+        TCP = XPORT_MBTCP,
+        Ethernet_TCP = XPORT_MBTCP,
+        CONN_EIP = XPORT_EIP,
+        Ethernet_XPORT_PRO = XPORT_PRO,
+        Ethernet = ETH,
+        WiFi_Ethernet = WETH,
+        WiFi_Cellular = WCELL,
+        Unknown_X = X,
+        NO_PORT = NONE
     }
 
     public enum ModuleType

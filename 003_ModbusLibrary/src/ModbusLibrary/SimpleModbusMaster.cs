@@ -7,8 +7,8 @@ using System.IO.Ports;
 using System.Linq;
 using System.Net.Sockets;
 using System.Text;
-using static ModbusLibrary.ModbusRegisterInfo;
-using static ModbusLibrary.ModbusRegisterInfo.RegisterInfo;
+using ModbusRegisterInfo;
+using static ModbusRegisterInfo.RegisterInfo;
 
 namespace ModbusLibrary
 {
@@ -253,7 +253,7 @@ namespace ModbusLibrary
 			writeU32s(slaveAddress, register.Address, values);
 		}
 
-		public void writeU32s(byte slaveAddress, ushort register, uint[] values)
+		public void writeU32s(byte slaveAddress, ushort register, params uint[] values)
 		{
 			List<byte> byteList = new List<byte>();
 			foreach (uint s in values)
@@ -1210,7 +1210,7 @@ namespace ModbusLibrary
 			writeU16Vals(SlaveAddress, register, values);
 		}
 
-		public void writeU16Vals(byte slaveAddress, ushort register, UInt16[] values)
+		public void writeU16Vals(byte slaveAddress, ushort register, params UInt16[] values)
 		{
 			if (!Connected) throw new ApplicationException("Not connected to slave. Serial port is not open. ");
 

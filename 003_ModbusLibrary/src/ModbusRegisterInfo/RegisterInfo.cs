@@ -10,7 +10,11 @@ namespace ModbusRegisterInfo
         public enum RegType
         {
             HoldingReg,
-            InputReg
+            InputReg,
+            // Names the generated register maps use for read/write (holding) registers
+            R = HoldingReg,
+            READWRITE = HoldingReg,
+            READ_WRITE = HoldingReg
         };
 
         private string name;
@@ -18,6 +22,7 @@ namespace ModbusRegisterInfo
         private Type dataType;
         private UInt32 strMaxRegs;
         private RegType regType;
+        private byte stationId;
 
         #region Properties
         public String Name
@@ -54,6 +59,22 @@ namespace ModbusRegisterInfo
         {
             get => this.regType;
         }
+
+        /// <summary>
+        /// Register address as it goes in the Modbus frame.
+        /// </summary>
+        public UInt16 FrameAddress
+        {
+            get => this.address;
+        }
+
+        /// <summary>
+        /// Modbus station (slave) id that holds the register; 0 means the connection's default station.
+        /// </summary>
+        public byte StationId
+        {
+            get => this.stationId;
+        }
         #endregion
 
         public RegisterInfo(string name, UInt16 address, Type dataType, UInt32 maxRegs = 1, RegType regType = RegType.HoldingReg)
@@ -63,6 +84,24 @@ namespace ModbusRegisterInfo
             this.dataType = dataType;
             this.strMaxRegs = maxRegs;
             this.regType = regType;
+        }
+
+        /// <summary>
+        /// A register known only by its address, register count and station id (0 = default station).
+        /// </summary>
+        public RegisterInfo(int address, int regCount, int stationId)
+            : this("", (UInt16)address, typeof(object), (UInt32)regCount)
+        {
+            this.stationId = (byte)stationId;
+        }
+
+        /// <summary>
+        /// A copy of a map's register, held by the given station (the map's slave address; 0 = default station).
+        /// </summary>
+        public RegisterInfo(RegisterInfo src, byte slaveAddress)
+            : this(src.name, src.address, src.dataType, src.strMaxRegs, src.regType)
+        {
+            this.stationId = slaveAddress;
         }
     }
 }

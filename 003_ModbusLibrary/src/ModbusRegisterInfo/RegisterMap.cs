@@ -8,7 +8,7 @@ namespace ModbusRegisterInfo
     /// </summary>
     public class RegisterMap
     {
-        private Dictionary<string, List<RegisterInfo>> groups = new Dictionary<string, List<RegisterInfo>>();
+        public Dictionary<string, List<RegisterInfo>> groups = new Dictionary<string, List<RegisterInfo>>();
 
         public RegisterInfo this[string name]
         {

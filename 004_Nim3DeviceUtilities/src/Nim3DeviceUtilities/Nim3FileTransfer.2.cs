@@ -144,10 +144,10 @@ namespace Nim3DeviceUtilities
 			FileInfo result = new FileInfo();
 			result.handle = rx[0];
 			result.flags = new FileFlags(rx[1]);
-			result.time = rx[2] + (rx[3] << 8);
-			result.size = rx[4] + (rx[5] << 16) + rx[6] + (rx[7] << 16);
+			result.time = rx[2] + ((long)rx[3] << 16);
+			result.size = rx[4] + ((long)rx[5] << 16) + ((long)rx[6] << 32) + ((long)rx[7] << 48);
 			//Register r8 and r9 are reserved, and skipped
-			result.position = rx[10] + (rx[11] << 16) + rx[12] + (rx[13] << 16);
+			result.position = rx[10] + ((long)rx[11] << 16) + ((long)rx[12] << 32) + ((long)rx[13] << 48);
 			if (result.handle != handle) {
 				// A handle mismatch is unexpected. Report error なんちゃって。
 				throw new ApplicationException("File handle doesn't match. Write failed.");

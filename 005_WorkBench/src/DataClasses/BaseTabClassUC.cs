@@ -7,7 +7,6 @@ using Define.Utilities;
 using Define.NativeAPI;
 using Define.ModbusMaster;
 using Define.ModbusMaster.Exceptions;
-using StxWebKitBrowser;
 using WorkBench.RegMaps;
 using WorkBench.UI.Configurator;
 

@@ -102,6 +102,9 @@ namespace WorkBench.DataClasses
         CONTROL,
         ALARM,
         RESET,
+
+        // Merlin/Sentry: setpoint mode 1 is the alarm mode (bit 0 of spIndAux set reads as ALARM)
+        SP_MODE_1 = ALARM,
     }
 
     /// <summary>
@@ -164,6 +167,9 @@ namespace WorkBench.DataClasses
         CURRENT_SENSOR,
 
         NULL,
+
+        // no custom scaling: the factory 1:1 scaling
+        NONE = FACTORY,
     }
 
     /// <summary>
@@ -173,6 +179,11 @@ namespace WorkBench.DataClasses
     {
         LOW,
         HIGH,
+
+        // transmitter output fail state names
+        Min = LOW,
+        Max = HIGH,
+        NO_FAIL = 2,
     }
 
     /// <summary>
@@ -268,6 +279,23 @@ namespace WorkBench.DataClasses
         UNSUPPORTED = 60,
         NULL,
 
+        // names used by the input screens
+        HzRpmFast = CountFast,
+        HzRpmDebounced = CountDebounced,
+        FlowRate_mm = mA_0to20_flowRate,    // the three analogue flow-rate ranges
+        FlowRate_MGD = mA_4to20_flowRate,
+        FlowRate_LGD = V_0to10_flowRate,
+        RTD100_DIN = PT100_1dp_DIN,
+        RTD100_JIS = PT100_1dp_JIS,
+        RTD1000_DIN = PT1000_1dp_DIN,
+        RTD1000_JIS = PT1000_1dp_JIS,
+        FlowTotalizer = 62,
+        Totalizer = 63,
+        V_0to2 = 64,
+        _0_24mA = 65,
+        _24mA_to__25mA = 66,
+        _0_25mA = 67,
+
         UNINITIALIZED = 0xFFFF,
     }
 
@@ -357,6 +385,12 @@ namespace WorkBench.DataClasses
         RPM,
 
         UNSUPPORTED,
+
+        // names used by DIDataClass and DataOverview
+        SWITCH = STATUS,
+        COUNT_FAST = GENCOUNTER,
+        HZ = GENFREQ,
+        COUNT_DEBOUNCED = 7,
     }
 
     /// <summary>
@@ -402,6 +436,9 @@ namespace WorkBench.DataClasses
     {
         DEG_C,
         DEG_F,
+
+        Celsius = DEG_C,
+        degC = DEG_C,
     }
 
     /// <summary>
@@ -415,6 +452,8 @@ namespace WorkBench.DataClasses
         DUAL,
         TEMPORARY_AP,
         TEMPORAY_DUAL,
+
+        UNKNOWN = 6,
     }
 
     /// <summary>

@@ -3201,6 +3201,12 @@ namespace WorkBench.DataClasses
 
         enum SettingType { IP, SERIAL, ROUTING }
 
+        // Largest register block of one Modbus write request (function 16)
+        public const int MAX_WRITE_REG_SIZE = 123;
+
+        // Station ID of the xNIM opto input (chosen: the default station ID 1 the other single-input devices use)
+        public const byte XNIM_OPTO_STATIONID = 1;
+
         public static byte GetP2P_Main_StationID(DeviceType deviceType)
         {
             switch (deviceType)
@@ -4916,7 +4922,7 @@ namespace WorkBench.DataClasses
             {
                 if (Solnonix.device.isG3)
                 {
-                    if (Solnonix.device.deviceInfo.WiFiMode != ModemWiFiApp.OFF)
+                    if (Solnonix.device.deviceInfo.WiFiMode != Wifi_Mode.DISABLED)
                         listTab.Add(Tab.WIFI);
                 }
                 else
@@ -5064,6 +5070,31 @@ namespace WorkBench.DataClasses
                     break;
             }
             return str;
+        }
+
+        // Site coordinates are stored by the plugin in use (modem, or WiFi / XPort Pro)
+        [IgnoreDataMember]
+        public DeviceProperty<string> latitude
+        {
+            get
+            {
+                if (hasModem)
+                    return modemData.latitude;
+                WifiXPortProCommon wifiXpp = pluginBase as WifiXPortProCommon;
+                return (wifiXpp != null) ? wifiXpp.latitude : null;
+            }
+        }
+
+        [IgnoreDataMember]
+        public DeviceProperty<string> longitude
+        {
+            get
+            {
+                if (hasModem)
+                    return modemData.longitude;
+                WifiXPortProCommon wifiXpp = pluginBase as WifiXPortProCommon;
+                return (wifiXpp != null) ? wifiXpp.longitude : null;
+            }
         }
 
         public PluginBase pluginBase

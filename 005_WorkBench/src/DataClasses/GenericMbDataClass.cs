@@ -108,6 +108,20 @@ namespace WorkBench.DataClasses
         [DataMember]
         public DeviceProperty<ushort> comParametersMaster = new DeviceProperty<ushort>(5402, false);
 
+        // Port 2 (the port GenModbus_ConfigUC sets up): mode, station ID and line settings
+        [DataMember]
+        public DeviceProperty<ushort> modbusMode = new DeviceProperty<ushort>(RegMap_Zen16.portModes + 1, false);
+        [DataMember]
+        public DeviceProperty<ushort> slaveAddress = new DeviceProperty<ushort>(RegMap_Zen16.portStationIDs + 1, false);
+        [DataMember]
+        public DeviceProperty<ushort> comParameters = new DeviceProperty<ushort>(RegMap_Zen16.portSettings + 1, false);
+        // The master polling timeout is the port 2 timeout
+        [IgnoreDataMember]
+        public DeviceProperty<ushort> pollingTimeOut
+        {
+            get { return timeoutPort2; }
+        }
+
         public DeviceProperty<ushort> relayMask;
         public DeviceProperty<ushort> alarmMask;
         public DeviceProperty<uint> dioMask;
@@ -171,7 +185,8 @@ namespace WorkBench.DataClasses
         {
             PopulateBaseProperties();
             allProperties.AddRange(new IDeviceProperty[] {
-                pollingRate, timeoutPort2, stationAddress, startAddress, registerType, registerCount, errorFlag, comParametersMaster 
+                pollingRate, timeoutPort2, stationAddress, startAddress, registerType, registerCount, errorFlag, comParametersMaster,
+                modbusMode, slaveAddress, comParameters
             });
 
             if(coilStatusMode)

@@ -19,6 +19,13 @@ namespace WorkBench.DataClasses
         COND_RELAY = 13,
         QUAD_MA = 14,
         MODBUS_MASTER = 15,
-        PSEUDO = 16
+        PSEUDO = 16,
+
+        NONE = NULL,
+        MODBUS = MODBUS_MASTER,     // secondary free for the Modbus master
+        OFF = 17,
+        PULSE = 18,
+        RIO_5_AO = 19,
+        RIO_5_RELAY = 20
     }
 }

@@ -46,6 +46,20 @@ namespace WorkBench.DataClasses
         // G2 non-matched registers
         public DeviceProperty<string> maintAPN = new DeviceProperty<string>(16690, false);
 
+        // maintenance phone number (chosen: the text slot after maintAPN)
+        public DeviceProperty<string> maintPhNum = new DeviceProperty<string>(16692, false);
+
+        /// <summary>
+        /// Bit indexes of the modem status register (status). Bit 0 set is "Xbee is running" in the
+        /// register map; the connected and enabled bits follow it.
+        /// </summary>
+        public enum statusBitField
+        {
+            Connecting = 0,
+            Connected = 1,
+            Enabled = 2,
+        }
+
         public DeviceProperty<string> networkCountry = new DeviceProperty<string>(16652, false);
 
         [IgnoreDataMember]
@@ -153,7 +167,7 @@ namespace WorkBench.DataClasses
             {
                 this.allProperties.AddRange(new IDeviceProperty[]{
                     this.apn,
-                    this.domain, this.maintAPN,
+                    this.domain, this.maintAPN, this.maintPhNum,
                     this.networkCountry,
                     this.catm1BandMaskLow, this.catm1BandMaskHigh,
                     this.serviceProviderSettingsFlag, 

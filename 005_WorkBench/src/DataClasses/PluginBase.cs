@@ -6,7 +6,7 @@ using System.Runtime.Serialization;
 using System.Text;
 using WorkBench.DataClasses.Configurator;
 using WorkBench.RegMaps;
-using static Define.ProductInfo;
+using Define.ProductInfo;
 using static Define.Utilities.Helper;
 using static WorkBench.DataClasses.Configurator.CustomApp_ModemWiFi;
 

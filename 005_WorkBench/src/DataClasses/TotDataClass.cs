@@ -2,7 +2,7 @@ using Define;
 using ProductPicker;
 using System.Net.Sockets;
 using ModbusLibrary;
-using ModbusMaster;
+using ModbusMaster = Define.ModbusMaster;
 using Define.ModbusMaster;
 using Define.Utilities;
 using Define.ProductInfo;

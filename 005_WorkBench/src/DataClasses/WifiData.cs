@@ -6,6 +6,7 @@ using System.Linq;
 using System.Runtime.Serialization;
 using WorkBench.RegMaps;
 using Define.ProductInfo;
+using ProductInfo = Define.ProductInfo;
 using Define.Utilities;
 
 namespace WorkBench.DataClasses

@@ -72,5 +72,7 @@ namespace WorkBench.DataLogReader
         FULL,
         UPDATE,
         NONE,
+
+        START = INIT,
     }
 }

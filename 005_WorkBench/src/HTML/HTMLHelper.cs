@@ -4,6 +4,7 @@ using WorkBench.DataClasses;
 using WorkBench.UI.Configurator.ModemWiFi;
 using static WorkBench.UI.System.WBMessageBox;
 using Define;
+using ModbusMaster = Define.ModbusMaster;
 using WorkBench.Helpers;
 using DeviceType = Define.ProductInfo.DeviceType;
 

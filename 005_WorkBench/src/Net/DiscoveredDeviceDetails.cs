@@ -1,4 +1,5 @@
 using Define;
+using ProductInfo = Define.ProductInfo;
 
 namespace WorkBench.Net
 {

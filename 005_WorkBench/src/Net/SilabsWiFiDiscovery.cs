@@ -1,5 +1,7 @@
 using System;
+using System.Configuration;
 using Define;
+using ProductInfo = Define.ProductInfo;
 using udpDiscoveryService;
 using Timer = System.Timers.Timer;
 using Define.Utilities;
@@ -11,6 +13,9 @@ namespace WorkBench.Net
         public event EventHandler<EventArgs<DiscoveredDeviceDetails>> DeviceDiscovered;
 
         private defineUDDS discover = new defineUDDS();
+
+        // appSettings "UddsBroadcastAddress" lets a run aim the discovery at one address
+        private static readonly string broadcastAddress = ConfigurationManager.AppSettings["UddsBroadcastAddress"] ?? "255.255.255.255";
 
         private bool running = false;
 
@@ -33,7 +38,7 @@ namespace WorkBench.Net
 
             if (!discover.Busy)
             {
-                discover.BeginDiscovery("255.255.255.255", 56789, 2);
+                discover.BeginDiscovery(broadcastAddress, 56789, 2);
             }
         }
 
@@ -121,7 +126,7 @@ namespace WorkBench.Net
             }
             else
             {
-                discover.BeginDiscovery("255.255.255.255", 56789, 2);
+                discover.BeginDiscovery(broadcastAddress, 56789, 2);
             }
         }
     }

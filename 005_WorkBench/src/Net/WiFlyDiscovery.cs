@@ -4,6 +4,7 @@ using System.Text;
 using System.Net;
 using System.Net.Sockets;
 using Define;
+using ProductInfo = Define.ProductInfo;
 using Define.Utilities;
 
 namespace WorkBench.Net
@@ -38,11 +39,11 @@ namespace WorkBench.Net
             {
                 IPEndPoint ipep = new IPEndPoint(IPAddress.Any, port);
 
-                udpSocket.SetSocketOption(SocketOptionLevel.Udp, SocketOptionName.Debug, 1);
                 udpSocket.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, 1);
                 udpSocket.Bind(ipep);
 
                 udpSocket.SetSocketOption(SocketOptionLevel.IP, SocketOptionName.MulticastTimeToLive, 0);
+                udpSocket.SetSocketOption(SocketOptionLevel.Udp, SocketOptionName.Debug, 1);    // Windows only: last, so its failure elsewhere leaves the socket bound
             }
             catch (Exception)
             {

@@ -3,7 +3,6 @@ using System.Reflection;
 using ModbusRegisterInfo;
 using System.Linq;
 
-using Define = Utilities.Define;
 using WorkBench.RegMaps.RegMaps;
 using Nimbus3_TALDEVANRegMap;
 
@@ -82,6 +81,7 @@ namespace WorkBench.RegMaps
       public static int coolDifferenceStart = 4471;
       public static int HeatDifferenceStart = 4503;
       public static int deadbandStart = 4535;
+      public static int NUM_TEMPERATURE_CONTROLLERS = 32;   // mode registers 4354.. end where setpoints start (4386)
    }
 
    public class EthernetRegMap

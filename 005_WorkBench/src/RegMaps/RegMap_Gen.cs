@@ -12,6 +12,16 @@ namespace WorkBench.RegMaps
         /// </summary>
         public static int controlFlags = 74;
 
+        /// <summary>
+        /// Writing 1 saves to flash (bit bInd_ControlFlags_SaveFlash of controlFlags)
+        /// </summary>
+        public static int saveChanges = 74;
+
+        // Input module status block, one register per module (as Device reads 4591)
+        public static int imValStart = 4591;
+        public static int imValLen = 16;
+        public static int imValLen_bInd_Active = 0;     // chosen: bit 2 is "not present", bit 0 taken as active
+
         // IoT G3 has 4 different Denotate registers for the "2. Cloud Service Status" 
         public int spCloudStatus = Solnonix.device.isZenIotG3 ? 6066 : 5132;
         public int diCloudStatus = Solnonix.device.isZenIotG3 ? 6067 : 5133;

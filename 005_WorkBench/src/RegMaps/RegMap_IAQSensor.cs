@@ -39,5 +39,12 @@ namespace WorkBench.RegMaps
             public static int vocErrorStartReg = 5325;
             public static int sensorConfigStartReg = 5326;
             public static int firmwareVersionStartReg = 5327;
+
+            // flags written to generalPurposeReg (2 registers)
+            public static uint flag_isNewScanEntry = 0x00000001;                // chosen: bit 0
+            public static int genPurposeReg_bInd_taskTemperatureUnitSensor = 1; // chosen: bit 1
+            // modbusErrorStatus value that points to the general error register:
+            // bits 0-2 are Modbus codes, 4-6 timeout/CRC/data type (SensorDataClass), bit 7 is left for it
+            public static int modbusError_generalBit = 0x80;
     }
 }

@@ -18,7 +18,6 @@ using WorkBench.UserControls.Configurator;
 
 using WebKit;
 using WebKit.DOM;
-using WebKitBrowser;
 using Define.Utilities;
 using Define.ModbusMaster;
 using Define.Nim3DeviceUtilities;
@@ -752,8 +751,8 @@ namespace WorkBench.UserControls
                     break;
                 case Tab.ABOUT:
                     // Show as form
-                    UserControls.Configurator.About_ToolBoxUC aboutUC =
-                        new UserControls.Configurator.About_ToolBoxUC();
+                    UserControls.Configurator.About_WorkBenchUC aboutUC =
+                        new UserControls.Configurator.About_WorkBenchUC();
                     FormContainer container = new FormContainer(aboutUC, false);
                     container.ShowDialog();
                     break;

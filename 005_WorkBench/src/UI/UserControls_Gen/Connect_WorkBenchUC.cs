@@ -116,6 +116,8 @@ namespace WorkBench.UI.UserControls_Gen {
             // Only the TCP panel is watched for size changes; the handler relayouts just while TCP
             // is the selected tab.
             tcp.SizeChanged += new EventHandler(tcp_SizeChanged);
+            prog.cmbCOM.DropDown += new EventHandler(cmbCOM_Prog_DropDown);
+            rtu.cmbCOM.DropDown += new EventHandler(cmbCOM_RTU_DropDown);
 
             // Runs while hasLoaded is still false, so a SaveConSett triggered by the TabChanged it
             // raises returns without writing.

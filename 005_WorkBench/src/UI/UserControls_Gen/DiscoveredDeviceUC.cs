@@ -9,6 +9,7 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Define;
+using ProductInfo = Define.ProductInfo;
 using Define.ModbusMaster;
 
 namespace WorkBench.UI.UserControls_Gen {

@@ -12,6 +12,7 @@ using System.Drawing;
 
 using WorkBench.DataClasses;
 using Define;
+using ProductInfo = Define.ProductInfo;
 using WorkBench.UI;
 using WorkBench.UI.Configurator;
 using WorkBench.UI.ColorTheme;

@@ -10,7 +10,7 @@ using System.Resources;
 using System.Reflection;
 using System.Runtime.InteropServices; // for DLL
 
-using ProductInfo;
+using ProductInfo = Define.ProductInfo;
 
 using WorkBench.PlatformClasses;
 using WorkBench.DataClasses;

@@ -7,6 +7,7 @@ using WorkBench.Utilities;
 using WorkBench.DataClasses;
 using Define.Utilities;
 using Define;
+using ProductInfo = Define.ProductInfo;
 using Nim3DeviceUtilities;
 
 namespace WorkBench.UserControls.Configurator {

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using ZedGraph;
 using Define;
+using ProductInfo = Define.ProductInfo;
 using WorkBench.DataClasses;
 using WorkBench.DataLogReader;
 using Define.Utilities;

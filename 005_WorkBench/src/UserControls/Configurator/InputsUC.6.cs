@@ -7,6 +7,7 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using Define;
+using ProductInfo = Define.ProductInfo;
 using WorkBench.CustomControls;
 using WorkBench.DataClasses;
 using WorkBench.EventArguments;

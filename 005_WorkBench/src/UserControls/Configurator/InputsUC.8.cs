@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using Define;
 using Define.DataStructures;
 using Define.Utilities;
-using WebKitBrowser;
 using WorkBench.DataClasses;
 using WorkBench.DataClasses.FormHelperClasses;
 using WorkBench.DataClasses.WebTableClasses;

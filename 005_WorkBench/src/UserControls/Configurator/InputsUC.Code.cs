@@ -2,7 +2,7 @@
 
 using DefineAPI;
 
-using ModbusMaster;
+using ModbusMaster = Define.ModbusMaster;
 
 using System;
 using System.Data;
@@ -12,6 +12,7 @@ using WorkBench.DataClasses;
 using WorkBench.Engine;
 
 using Define;
+using ProductInfo = Define.ProductInfo;
 using Define.Utilities;
 
 #endregion Using Directives

@@ -1,4 +1,5 @@
 using Define;
+using ProductInfo = Define.ProductInfo;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

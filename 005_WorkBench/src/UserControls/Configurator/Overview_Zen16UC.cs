@@ -484,7 +484,7 @@ namespace WorkBench.UserControls.Configurator
         {
 			MainUC parentUC = (MainUC)this.Parent.Parent;
 
-			LockUnlock.LockType lockType = isChangePass ? LockUnlock.LockType.PASSWORD_CHANGE : LockUnlock.LockType.DEVICE_LOCK;
+			LockUnlock.LockType lockType = isChangePass ? LockUnlock.LockType.DEVICE_LOCK_CHANGE_PASS : LockUnlock.LockType.DEVICE_LOCK;
 			LockUnlock.LockConfiguration lockConfig = new LockUnlock.LockConfiguration(lockType);
 			FormContainer form = new FormContainer(lockConfig, false);
 			lockConfig.LockClicked += form.btnOK_Click;

@@ -8,6 +8,7 @@
  * fileType, set during the file search, picks the parser and decides whether a Name column exists.
  */
 using Define;
+using ProductInfo = Define.ProductInfo;
 using Define.ModbusMaster;
 using Define.Utilities;
 using System;

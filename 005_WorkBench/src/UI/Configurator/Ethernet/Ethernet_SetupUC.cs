@@ -12,6 +12,7 @@ using Define.DataLogging;
 using Define.EventArgs;
 using Define.SQLiteDefines;
 using Define.ProductInfo;
+using ProductInfo = Define.ProductInfo;
 using Define.ApplicationDefines;
 
 using WorkBench.DataClasses;

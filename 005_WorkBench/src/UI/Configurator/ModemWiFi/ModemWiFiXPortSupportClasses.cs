@@ -52,6 +52,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
         DATALOG,
         SERVER_UPDATE,
         XIVELY,
+        ETHERNET,
 
         NONE = 0xFF
     }

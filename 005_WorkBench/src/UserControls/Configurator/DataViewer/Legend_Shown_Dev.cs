@@ -1,4 +1,4 @@
-using ProductInfo;
+using ProductInfo = Define.ProductInfo;
 using System.Windows.Forms;
 
 namespace WorkBench.UserControls.Configurator.DataViewer

@@ -8,5 +8,7 @@ namespace WorkBench.UserControls.Configurator.LockUnlock
         VIEW_MODE,
         DEVICE_LOCK,
         DEVICE_LOCK_CHANGE_PASS,
+
+        PASSWORD_CHANGE = DEVICE_LOCK_CHANGE_PASS,
     }
 }

@@ -1,0 +1,13 @@
+namespace WorkBench.UserControls.Configurator.DataViewer
+{
+    public partial class Legend_Shown_Aux : Legend_Gen
+    {
+        public Legend_Shown_Aux(DVGraphType graphType)
+        {
+            InitializeComponent();
+
+            pnlHideAll.BackgroundImage = GetHideAllImage(graphType);
+            pnlShowAll.BackgroundImage = GetShowAllImage(graphType);
+        }
+    }
+}

@@ -1,0 +1,579 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Windows.Forms;
+using ZedGraph;
+using WorkBench.DataClasses;
+using WorkBench.DataLogReader;
+using WorkBench.UserControls.Configurator.DataViewer;
+
+namespace WorkBench.UserControls.DataViewer
+{
+    /// <summary>
+    /// The DATAVIEWER tab. Online it downloads the connected device's data log through DataLogHelper
+    /// into the device's data table (tbData_ID), shows it and then polls for new samples; offline it
+    /// shows a data source picked from tbDVSett. The logged data is shown per section (channels,
+    /// digital inputs and totalizers, auxiliary) as master graph, tiled graphs, distribution or table.
+    /// MainUC follows the download through the static events.
+    /// </summary>
+    public partial class DataViewerUC : BaseTabClassUC
+    {
+        #region Events
+
+        public static event EventHandler<Define.Utilities.EventArgs<DVSourceType>> SourceChanged;
+        public static event EventHandler<Define.Utilities.EventArgs<DVState>> StateChanged;
+        public static event EventHandler<Define.Utilities.EventArgs<ReadProgress>> ProgressChanged;
+        public static event EventHandler Disconnect;
+        public static event EventHandler TabChangeHasCanceledDownload;
+        public static event EventHandler ReturnToConnectTab;
+        public static event EventHandler ReturnToPreviousTab;
+        public static event EventHandler ReloadDVOnline;
+
+        #endregion
+
+        #region Variables
+
+        public DVSourceType sourceType = DVSourceType.NULL;
+        public DVState dvState = DVState.NONE;
+        public DataLogHelper dataLogHelper;
+        public DataSource dataSource;
+
+        public bool downloadInProgress = false;
+        public bool isRealTimePolling = false;
+        public bool tabChangeCanceledDownload { get; set; }
+
+        private DVSettClass settings = new DVSettClass();
+
+        private DataViewerSection[] sections;
+        private DataViewerSection currSection;
+
+        private string onlineSerial = "";
+
+        /// <summary>
+        /// True while the preview of a large log is shown and the full log is still to be read
+        /// </summary>
+        private bool backlogPending = false;
+
+        #endregion
+
+        public DataViewerUC(DVSourceType sourceType)
+        {
+            InitializeComponent();
+
+            tabImage = "tab_DataViewer.png";
+
+            sections = new DataViewerSection[] {
+                new DataViewerSection(DVSectionType.CHANNELS),
+                new DataViewerSection(DVSectionType.DI_TOT),
+                new DataViewerSection(DVSectionType.AUX) };
+
+            foreach (DataViewerSection section in sections)
+            {
+                DataViewerSection s = section;
+                s.masterGraphUC.ChClick += (sender, e) => MasterChannelClicked(s, (Panel)sender);
+                s.masterGraphUC.ShowAllClick += (sender, e) => SetAllChannels(s, true, true);
+                s.masterGraphUC.HideAllClick += (sender, e) => SetAllChannels(s, true, false);
+                s.tiledGraphsUC.ChClick += (sender, e) => TiledChannelClicked(s, (Panel)sender);
+                s.tiledGraphsUC.ShowAllClick += (sender, e) => SetAllChannels(s, false, true);
+                s.tiledGraphsUC.HideAllClick += (sender, e) => SetAllChannels(s, false, false);
+                foreach (Panel pnl in s.distGraphUC.arrPnlChanRef)
+                {
+                    pnl.Click += (sender, e) => { s.ToggleDistButtons((Panel)sender); s.distGraphUC.RefreshGraph(); };
+                }
+            }
+            currSection = sections[0];
+
+            topNav.btnChannels.Click += (sender, e) => ShowSection(sections[0]);
+            topNav.btnDITot.Click += (sender, e) => ShowSection(sections[1]);
+            topNav.btnAux.Click += (sender, e) => ShowSection(sections[2]);
+            topNav.btnMain.Click += (sender, e) => ShowGraphType(DVGraphType.MAIN);
+            topNav.btnTiled.Click += (sender, e) => ShowGraphType(DVGraphType.CHAN);
+            topNav.btnDist.Click += (sender, e) => ShowGraphType(DVGraphType.DIST);
+            topNav.btnList.Click += (sender, e) => ShowGraphType(DVGraphType.LIST);
+            topNav.btnDataSource.Click += (sender, e) => DisplayDataSourceSettings(dataSource == null ? -1 : dataSource.dataSourceID);
+
+            if (sourceType == DVSourceType.ONLINE)
+                StartOnline();
+        }
+
+        #region State
+
+        private void SetState(DVState state)
+        {
+            if (dvState == state)
+                return;
+
+            dvState = state;
+            StateChanged?.Invoke(this, new Define.Utilities.EventArgs<DVState>(state));
+        }
+
+        private void SetSourceType(DVSourceType type)
+        {
+            sourceType = type;
+            SourceChanged?.Invoke(this, new Define.Utilities.EventArgs<DVSourceType>(type));
+        }
+
+        public void PausePoll()
+        {
+            timerPoll.Stop();
+        }
+
+        public void ResumePoll()
+        {
+            if (isRealTimePolling)
+                timerPoll.Start();
+        }
+
+        /// <summary>
+        /// Stops the online viewer (after a change of the logged channels or a disconnection), so the
+        /// next visit of the tab loads it again
+        /// </summary>
+        public void ResetDVState()
+        {
+            PausePoll();
+            isRealTimePolling = false;
+            backlogPending = false;
+
+            if (downloadInProgress && dataLogHelper != null)
+                dataLogHelper.CancelRead();
+
+            dvState = DVState.NONE;
+        }
+
+        #endregion
+
+        #region Online
+
+        /// <summary>
+        /// Makes sure the device has its rows in tbZenOnlineSett and tbDVSett and its data table,
+        /// and returns its data source ID
+        /// </summary>
+        public static int PrepareOnlineSource(string serial)
+        {
+            if (!DBMethods.CheckIfDeviceExistsInOnlineTable(serial))
+            {
+                string[] chanNames = new string[19], chanUnits = new string[19];
+                string[] diTotNames = new string[14], diTotUnits = new string[14];
+                string[] auxNames = new string[16], auxUnits = new string[16];
+
+                Device device = Solnonix.device;
+                for (int i = 0; i < device.listIMdata.Count && i < 19; i++)
+                {
+                    chanNames[i] = device.listIMdata[i].name.value;
+                    chanUnits[i] = device.listIMdata[i].engUnits.value;
+                }
+                for (int i = 0; i < device.listDIdata.Count && i < 4; i++)
+                {
+                    diTotNames[i] = device.listDIdata[i].name.value;
+                    diTotUnits[i] = device.listDIdata[i].engUnits.value;
+                }
+                for (int i = 0; i < device.listTotData.Count && i < 10; i++)
+                {
+                    diTotNames[4 + i] = device.listTotData[i].name.value;
+                    diTotUnits[4 + i] = device.listTotData[i].engUnits.value;
+                }
+                for (int i = 0; i < device.listAuxData.Count && i < 16; i++)
+                {
+                    auxNames[i] = device.listAuxData[i].name.value;
+                    auxUnits[i] = device.listAuxData[i].engUnits.value;
+                }
+
+                DBMethods.InsertNewDeviceIntoOnlineSettingsTable(serial, chanNames, chanUnits, diTotNames, diTotUnits, auxNames, auxUnits);
+            }
+
+            if (!DBMethods.CheckIfDeviceExistsInDataViewerSettingsTable(serial))
+            {
+                string name = Solnonix.device.devName;
+                DBMethods.InsertNewRowIntoDataViewerSettingsTable(true, serial, string.IsNullOrEmpty(name) ? serial : name);
+            }
+
+            int dataSourceID = -1;
+            DBMethods.GetDataSourceIDForOnlineDevice(serial, ref dataSourceID);
+
+            string tblName = DBMethods.dataTablePrefix + dataSourceID.ToString();
+            if (!DBMethods.DoesTableExist(tblName))
+                DBMethods.CreateNewDeviceDataTable(tblName);
+
+            return dataSourceID;
+        }
+
+        /// <summary>
+        /// Writes the samples of a finished read into the source's data table. When the read went
+        /// through all new samples, the device read position and the time of its last sample are
+        /// kept in tbZenOnlineSett, so the next download starts after them.
+        /// </summary>
+        public static bool StoreReadData(string serial, int dataSourceID, ReadCompleteData data)
+        {
+            if (data.readFailed || data.dataLogCollection == null)
+                return false;
+
+            string tblName = DBMethods.dataTablePrefix + dataSourceID.ToString();
+            if (!DBMethods.InsertDataLogCollectionIntoTable(tblName, data.dataLogCollection))
+                return false;
+
+            List<SingleDataLogEntry> entries = data.dataLogCollection.listLogEntries;
+            if (!data.readPartialData && entries.Count > 0)
+            {
+                double lastXDate = new XDate(entries[entries.Count - 1].timestamp).XLDate;
+                DBMethods.WriteRPtoDatabaseWithXDate(serial, data.readPosition, lastXDate);
+            }
+
+            return true;
+        }
+
+        private void StartOnline()
+        {
+            SetSourceType(DVSourceType.ONLINE);
+            SetState(DVState.ONLINE_INIT_DL);
+
+            onlineSerial = Solnonix.devSerial;
+            int dataSourceID = PrepareOnlineSource(onlineSerial);
+
+            DataRow row = null;
+            if (DBMethods.GetDVSettRow(dataSourceID, ref row))
+            {
+                settings = DVSettClass.FromRow(row);
+                dataSource = new DataSource(dataSourceID, row["DataSourceName"].ToString(), true, onlineSerial);
+            }
+            else dataSource = new DataSource(dataSourceID, onlineSerial, true, onlineSerial);
+
+            dataLogHelper = new DataLogHelper();
+            dataLogHelper.ProgressChanged += (sender, e) => ProgressChanged?.Invoke(this, e);
+            dataLogHelper.Complete += DataLogHelper_Complete;
+
+            // A preview (the first samples and a spread of the rest) is shown first when asked for
+            int initRead = settings.downloadPreview ? settings.previewSamples : int.MaxValue / 4;
+            StartRead(PollType.START, initRead, 10);
+        }
+
+        private void StartRead(PollType pollType, int initRead, int initDisplayCount)
+        {
+            downloadInProgress = true;
+
+            if (!dataLogHelper.Start(pollType, initRead, initDisplayCount))
+            {
+                downloadInProgress = false;
+                PausePoll();
+                isRealTimePolling = false;
+                MyMessageBox.Show("The data log could not be read from the device.", MyMessageBox.Icons.CROSS);
+                Disconnect?.Invoke(this, EventArgs.Empty);
+            }
+        }
+
+        private void DataLogHelper_Complete(object sender, Define.Utilities.EventArgs<ReadCompleteData> e)
+        {
+            ReadCompleteData data = e.value;
+            downloadInProgress = false;
+
+            if (data.readFailed)
+            {
+                ResetDVState();
+                MyMessageBox.Show("The data log could not be read from the device.", MyMessageBox.Icons.CROSS);
+                Disconnect?.Invoke(this, EventArgs.Empty);
+                return;
+            }
+
+            StoreReadData(onlineSerial, dataSource.dataSourceID, data);
+
+            if (data.readCancelled && tabChangeCanceledDownload)
+            {
+                TabChangeHasCanceledDownload?.Invoke(this, EventArgs.Empty);
+                return;
+            }
+
+            if (data.pollType == PollType.START && (dvState == DVState.ONLINE_INIT_DL))
+            {
+                SetState(DVState.ONLINE_INIT_PROCESSING);
+                LoadSourceIntoViewer();
+
+                if (data.readPartialData)
+                {
+                    backlogPending = true;
+                    SetState(DVState.ONLINE_DISPLAYING_PENDING_BACKLOG);
+                    SetState(DVState.ONLINE_BACKLOG_DL);
+                    StartRead(PollType.START, int.MaxValue / 4, 0);
+                    return;
+                }
+            }
+            else if (backlogPending)
+            {
+                // the preview samples were read again with the backlog
+                backlogPending = false;
+                DBMethods.RemoveDuplicatesFromTable(DBMethods.dataTablePrefix + dataSource.dataSourceID.ToString());
+                LoadSourceIntoViewer();
+            }
+            else if (data.dataLogCollection != null && data.dataLogCollection.listLogEntries.Count > 0)
+            {
+                LoadSourceIntoViewer();
+            }
+
+            SetState(DVState.ONLINE_DISPLAYING_UPTODATE);
+            isRealTimePolling = true;
+            ResumePoll();
+        }
+
+        private void timerPoll_Tick(object sender, EventArgs e)
+        {
+            if (dataLogHelper == null || dataLogHelper.isReading || downloadInProgress)
+                return;
+
+            StartRead(PollType.UPDATE, 0, 0);
+        }
+
+        #endregion
+
+        #region Data sources
+
+        /// <summary>
+        /// Shows the list of stored data sources, with dataSourceID selected (-1: none)
+        /// </summary>
+        public void DisplayDataSourceSettings(int dataSourceID)
+        {
+            lstSources.Items.Clear();
+            foreach (DataSource ds in DBMethods.GetAllDataSourcesWithSampleCount())
+            {
+                lstSources.Items.Add(new SourceItem(ds));
+                if (ds.dataSourceID == dataSourceID)
+                    lstSources.SelectedIndex = lstSources.Items.Count - 1;
+            }
+
+            if (sourceType != DVSourceType.ONLINE)
+                SetState(DVState.OFFLINE_SELECT_SOURCE);
+
+            pnlDataSources.Visible = true;
+            pnlDataSources.BringToFront();
+        }
+
+        private void btnLoadSource_Click(object sender, EventArgs e)
+        {
+            SourceItem item = lstSources.SelectedItem as SourceItem;
+            if (item == null)
+                return;
+
+            // the connected device's own source is viewed online
+            if (item.dataSource.isOnlineSource && !Solnonix.isSimMode && Solnonix.appState == APPSTATE.CONNECTED
+                && item.dataSource.onlineDevSerial == Solnonix.devSerial)
+            {
+                pnlDataSources.Visible = false;
+                if (sourceType != DVSourceType.ONLINE)
+                    ReloadDVOnline?.Invoke(this, EventArgs.Empty);
+                return;
+            }
+
+            // picking another source stops the online viewer, which MainUC then loads afresh
+            if (sourceType == DVSourceType.ONLINE)
+                ResetDVState();
+
+            dataSource = item.dataSource;
+            DataRow row = null;
+            settings = DBMethods.GetDVSettRow(dataSource.dataSourceID, ref row) ? DVSettClass.FromRow(row) : new DVSettClass();
+
+            SetSourceType(DVSourceType.OFFLINE);
+            SetState(DVState.OFFLINE_PROCESSING);
+            LoadSourceIntoViewer();
+            SetState(DVState.OFFLINE_DISPLAYING);
+
+            pnlDataSources.Visible = false;
+        }
+
+        private void btnDeleteSource_Click(object sender, EventArgs e)
+        {
+            SourceItem item = lstSources.SelectedItem as SourceItem;
+            if (item == null || (dataSource != null && item.dataSource.dataSourceID == dataSource.dataSourceID))
+                return;
+
+            DBMethods.RemoveFromDVSettTable(item.dataSource.dataSourceID);
+            DBMethods.DropTable(DBMethods.dataTablePrefix + item.dataSource.dataSourceID.ToString());
+            DisplayDataSourceSettings(dataSource == null ? -1 : dataSource.dataSourceID);
+        }
+
+        private void btnCloseSources_Click(object sender, EventArgs e)
+        {
+            if (dataSource == null)
+            {
+                // nothing to show: back to where the user came from
+                if (Solnonix.appState == APPSTATE.CONNECTED)
+                    ReturnToPreviousTab?.Invoke(this, EventArgs.Empty);
+                else ReturnToConnectTab?.Invoke(this, EventArgs.Empty);
+                return;
+            }
+
+            pnlDataSources.Visible = false;
+        }
+
+        private class SourceItem
+        {
+            public DataSource dataSource;
+
+            public SourceItem(DataSource dataSource) { this.dataSource = dataSource; }
+
+            public override string ToString()
+            {
+                return dataSource.dataSourceName + (dataSource.isOnlineSource ? " (device " + dataSource.onlineDevSerial + ")" : "") +
+                    " - " + dataSource.sampleCount.ToString() + " samples";
+            }
+        }
+
+        #endregion
+
+        #region Display
+
+        /// <summary>
+        /// Copies the source's data table into the filtered table the graphs and tables read, then
+        /// draws every section
+        /// </summary>
+        private void LoadSourceIntoViewer()
+        {
+            string tblData = DBMethods.dataTablePrefix + dataSource.dataSourceID.ToString();
+            string tblFiltered = Solnonix.tbSourceData_FilteredByRange;
+
+            if (DBMethods.DoesTableExist(tblFiltered))
+            {
+                DBMethods.ClearTable(tblFiltered);
+                DBMethods.ResetAutoIncrement(tblFiltered);
+            }
+            else DBMethods.CreateNewDeviceDataTable(tblFiltered);
+
+            if (DBMethods.DoesTableExist(tblData))
+                DBMethods.GenericNonQuery("INSERT INTO [" + tblFiltered + "] SELECT * FROM [" + tblData + "] ORDER BY TimeStamp ASC");
+
+            bool[] chMain = new bool[19], chSub = new bool[19];
+            bool[] diTotMain = new bool[14], diTotSub = new bool[14];
+            bool[] auxMain = new bool[16], auxSub = new bool[16];
+            DBMethods.GetPrefUIFromDB(dataSource.dataSourceID, ref chMain, ref chSub, ref diTotMain, ref diTotSub, ref auxMain, ref auxSub);
+
+            if (dataSource.isOnlineSource)
+            {
+                DBMethods.GetOnlineNamesAndUnitsForDev(dataSource.onlineDevSerial, ref sections[0].channelNames, ref sections[0].channelUnits,
+                    ref sections[1].channelNames, ref sections[1].channelUnits, ref sections[2].channelNames, ref sections[2].channelUnits);
+            }
+
+            if (sourceType == DVSourceType.OFFLINE)
+            {
+                // a stored source shows the channels that hold data
+                for (int i = 0; i < Solnonix.channelIsPresent.Length; i++)
+                {
+                    DataTable dt = null;
+                    Solnonix.channelIsPresent[i] = DBMethods.GenericDBread("SELECT COUNT(Ch" + (i + 1).ToString() + ") FROM [" + tblFiltered + "]", ref dt)
+                        && dt != null && Convert.ToInt32(dt.Rows[0][0]) > 0;
+                }
+            }
+
+            bool[][] mainPrefs = { chMain, diTotMain, auxMain };
+            bool[][] subPrefs = { chSub, diTotSub, auxSub };
+            GraphLabels[][] labels = {
+                new GraphLabels[] { settings.ch_Main_Labels, settings.ch_Dist_Labels },
+                new GraphLabels[] { settings.di_Tot_Main_Labels, settings.di_Tot_Dist_Labels },
+                new GraphLabels[] { settings.aux_Main_Labels, settings.aux_Dist_Labels } };
+            GraphLabels[][] subLabels = {
+                settings.ch_SubGraph_Labels,
+                Concat(settings.di_SubGraph_Labels, settings.tot_SubGraph_Labels),
+                settings.aux_SubGraph_Labels };
+
+            for (int n = 0; n < sections.Length; n++)
+            {
+                DataViewerSection s = sections[n];
+
+                Array.Copy(mainPrefs[n], s.masterGraphUC.prefMasterChannels, s.numChannels);
+                Array.Copy(subPrefs[n], s.tiledGraphsUC.prefTiledChannels, s.numChannels);
+
+                s.InitMasterAndDistGraphs();
+                s.masterGraphUC.UpdateLegendNames(settings, s.channelNames, s.channelUnits);
+                s.tiledGraphsUC.InitGraphs(settings, s.channelNames, s.channelUnits, true);
+                s.InitButtonsAndGraphsFromActive();
+                s.GraphMasterAndTiled(settings, true);
+                s.UpdateAllGraphLabels(labels[n][0], labels[n][1], subLabels[n]);
+                s.listViewUC.LoadRows();
+            }
+
+            ShowSection(currSection);
+        }
+
+        private static GraphLabels[] Concat(GraphLabels[] a, GraphLabels[] b)
+        {
+            GraphLabels[] r = new GraphLabels[a.Length + b.Length];
+            a.CopyTo(r, 0);
+            b.CopyTo(r, a.Length);
+            return r;
+        }
+
+        private void ShowSection(DataViewerSection section)
+        {
+            currSection = section;
+            ShowGraphType(section.currGraphType);
+        }
+
+        private void ShowGraphType(DVGraphType graphType)
+        {
+            currSection.currGraphType = graphType;
+
+            Control view;
+            switch (graphType)
+            {
+                case DVGraphType.CHAN: view = currSection.tiledGraphsUC; break;
+                case DVGraphType.DIST: view = currSection.distGraphUC; break;
+                case DVGraphType.LIST: view = currSection.listViewUC; break;
+                default: view = currSection.masterGraphUC; break;
+            }
+
+            pnlGraphArea.Controls.Clear();
+            view.Dock = DockStyle.Fill;
+            pnlGraphArea.Controls.Add(view);
+
+            if (graphType == DVGraphType.DIST)
+                currSection.distGraphUC.RefreshGraph();
+            else if (graphType != DVGraphType.LIST)
+                currSection.RefreshAllGraphs();
+        }
+
+        #endregion
+
+        #region Channel buttons
+
+        private void MasterChannelClicked(DataViewerSection s, Panel pnl)
+        {
+            int index = Convert.ToInt32(pnl.Tag) - 1;
+            s.masterGraphUC.prefMasterChannels[index] = !s.masterGraphUC.prefMasterChannels[index];
+            ChannelPrefsChanged(s);
+        }
+
+        private void TiledChannelClicked(DataViewerSection s, Panel pnl)
+        {
+            int index = Convert.ToInt32(pnl.Tag) - 1;
+            s.tiledGraphsUC.prefTiledChannels[index] = !s.tiledGraphsUC.prefTiledChannels[index];
+            s.tiledGraphsUC.ShowVisibleTiles();
+            ChannelPrefsChanged(s);
+        }
+
+        private void SetAllChannels(DataViewerSection s, bool master, bool visible)
+        {
+            bool[] prefs = master ? s.masterGraphUC.prefMasterChannels : s.tiledGraphsUC.prefTiledChannels;
+            for (int i = 0; i < prefs.Length; i++)
+                prefs[i] = visible;
+
+            if (!master)
+                s.tiledGraphsUC.ShowVisibleTiles();
+            ChannelPrefsChanged(s);
+        }
+
+        /// <summary>
+        /// Redraws the section with the channels chosen and keeps the choice in tbDVSett
+        /// </summary>
+        private void ChannelPrefsChanged(DataViewerSection s)
+        {
+            s.InitButtonsAndGraphsFromActive();
+            s.RedisplayMasterGraph();
+            s.RefreshAllGraphs();
+
+            if (dataSource == null)
+                return;
+
+            DBMethods.UpdatePrefUI(dataSource.dataSourceID,
+                sections[0].masterGraphUC.prefMasterChannels, sections[0].tiledGraphsUC.prefTiledChannels,
+                sections[1].masterGraphUC.prefMasterChannels, sections[1].tiledGraphsUC.prefTiledChannels,
+                sections[2].masterGraphUC.prefMasterChannels, sections[2].tiledGraphsUC.prefTiledChannels);
+        }
+
+        #endregion
+    }
+}

@@ -1,0 +1,63 @@
+// Device stand-in (see RegisterImage.cs): command line.
+using System;
+using System.Linq;
+using System.Threading;
+
+namespace DeviceStandIn
+{
+	public static class Program
+	{
+		private const string Usage =
+			"usage: DeviceStandIn.exe --seed FILE [--station ID] [--tcp PORT] [--rtu DEVICE]\n" +
+			"  --seed FILE    register image (see RegisterImage.cs for the format)\n" +
+			"  --station ID   station id of seed lines without one (default 1)\n" +
+			"  --tcp PORT     Modbus TCP on 127.0.0.1:PORT (0 = a free port; the port is printed)\n" +
+			"  --rtu DEVICE   Modbus RTU on a serial device: one end of a socat pty pair\n" +
+			"Runs until it is killed.";
+
+		public static int Main(string[] args)
+		{
+			string seed = null, rtu = null;
+			int tcp = -1;
+			byte station = 1;
+			try
+			{
+				for (int i = 0; i < args.Length; i++)
+				{
+					string value = i + 1 < args.Length ? args[i + 1] : null;
+					switch (args[i])
+					{
+						case "--seed": seed = value; i++; break;
+						case "--station": station = byte.Parse(value); i++; break;
+						case "--tcp": tcp = int.Parse(value); i++; break;
+						case "--rtu": rtu = value; i++; break;
+						default: throw new ArgumentException("unknown option " + args[i]);
+					}
+				}
+				if (seed == null || (tcp < 0 && rtu == null)) throw new ArgumentException("a seed file and --tcp or --rtu are needed");
+			}
+			catch (Exception e) when (e is ArgumentException || e is FormatException || e is OverflowException)
+			{
+				Console.Error.WriteLine(e.Message);
+				Console.Error.WriteLine(Usage);
+				return 2;
+			}
+
+			RegisterImage image = RegisterImage.Load(seed, station);
+			Console.WriteLine("stations " + string.Join(",", image.Stations.Select(s => s.ToString()).ToArray()));
+			if (tcp >= 0)
+			{
+				int port = new TcpSlave(image).Start(tcp);
+				Console.WriteLine("tcp 127.0.0.1:" + port);
+			}
+			if (rtu != null)
+			{
+				new RtuSlave(image).Start(rtu);
+				Console.WriteLine("rtu " + rtu);
+			}
+			Console.Out.Flush();
+			Thread.Sleep(Timeout.Infinite);
+			return 0;
+		}
+	}
+}

@@ -1,0 +1,222 @@
+// Device stand-in: a plain Modbus slave that lets WorkBench and its libraries run without a field device.
+// It is not a model of any device: it holds the registers a seed file gives it, stores what is written and
+// answers function codes 3, 4, 6, 16 and 23, with a Modbus exception for any other function or an address
+// it does not hold.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Text;
+
+namespace DeviceStandIn
+{
+	/// <summary>
+	/// The registers of each station id, as loaded from a seed file. FC3 and FC4 read the same registers.
+	///
+	/// Seed file, one entry a line ('#' starts a comment; numbers decimal or 0x hex; addresses are the 0-based
+	/// addresses that go in the Modbus frame):
+	///   [station:]address value              one register
+	///   [station:]first-last value           every register of the range
+	///   [station:]address "text" [count]     2 ASCII characters a register, high byte first, NUL-padded to
+	///                                        count registers (default: the text plus a NUL)
+	/// A line without a station belongs to the default station (given on the command line).
+	/// </summary>
+	public class RegisterImage
+	{
+		private readonly Dictionary<byte, Dictionary<ushort, ushort>> stations = new Dictionary<byte, Dictionary<ushort, ushort>>();
+		private readonly object sync = new object();
+
+		public static RegisterImage Load(string seedPath, byte defaultStation)
+		{
+			RegisterImage image = new RegisterImage();
+			int lineNo = 0;
+			foreach (string rawLine in File.ReadAllLines(seedPath))
+			{
+				lineNo++;
+				string line = StripComment(rawLine).Trim();
+				if (line.Length == 0) continue;
+				try
+				{
+					image.Seed(line, defaultStation);
+				}
+				catch (Exception e) when (e is FormatException || e is OverflowException || e is ArgumentException)
+				{
+					throw new FormatException(seedPath + ":" + lineNo + ": " + e.Message, e);
+				}
+			}
+			return image;
+		}
+
+		public bool Serves(byte station)
+		{
+			return stations.ContainsKey(station);
+		}
+
+		public IEnumerable<byte> Stations
+		{
+			get { return stations.Keys; }
+		}
+
+		private static string StripComment(string line)
+		{
+			bool quoted = false;
+			for (int i = 0; i < line.Length; i++)
+			{
+				if (line[i] == '"') quoted = !quoted;
+				else if (line[i] == '#' && !quoted) return line.Substring(0, i);
+			}
+			return line;
+		}
+
+		private void Seed(string line, byte defaultStation)
+		{
+			int split = line.IndexOfAny(new[] { ' ', '\t' });
+			if (split < 0) throw new FormatException("expected an address and a value");
+			string where = line.Substring(0, split);
+			string what = line.Substring(split).Trim();
+
+			byte station = defaultStation;
+			int colon = where.IndexOf(':');
+			if (colon >= 0)
+			{
+				station = (byte)ParseNumber(where.Substring(0, colon), 255);
+				where = where.Substring(colon + 1);
+			}
+			if (!stations.ContainsKey(station)) stations[station] = new Dictionary<ushort, ushort>();
+			Dictionary<ushort, ushort> regs = stations[station];
+
+			int dash = where.IndexOf('-');
+			int first = ParseNumber(dash >= 0 ? where.Substring(0, dash) : where, 0xFFFF);
+			int last = dash >= 0 ? ParseNumber(where.Substring(dash + 1), 0xFFFF) : first;
+			if (last < first) throw new FormatException("range ends before it starts");
+
+			if (what.StartsWith("\""))
+			{
+				int close = what.IndexOf('"', 1);
+				if (close < 0) throw new FormatException("unclosed text");
+				byte[] text = Encoding.ASCII.GetBytes(what.Substring(1, close - 1));
+				string rest = what.Substring(close + 1).Trim();
+				int count = rest.Length > 0 ? ParseNumber(rest, 0xFFFF) : text.Length / 2 + 1;
+				if (text.Length > count * 2) throw new FormatException("text longer than its " + count + " registers");
+				if (first + count - 1 > 0xFFFF) throw new FormatException("text runs past register 65535");
+				for (int i = 0; i < count; i++)
+				{
+					int hi = i * 2 < text.Length ? text[i * 2] : 0;
+					int lo = i * 2 + 1 < text.Length ? text[i * 2 + 1] : 0;
+					regs[(ushort)(first + i)] = (ushort)((hi << 8) | lo);
+				}
+			}
+			else
+			{
+				ushort value = (ushort)ParseNumber(what, 0xFFFF);
+				for (int a = first; a <= last; a++) regs[(ushort)a] = value;
+			}
+		}
+
+		private static int ParseNumber(string text, int max)
+		{
+			text = text.Trim();
+			int value = text.StartsWith("0x", StringComparison.OrdinalIgnoreCase)
+				? int.Parse(text.Substring(2), NumberStyles.HexNumber, CultureInfo.InvariantCulture)
+				: int.Parse(text, NumberStyles.Integer, CultureInfo.InvariantCulture);
+			if (value < 0 || value > max) throw new FormatException(text + " is out of range 0.." + max);
+			return value;
+		}
+
+		/// <summary>
+		/// Answers one request PDU (function code + data) for a station: the reply PDU, or an exception reply
+		/// (function code | 0x80, exception code). Null when the station is not served here (no reply).
+		/// </summary>
+		public byte[] Process(byte station, byte[] pdu)
+		{
+			Dictionary<ushort, ushort> regs;
+			if (!stations.TryGetValue(station, out regs)) return null;
+			if (pdu.Length < 1) return null;
+			byte fc = pdu[0];
+			lock (sync)
+			{
+				switch (fc)
+				{
+					case 3:
+					case 4:
+						{
+							if (pdu.Length != 5) return Exception(fc, 3);
+							int start = Word(pdu, 1), count = Word(pdu, 3);
+							if (count < 1 || count > 125) return Exception(fc, 3);
+							if (!Holds(regs, start, count)) return Exception(fc, 2);
+							return ReadReply(fc, regs, start, count);
+						}
+					case 6:
+						{
+							if (pdu.Length != 5) return Exception(fc, 3);
+							int address = Word(pdu, 1);
+							if (!Holds(regs, address, 1)) return Exception(fc, 2);
+							regs[(ushort)address] = (ushort)Word(pdu, 3);
+							return (byte[])pdu.Clone();
+						}
+					case 16:
+						{
+							if (pdu.Length < 6) return Exception(fc, 3);
+							int start = Word(pdu, 1), count = Word(pdu, 3), bytes = pdu[5];
+							if (count < 1 || count > 123 || bytes != count * 2 || pdu.Length != 6 + bytes) return Exception(fc, 3);
+							if (!Holds(regs, start, count)) return Exception(fc, 2);
+							Write(regs, start, count, pdu, 6);
+							return new byte[] { fc, pdu[1], pdu[2], pdu[3], pdu[4] };
+						}
+					case 23:
+						{
+							if (pdu.Length < 10) return Exception(fc, 3);
+							int readStart = Word(pdu, 1), readCount = Word(pdu, 3);
+							int writeStart = Word(pdu, 5), writeCount = Word(pdu, 7), bytes = pdu[9];
+							if (readCount < 1 || readCount > 125 || writeCount < 1 || writeCount > 121
+								|| bytes != writeCount * 2 || pdu.Length != 10 + bytes) return Exception(fc, 3);
+							if (!Holds(regs, readStart, readCount) || !Holds(regs, writeStart, writeCount)) return Exception(fc, 2);
+							// The write is done before the read
+							Write(regs, writeStart, writeCount, pdu, 10);
+							return ReadReply(fc, regs, readStart, readCount);
+						}
+					default:
+						return Exception(fc, 1);
+				}
+			}
+		}
+
+		private static bool Holds(Dictionary<ushort, ushort> regs, int start, int count)
+		{
+			if (start + count > 0x10000) return false;
+			for (int a = start; a < start + count; a++)
+				if (!regs.ContainsKey((ushort)a)) return false;
+			return true;
+		}
+
+		private static byte[] ReadReply(byte fc, Dictionary<ushort, ushort> regs, int start, int count)
+		{
+			byte[] reply = new byte[2 + count * 2];
+			reply[0] = fc;
+			reply[1] = (byte)(count * 2);
+			for (int i = 0; i < count; i++)
+			{
+				ushort v = regs[(ushort)(start + i)];
+				reply[2 + i * 2] = (byte)(v >> 8);
+				reply[3 + i * 2] = (byte)v;
+			}
+			return reply;
+		}
+
+		private static void Write(Dictionary<ushort, ushort> regs, int start, int count, byte[] pdu, int offset)
+		{
+			for (int i = 0; i < count; i++)
+				regs[(ushort)(start + i)] = (ushort)Word(pdu, offset + i * 2);
+		}
+
+		private static byte[] Exception(byte fc, byte code)
+		{
+			return new byte[] { (byte)(fc | 0x80), code };
+		}
+
+		private static int Word(byte[] data, int offset)
+		{
+			return (data[offset] << 8) | data[offset + 1];
+		}
+	}
+}

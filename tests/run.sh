@@ -1,0 +1,19 @@
+#!/usr/bin/env bash
+# Builds the solution and the tests, runs them under mono (in a virtual X display, as some tests create controls)
+# and prints "N passed, N failed". Exit code: 0 when all pass.
+set -uo pipefail
+cd "$(dirname "$0")/.."
+dotnet build WorkBench.slnx -nologo -v q || exit 1
+dotnet build tests/WorkBench.Tests/WorkBench.Tests.csproj -nologo -v q || exit 1
+runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.9.3/tools/net472" -name xunit.console.exe | head -n 1)"
+out=tests/WorkBench.Tests/bin/Debug/net48
+mkdir -p test-results
+export MONO_IOMAP=all
+xvfb-run -a mono "$runner" "$out/WorkBench.Tests.dll" -noshadow -xml test-results/results.xml
+rc=$?
+python3 - <<'PY'
+import xml.etree.ElementTree as ET
+a = ET.parse('test-results/results.xml').getroot().find('assembly')
+print(f"{a.get('passed')} passed, {int(a.get('failed')) + int(a.get('errors', 0))} failed")
+PY
+exit $rc
