@@ -4,7 +4,6 @@ using System.IO;
 using System.Diagnostics;
 using WorkBench.HTML;
 using WorkBench.DataClasses;
-using Define.Utilities;
 
 namespace WorkBench
 {

@@ -8,7 +8,6 @@ using System.Configuration;
 using Define;
 using ModbusMaster = Define.ModbusMaster;
 using Define.Utilities;
-using Define.Interop;
 
 using WorkBench.ComClasses;
 using WorkBench.DataClasses;
@@ -16,6 +15,7 @@ using WorkBench.DataLogReader;
 using WorkBench.Database;
 using WorkBench.UserControls.Configurator;
 using WorkBench.Helpers;
+using DataViewer = WorkBench.UserControls.Configurator.DataViewer;
 
 using ZedGraph;
 

@@ -10,13 +10,10 @@ using System.Windows.Forms;
 
 using Define.Utilities;
 
-using DefineAPI;
 
 
 using WorkBench.Tools;
-using WorkBench.UI_Gen.Cmp20k;
 using WorkBench.DataClasses;
-using ProductPicker_;
 
 namespace WorkBench
 {

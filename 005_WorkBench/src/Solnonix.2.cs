@@ -10,14 +10,12 @@ using System;
 using System.Windows.Forms;
 
 
-using Define.Utilities;
 using Define.ProductInfo;
 
 using WorkBench.Tools;
 using WorkBench.DataClasses;
 using WorkBench.DataClasses.Configurator;
 
-using WorkBench.UI_Gen.Cmp20k;
 
 
 namespace WorkBench

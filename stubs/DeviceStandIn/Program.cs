@@ -8,17 +8,20 @@ namespace DeviceStandIn
 	public static class Program
 	{
 		private const string Usage =
-			"usage: DeviceStandIn.exe --seed FILE [--station ID] [--tcp PORT] [--rtu DEVICE]\n" +
+			"usage: DeviceStandIn.exe --seed FILE [--station ID] [--tcp PORT] [--rtu DEVICE] [--udds PORT --udds-info TEXT [--udds-mac MAC]]\n" +
 			"  --seed FILE    register image (see RegisterImage.cs for the format)\n" +
 			"  --station ID   station id of seed lines without one (default 1)\n" +
 			"  --tcp PORT     Modbus TCP on 127.0.0.1:PORT (0 = a free port; the port is printed)\n" +
 			"  --rtu DEVICE   Modbus RTU on a serial device: one end of a socat pty pair\n" +
+			"  --udds PORT    answer the UDP discovery probe on 127.0.0.1:PORT (0 = a free port; printed)\n" +
+			"  --udds-info TEXT  the reply's INFO, \"type,serial,name\"\n" +
+			"  --udds-mac MAC    the reply's MAC (default 02:00:00:00:00:01)\n" +
 			"Runs until it is killed.";
 
 		public static int Main(string[] args)
 		{
-			string seed = null, rtu = null;
-			int tcp = -1;
+			string seed = null, rtu = null, uddsInfo = null, uddsMac = "02:00:00:00:00:01";
+			int tcp = -1, udds = -1;
 			byte station = 1;
 			try
 			{
@@ -31,10 +34,14 @@ namespace DeviceStandIn
 						case "--station": station = byte.Parse(value); i++; break;
 						case "--tcp": tcp = int.Parse(value); i++; break;
 						case "--rtu": rtu = value; i++; break;
+						case "--udds": udds = int.Parse(value); i++; break;
+						case "--udds-info": uddsInfo = value; i++; break;
+						case "--udds-mac": uddsMac = value; i++; break;
 						default: throw new ArgumentException("unknown option " + args[i]);
 					}
 				}
 				if (seed == null || (tcp < 0 && rtu == null)) throw new ArgumentException("a seed file and --tcp or --rtu are needed");
+				if ((udds >= 0) != (uddsInfo != null)) throw new ArgumentException("--udds and --udds-info go together");
 			}
 			catch (Exception e) when (e is ArgumentException || e is FormatException || e is OverflowException)
 			{
@@ -54,6 +61,11 @@ namespace DeviceStandIn
 			{
 				new RtuSlave(image).Start(rtu);
 				Console.WriteLine("rtu " + rtu);
+			}
+			if (udds >= 0)
+			{
+				int port = new UddsResponder(uddsInfo, uddsMac).Start(udds);
+				Console.WriteLine("udds 127.0.0.1:" + port);
 			}
 			Console.Out.Flush();
 			Thread.Sleep(Timeout.Infinite);

@@ -1,7 +1,8 @@
 // Device stand-in: a plain Modbus slave that lets WorkBench and its libraries run without a field device.
 // It is not a model of any device: it holds the registers a seed file gives it, stores what is written and
 // answers function codes 3, 4, 6, 16 and 23, with a Modbus exception for any other function or an address
-// it does not hold.
+// it does not hold. Besides plain registers it holds text slots: an address whose registers are one whole
+// value (the program reads 15 registers of text at 16820 and at 16822, so a slot is not 15 plain registers).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,11 +20,18 @@ namespace DeviceStandIn
 	///   [station:]first-last value           every register of the range
 	///   [station:]address "text" [count]     2 ASCII characters a register, high byte first, NUL-padded to
 	///                                        count registers (default: the text plus a NUL)
-	/// A line without a station belongs to the default station (given on the command line).
+	///   [station:]first[-last] slot ["text"|value]
+	///                                        a text slot at each address, empty or holding the text (2 ASCII
+	///                                        characters a register, high byte first) or one register's value.
+	///                                        A read that starts at a slot gets its registers, NUL-padded or cut
+	///                                        to the count read; a write that starts at a slot replaces them all.
+	/// A line without a station belongs to the default station (given on the command line). A slot and a
+	/// plain register may share an address: requests that start there use the slot.
 	/// </summary>
 	public class RegisterImage
 	{
 		private readonly Dictionary<byte, Dictionary<ushort, ushort>> stations = new Dictionary<byte, Dictionary<ushort, ushort>>();
+		private readonly Dictionary<byte, Dictionary<ushort, ushort[]>> slots = new Dictionary<byte, Dictionary<ushort, ushort[]>>();
 		private readonly object sync = new object();
 
 		public static RegisterImage Load(string seedPath, byte defaultStation)
@@ -82,13 +90,24 @@ namespace DeviceStandIn
 				station = (byte)ParseNumber(where.Substring(0, colon), 255);
 				where = where.Substring(colon + 1);
 			}
-			if (!stations.ContainsKey(station)) stations[station] = new Dictionary<ushort, ushort>();
+			if (!stations.ContainsKey(station))
+			{
+				stations[station] = new Dictionary<ushort, ushort>();
+				slots[station] = new Dictionary<ushort, ushort[]>();
+			}
 			Dictionary<ushort, ushort> regs = stations[station];
 
 			int dash = where.IndexOf('-');
 			int first = ParseNumber(dash >= 0 ? where.Substring(0, dash) : where, 0xFFFF);
 			int last = dash >= 0 ? ParseNumber(where.Substring(dash + 1), 0xFFFF) : first;
 			if (last < first) throw new FormatException("range ends before it starts");
+
+			if (what == "slot" || what.StartsWith("slot ") || what.StartsWith("slot\t"))
+			{
+				ushort[] content = SlotContent(what.Substring(4).Trim());
+				for (int a = first; a <= last; a++) slots[station][(ushort)a] = (ushort[])content.Clone();
+				return;
+			}
 
 			if (what.StartsWith("\""))
 			{
@@ -113,6 +132,19 @@ namespace DeviceStandIn
 			}
 		}
 
+		// A slot's registers from its seed text: nothing, "text" or one value.
+		private static ushort[] SlotContent(string text)
+		{
+			if (text.Length == 0) return new ushort[0];
+			if (!text.StartsWith("\"")) return new[] { (ushort)ParseNumber(text, 0xFFFF) };
+			if (text.Length < 2 || !text.EndsWith("\"")) throw new FormatException("unclosed text");
+			byte[] bytes = Encoding.ASCII.GetBytes(text.Substring(1, text.Length - 2));
+			ushort[] content = new ushort[(bytes.Length + 1) / 2];
+			for (int i = 0; i < content.Length; i++)
+				content[i] = (ushort)((bytes[i * 2] << 8) | (i * 2 + 1 < bytes.Length ? bytes[i * 2 + 1] : 0));
+			return content;
+		}
+
 		private static int ParseNumber(string text, int max)
 		{
 			text = text.Trim();
@@ -129,8 +161,18 @@ namespace DeviceStandIn
 		/// </summary>
 		public byte[] Process(byte station, byte[] pdu)
 		{
+			byte[] reply = Answer(station, pdu);
+			// Refused requests go to stderr, so that a run shows which registers a seed lacks.
+			if (reply != null && reply.Length == 2 && (reply[0] & 0x80) != 0)
+				Console.Error.WriteLine("station " + station + " function " + pdu[0] + (pdu.Length >= 5 ? " address " + Word(pdu, 1) + (pdu[0] == 6 ? " value " : " count ") + Word(pdu, 3) : "") + ": exception " + reply[1]);
+			return reply;
+		}
+
+		private byte[] Answer(byte station, byte[] pdu)
+		{
 			Dictionary<ushort, ushort> regs;
 			if (!stations.TryGetValue(station, out regs)) return null;
+			Dictionary<ushort, ushort[]> text = slots[station];
 			if (pdu.Length < 1) return null;
 			byte fc = pdu[0];
 			lock (sync)
@@ -143,6 +185,7 @@ namespace DeviceStandIn
 							if (pdu.Length != 5) return Exception(fc, 3);
 							int start = Word(pdu, 1), count = Word(pdu, 3);
 							if (count < 1 || count > 125) return Exception(fc, 3);
+							if (text.ContainsKey((ushort)start)) return SlotReply(fc, text[(ushort)start], count);
 							if (!Holds(regs, start, count)) return Exception(fc, 2);
 							return ReadReply(fc, regs, start, count);
 						}
@@ -150,8 +193,9 @@ namespace DeviceStandIn
 						{
 							if (pdu.Length != 5) return Exception(fc, 3);
 							int address = Word(pdu, 1);
-							if (!Holds(regs, address, 1)) return Exception(fc, 2);
-							regs[(ushort)address] = (ushort)Word(pdu, 3);
+							if (text.ContainsKey((ushort)address)) text[(ushort)address] = new[] { (ushort)Word(pdu, 3) };
+							else if (!Holds(regs, address, 1)) return Exception(fc, 2);
+							else regs[(ushort)address] = (ushort)Word(pdu, 3);
 							return (byte[])pdu.Clone();
 						}
 					case 16:
@@ -159,8 +203,9 @@ namespace DeviceStandIn
 							if (pdu.Length < 6) return Exception(fc, 3);
 							int start = Word(pdu, 1), count = Word(pdu, 3), bytes = pdu[5];
 							if (count < 1 || count > 123 || bytes != count * 2 || pdu.Length != 6 + bytes) return Exception(fc, 3);
-							if (!Holds(regs, start, count)) return Exception(fc, 2);
-							Write(regs, start, count, pdu, 6);
+							if (text.ContainsKey((ushort)start)) text[(ushort)start] = Words(pdu, 6, count);
+							else if (!Holds(regs, start, count)) return Exception(fc, 2);
+							else Write(regs, start, count, pdu, 6);
 							return new byte[] { fc, pdu[1], pdu[2], pdu[3], pdu[4] };
 						}
 					case 23:
@@ -170,10 +215,12 @@ namespace DeviceStandIn
 							int writeStart = Word(pdu, 5), writeCount = Word(pdu, 7), bytes = pdu[9];
 							if (readCount < 1 || readCount > 125 || writeCount < 1 || writeCount > 121
 								|| bytes != writeCount * 2 || pdu.Length != 10 + bytes) return Exception(fc, 3);
-							if (!Holds(regs, readStart, readCount) || !Holds(regs, writeStart, writeCount)) return Exception(fc, 2);
+							bool readSlot = text.ContainsKey((ushort)readStart), writeSlot = text.ContainsKey((ushort)writeStart);
+							if ((!readSlot && !Holds(regs, readStart, readCount)) || (!writeSlot && !Holds(regs, writeStart, writeCount))) return Exception(fc, 2);
 							// The write is done before the read
-							Write(regs, writeStart, writeCount, pdu, 10);
-							return ReadReply(fc, regs, readStart, readCount);
+							if (writeSlot) text[(ushort)writeStart] = Words(pdu, 10, writeCount);
+							else Write(regs, writeStart, writeCount, pdu, 10);
+							return readSlot ? SlotReply(fc, text[(ushort)readStart], readCount) : ReadReply(fc, regs, readStart, readCount);
 						}
 					default:
 						return Exception(fc, 1);
@@ -201,6 +248,27 @@ namespace DeviceStandIn
 				reply[3 + i * 2] = (byte)v;
 			}
 			return reply;
+		}
+
+		// A slot read: its registers, NUL-padded or cut to count.
+		private static byte[] SlotReply(byte fc, ushort[] content, int count)
+		{
+			byte[] reply = new byte[2 + count * 2];
+			reply[0] = fc;
+			reply[1] = (byte)(count * 2);
+			for (int i = 0; i < count && i < content.Length; i++)
+			{
+				reply[2 + i * 2] = (byte)(content[i] >> 8);
+				reply[3 + i * 2] = (byte)content[i];
+			}
+			return reply;
+		}
+
+		private static ushort[] Words(byte[] pdu, int offset, int count)
+		{
+			ushort[] words = new ushort[count];
+			for (int i = 0; i < count; i++) words[i] = (ushort)Word(pdu, offset + i * 2);
+			return words;
 		}
 
 		private static void Write(Dictionary<ushort, ushort> regs, int start, int count, byte[] pdu, int offset)

@@ -61,6 +61,7 @@ namespace WorkBench
                 foreach (KeyValue keyValue in table.keyValuePairs)
                     lines.Add(new string[] { keyValue.key, keyValue.value });
 
+                lines.AddRange(table.additionalCsv);
                 lines.Add(new string[] { "" });
             }
 

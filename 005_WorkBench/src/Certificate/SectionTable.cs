@@ -13,6 +13,8 @@ namespace WorkBench
 
         public List<string> additionalHtml = new List<string>();
 
+        public List<string[]> additionalCsv = new List<string[]>();
+
         public SectionTable() { }
 
         public SectionTable(string title)
@@ -25,11 +27,15 @@ namespace WorkBench
             keyValuePairs.Add(new KeyValue(key, value));
         }
 
-        public void AddAdditionalHtml(string[] html, bool atStart)
+        public void AddAdditionalHtml(string[] html, bool addToCSV)
         {
-            if (atStart)
-                additionalHtml.InsertRange(0, html);
-            else additionalHtml.AddRange(html);
+            additionalHtml.AddRange(html);
+
+            if (addToCSV)
+            {
+                foreach (string line in html)
+                    additionalCsv.Add(new string[] { line });
+            }
         }
     }
 }

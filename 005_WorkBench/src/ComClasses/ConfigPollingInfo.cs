@@ -3,7 +3,7 @@ namespace WorkBench.ComClasses
     public class ConfigPollingInfo
     {
         public string pcID = "";
-        public Define.Utilities.Tab currTab = Define.Utilities.Tab.NULL; //auto ready to start polling but doesn't have a tab enabled.
+        public WorkBench.Tab currTab = WorkBench.Tab.NULL; //auto ready to start polling but doesn't have a tab enabled.
         public bool pnlScalingOffsetsVisible = false; // only concerned with the first one for polling.
         public string inputsChannel = "1";
         public WritePendingFlag modemWiFiDynDNSResetPending = new WritePendingFlag();

@@ -12,7 +12,6 @@ using Define;
 using Define.ModbusMaster;
 using Define.ProductInfo;
 using Define.Utilities;
-using WorkBench.CustomControls;
 using WorkBench.Helpers;
 using WorkBench.RegMaps;
 using System.Data;

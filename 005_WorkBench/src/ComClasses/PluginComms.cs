@@ -9,7 +9,6 @@
 using Define.ModbusMaster;
 using WorkBench.DataClasses;
 using WorkBench.Forms;
-using Common;
 using Define;
 using WorkBench.RegMaps;
 
@@ -31,7 +30,7 @@ namespace WorkBench.ComClasses
 
         #region Update Plugin Data
 
-        public static bool UpdateMacro(BaseMacro baseMacro, BaseMacroSubGroup baseMacroSubGroup, Define.MacroWriter.ApplyMode applyMode)
+        public static bool UpdateMacro(BaseMacro baseMacro, BaseMacroSubGroup baseMacroSubGroup, Define.MacroWriter.ApplyMode applyMode = Define.MacroWriter.ApplyMode.FULL)
         {
             var switchingPlugins = new UpdatingPlugins(baseMacro, baseMacroSubGroup, applyMode);
             return UpdateMacro(switchingPlugins);

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using WorkBench.DataClasses.SensorTypes;
-using WorkBench.DataClasses.ChannelDisplay;
 using WorkBench.Helpers;
 using WorkBench.RegMaps;
 

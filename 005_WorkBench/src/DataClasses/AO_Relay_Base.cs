@@ -56,9 +56,9 @@ namespace WorkBench.DataClasses
 
         #region superclass methods
 
-        public override void PopulateAllProperties_BaseChannel()
+        public override void PopulateAllProperties()
         {
-            base.PopulateAllProperties_Base();
+            PopulateBaseProperties();
 
             // Stays null for onboard channels on tabs other than RETRANS and RELAYS, so it is only
             // added when set.
@@ -68,7 +68,7 @@ namespace WorkBench.DataClasses
             }
         }
 
-        public override void AssignSimulationValues_BaseChannel()
+        public override void AssignSimulationValues()
         {
             // Only marks the channel as read; the source register gets no simulated value here.
             hasBeenRead = true;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using WorkBench.DataLogReader;
-using static Define.Comm.Protocol.CommandSet;
-using static WorkBench.RegMaps.RegMap_DataLog;
 
 namespace WorkBench.DataClasses
 {

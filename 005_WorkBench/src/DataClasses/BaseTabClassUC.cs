@@ -4,9 +4,6 @@ using System.Drawing;
 
 using Define;
 using Define.Utilities;
-using Define.NativeAPI;
-using Define.ModbusMaster;
-using Define.ModbusMaster.Exceptions;
 using WorkBench.RegMaps;
 using WorkBench.UI.Configurator;
 
@@ -112,6 +109,16 @@ namespace WorkBench.DataClasses
             {
                 ToggleComms(this, new EventArgs<bool>(state));
             }
+        }
+
+        protected void PauseComms()
+        {
+            CommsActive(false);
+        }
+
+        protected void ResumeComms()
+        {
+            CommsActive(true);
         }
 
     }

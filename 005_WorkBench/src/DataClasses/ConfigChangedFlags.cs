@@ -1,4 +1,3 @@
-using Define.Utilities;
 using WorkBench.RegMaps;
 
 namespace WorkBench.DataClasses

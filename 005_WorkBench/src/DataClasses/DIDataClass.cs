@@ -1,7 +1,6 @@
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Define;
-using Define.Utilities;
 using WorkBench.RegMaps;
 
 namespace WorkBench.DataClasses

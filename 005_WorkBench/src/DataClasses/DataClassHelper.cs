@@ -1,6 +1,4 @@
 using System;
-using Define.ModbusMaster;
-using Define.Utilities;
 using WorkBench.RegMaps;
 
 namespace WorkBench.DataClasses

@@ -9,7 +9,6 @@ using Define;
 using Define.ProductInfo;
 using Define.ModbusMaster;
 using Define.Utilities;
-using Define.C_Sharp;
 
 using WorkBench.ComClasses;
 using WorkBench.DataLogReader;
@@ -19,7 +18,6 @@ using WorkBench.RegMaps;
 
 using ModbusRegisterInfo;
 using Nimbus3_TALDEVANRegMap;
-using WorkBench.Values;
 using WorkBench.Database;
 using Define.MacroWriter;
 

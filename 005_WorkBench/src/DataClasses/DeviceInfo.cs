@@ -2,10 +2,8 @@ using System.Linq;
 using System.Collections.Generic;
 using Define;
 using Define.Utilities;
-using Define.NativeAPI;
 using Define.ModbusMaster;
 using WorkBench.RegMaps;
-using WorkBench.UI.SoftwareUpdate;
 
 
 namespace WorkBench.DataClasses

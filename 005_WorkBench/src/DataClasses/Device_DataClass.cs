@@ -1,12 +1,10 @@
 using System;
 using Define;
-using Define.DevicesSupported;
 using Define.ModbusMaster;
 using Define.Utilities;
 using WorkBench.RegMaps;
 
 using System.Windows.Forms;
-using Define.ErrorCode;
 
 namespace WorkBench.DataClasses
 {

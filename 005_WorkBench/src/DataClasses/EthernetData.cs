@@ -1,5 +1,4 @@
 using static Define.Logging;
-using WorkBench.Settings;
 
 namespace WorkBench.DataClasses
 {

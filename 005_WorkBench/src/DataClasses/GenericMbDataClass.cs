@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Runtime.Serialization;
-using WorkBench.FormPages;
 using WorkBench.RegMaps;
 
 namespace WorkBench.DataClasses

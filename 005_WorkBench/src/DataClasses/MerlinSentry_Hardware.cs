@@ -1,7 +1,3 @@
-using WorkBench.Customization.Common.DataClasses;
-using WorkBench.Customization.Common.Enums;
-using WorkBench.Customization.Common.Interfaces;
-using WorkBench.Customization.Common.SerialCommunication;
 
 
 namespace WorkBench.DataClasses

@@ -3,8 +3,6 @@ using System.Runtime.Serialization;
 
 using WorkBench.RegMaps;
 
-using Define.SmsAlert;
-using Define.Registers;
 
 namespace WorkBench.DataClasses
 {

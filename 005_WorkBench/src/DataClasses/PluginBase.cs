@@ -1,4 +1,3 @@
-using Define.Registers;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -43,7 +43,7 @@ namespace WorkBench.DataClasses
 
         public override void PopulateAllProperties_AO_Relay()
         {
-            base.PopulateAllProperties_BaseChannel();
+            base.PopulateAllProperties();
 
             if (!isModule)
             {
@@ -60,7 +60,7 @@ namespace WorkBench.DataClasses
 
         public override void AssignSimulationValues_AO_Relay()
         {
-            base.AssignSimulationValues_BaseChannel();
+            base.AssignSimulationValues();
 
             name.value = "Relay_" + channel;
             if (!isModule)

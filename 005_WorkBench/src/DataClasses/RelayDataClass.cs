@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using WorkBench.RegMaps;
-using WorkBench.UserControls.AdvancedControls;
 
 namespace WorkBench.DataClasses
 {

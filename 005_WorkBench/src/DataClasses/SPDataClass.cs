@@ -1,15 +1,12 @@
 using System;
 using Define;
-using ProductPicker;
 using System.Net.Sockets;
 using ModbusLibrary;
 using ModbusMaster = Define.ModbusMaster;
 using Define.ModbusMaster;
 using Define.Utilities;
 using Define.ProductInfo;
-using PluginLinking;
 using System.Runtime.Serialization.Formatters.Binary;
-using WorkBench.SharedClasses;
 using WorkBench.DataClasses;
 using WorkBench.Forms;
 using WorkBench.Helpers;

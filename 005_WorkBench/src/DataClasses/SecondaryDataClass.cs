@@ -7,7 +7,6 @@ namespace WorkBench.DataClasses
     using Define;
     using Define.ModbusMaster;
     using Define.Utilities;
-    using Define.Utilities.XamlValidationRules.WPF_for_legacy_windows_forms;
 
     using WorkBench.RegMaps;
 

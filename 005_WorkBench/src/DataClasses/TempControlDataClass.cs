@@ -1,4 +1,3 @@
-using Define.Utilities;
 using System.Collections.Generic;
 using WorkBench.RegMaps;
 

@@ -1,14 +1,11 @@
 using Define;
-using ProductPicker;
 using System.Net.Sockets;
 using ModbusLibrary;
 using ModbusMaster = Define.ModbusMaster;
 using Define.ModbusMaster;
 using Define.Utilities;
 using Define.ProductInfo;
-using PluginLinking;
 using System.Runtime.Serialization.Formatters.Binary;
-using WorkBench.SharedClasses;
 using WorkBench.DataClasses;
 using WorkBench.Forms;
 using WorkBench.Helpers;
@@ -121,6 +118,7 @@ namespace WorkBench.DataClasses
             this.inputSource = dataSource.value;
             
             inputOf = regsToRead[0];
+            equalsOutputOf = regsToRead3[0];
             flowRateScaleIndex = regsToRead5[0];
 
             int resetTimeMask = regsToRead2[0] & 0x000f;

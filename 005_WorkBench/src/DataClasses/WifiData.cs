@@ -1,13 +1,11 @@
 using System;
 using Define;
-using Define.ModbusMaster;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;
 using WorkBench.RegMaps;
 using Define.ProductInfo;
 using ProductInfo = Define.ProductInfo;
-using Define.Utilities;
 
 namespace WorkBench.DataClasses
 {

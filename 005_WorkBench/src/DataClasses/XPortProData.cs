@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using WorkBench.DataClasses.ChannelDisplay;
 using WorkBench.Helpers;
 using WorkBench.RegMaps;
 

@@ -1,6 +1,3 @@
-using Define.Communications.Modbus;
-using Define.Communications.Modbus.Adapter;
-using Define.Communications.Modbus.Converter;
 using System;
 using WorkBench.Helpers;
 

@@ -1,4 +1,3 @@
-using Define.Communications;
 using System;
 using WorkBench.Helpers;
 

@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using WorkBench.DataClasses;
 using WorkBench.UI.Configurator.ModemWiFi;
-using static WorkBench.UI.System.WBMessageBox;
 using Define;
 using ModbusMaster = Define.ModbusMaster;
 using WorkBench.Helpers;

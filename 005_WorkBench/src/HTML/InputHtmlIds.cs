@@ -1,4 +1,3 @@
-using static WorkBench.UI.System.WBMessageBox;
 
 namespace WorkBench.HTML
 {

@@ -4,7 +4,6 @@ using ZedGraph;
 using WorkBench.DataClasses;
 using WorkBench.UserControls.Configurator.DataViewer;
 
-using static WorkBench.UI.System.WBMessageBox;
 
 namespace WorkBench.Helpers
 {

@@ -5,6 +5,8 @@ namespace WorkBench.RegMaps
         public static int aux1 = 18;
         public static int aux3 = 22;
 
+        // "chosen" below: no code or register map shows the address; it was picked to collide
+        // with no other register the program uses.
         // Zen module window: module register 400xx is read at 400xx - 36929 after RegMap_Zen16.modules_command
         public static int su1 = 3144;               // 40073: sensor type, 40074: sensor range
         public static int extraAnalogSetup = 3148;  // 40077: bit 0 temperature scale, bits 1-2 sampling rate

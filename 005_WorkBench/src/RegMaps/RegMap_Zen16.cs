@@ -93,6 +93,8 @@ namespace WorkBench.RegMaps
       public static int errorStatus = 8434;
       public static int errorThreshold = 8435;
 
+      // "chosen" below: no code or register map shows the address; it was picked to collide
+      // with no other register the program uses.
       // Module select: the input/output module written here is the one shown in the module
       // window (module register 400xx at 400xx - 36929). IMDataClass and SecondaryDataClass write 8223 for it.
       public static int modules_command = 8223;

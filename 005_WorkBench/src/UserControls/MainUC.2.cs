@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Define.Utilities;
 using WebKit;
 using WorkBench.ComClasses;
 using System.IO;    //File,FileStream,FileMode
@@ -13,12 +12,8 @@ using Nim3DeviceUtilities;
 using WorkBench.HTML;
 using Define;
 using WorkBench.DataLogReader;
-using Logger;
 using WorkBench.UserControls.Configurator;
 using WorkBench.UserControls.Configurator.RemoteIO;
-using UICommon;
-using Define.Attributes;
-using Define.Utilities.AutoUpdate;
 using WorkBench.UI;
 using WorkBench.UI.ColorTheme;
 using WorkBench.UI.Configurator.ModemWiFi;
@@ -27,13 +22,7 @@ using WorkBench.UserControls.Configurator.DataViewer;
 using WorkBench.UserControls.Configurator.ModemWiFi;
 using WorkBench.UserControls.DataViewer;
 using WorkBench.UI.UserControls_Gen;
-using Define.Utilities.Generic;
-using Define.Utilities.Drivers;
-using DefinePanels.ConfigurationPanels;
-using WorkBench.ComClasses.Subscription;
-using WorkBench.Communication;
-using Define.Utilities.Extensions;
-using ProductPicker;
+using WorkBench.Tools;
 
 
 

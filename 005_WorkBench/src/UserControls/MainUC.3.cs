@@ -6,13 +6,9 @@ using System.Drawing;
 using System.Security.Cryptography;
 using System.Data.SQLite;
 
-using Utilities;
-using Logger.ScrollTextBox_Generic;
-using MacroWriter;
 
 using WorkBench.HTML;
 using WorkBench.DataClasses;
-using WorkBench.MasterStorage;
 using WorkBench.RegMaps;
 using WorkBench.UserControls.Configurator;
 
@@ -20,17 +16,10 @@ using WebKit;
 using WebKit.DOM;
 using Define.Utilities;
 using Define.ModbusMaster;
-using Define.Nim3DeviceUtilities;
 using Define.ProductInfo;
-using Define.Registers;
 using Define.UICommon;
 
-using static Logger.HelperClass;
-using static MacroWriter.HelperClass;
-using static WorkBench.HTML.HTMLHandler;
 using static WorkBench.HTML.HTMLHelper;
-using static WorkBench.HTML.HTMLHandler_DataViewer;
-using static WorkBench.ExcelInterface;
 
 namespace WorkBench.UserControls
 {

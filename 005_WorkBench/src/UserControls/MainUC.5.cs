@@ -193,7 +193,7 @@ namespace WorkBench.UserControls
 
                 if (!readWriteStatusDialog.success)
                 {
-                    if (Solnonix.appState == APPSTATE.DISCONNECTING) Disconnect();
+                    if (Solnonix.appState == APPSTATE.DISCONNECTING) Disconnect(false);
                     else
                     {
                         if (err == "") err = "Error writing to device";

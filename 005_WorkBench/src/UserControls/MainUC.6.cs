@@ -10,29 +10,18 @@
 using Define;
 using Define.UICommon;
 using Define.Utilities;
-using NIM3.HardwareUtility;
-using NIM3.Options;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.IO.Ports;
 using System.Windows.Forms;
 using WebKit;
-using WorkBench.Hardware;
-using WorkBench.Hardware.Modem;
-using WorkBench.Hardware.WiFi;
-using WorkBench.JSON;
 using WorkBench.UI.Configurator.ModemWiFi;
 using WorkBench.UI.UserControls_Gen;
 using WorkBench.UserControls.Configurator;
-using WorkBench.UserControls.Configurator.Device;
 using WorkBench.UserControls.Configurator.DataViewer;
 using WorkBench.UserControls.Configurator.LockUnlock;
-using WorkBench.UserControls.Configurator.Simulation;
 using WorkBench.UserControls.DataViewer;
-using WorkBench.UserControls_Gen;
-using WorkBench.UserControls_Gen.StartView;
-using WorkBench.Zen16;
 
 namespace WorkBench.UserControls
 {

@@ -61,6 +61,8 @@ namespace WorkBench.UserControls
         private Panel pnlOfflineDataSource;
         private Label lblOfflineDataSource;
         private Label lblVersion;
+        private readonly bool isDebug = System.Diagnostics.Debugger.IsAttached;
+        private DateTime debugTimer;
 
         private const int WM_SETREDRAW = 11;
 

@@ -1,4 +1,3 @@
-using Define.Utilities;
 
 namespace WorkBench.DataClasses.Configurator
 {

@@ -18,9 +18,9 @@ using WorkBench.ComClasses;
 using WorkBench.UI.Configurator;
 using WorkBench.UI.Connection;
 using WorkBench.DataClasses;
+using WorkBench.Tools;
 using WorkBench.UI.ColorTheme;
 using Define.ModbusMaster;
-using Define.Utilities;
 
 namespace WorkBench.UI.UserControls_Gen {
     public partial class Connect_WorkBenchUC : BaseTabClassUC {

@@ -10,7 +10,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Define;
 using ProductInfo = Define.ProductInfo;
-using Define.ModbusMaster;
 
 namespace WorkBench.UI.UserControls_Gen {
     public partial class DiscoveredDevice : UserControl {

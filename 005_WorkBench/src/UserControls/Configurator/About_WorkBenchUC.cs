@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using System.Drawing;
 using System.Windows.Forms;
-using Define.Logging;
+using Define;
 using Define.ProductPicker;
 using Define.UICommon;
 using Define.Utilities;
@@ -20,7 +20,7 @@ namespace WorkBench.UserControls.Configurator
             InitializeComponent();
             lblVersion.Text = ConfigHelper.GetDisplayableWbVersion();
             tabImage = "tab_About.png";
-            LogToFile.Log("     Initialized Components - About_WorkBench");
+            Logging.LogToFile("     Initialized Components - About_WorkBench");
         }
 
         private void About_WorkBench_Load(object sender, EventArgs e)

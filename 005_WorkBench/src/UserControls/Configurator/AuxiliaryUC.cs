@@ -2,18 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using Define.Controls;
 using WorkBench.Properties;
 using Define.Utilities;
 using WorkBench.UI;
-using Define.Controls.ZedGraph;
 using ZedGraph;
-using Define.Threading.ModbusLibrary;
-using Define.BasicCommunication;
-using Define.Threading;
+using Label = System.Windows.Forms.Label;
 using WorkBench.DataClasses;
-using DefineConstants;
-using SQLite;
 using WorkBench.UI.ColorTheme;
 
 namespace WorkBench.UserControls.Configurator

@@ -1,5 +1,4 @@
 using System;
-using Define.UICommon;
 using Define.Utilities;
 using WorkBench.DataClasses;
 

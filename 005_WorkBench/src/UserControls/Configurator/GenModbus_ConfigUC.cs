@@ -4,7 +4,6 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Windows.Forms;
 using Define;
-using Define.UserData;
 using Define.Utilities;
 using System.Resources;
 using System.Reflection;
@@ -12,7 +11,6 @@ using System.Runtime.InteropServices; // for DLL
 
 using ProductInfo = Define.ProductInfo;
 
-using WorkBench.PlatformClasses;
 using WorkBench.DataClasses;
 
 namespace WorkBench.UserControls.Configurator

@@ -5,9 +5,6 @@ using System.Drawing;
 using WorkBench.DataClasses;
 using Define;
 using Define.Utilities;
-using Q = WorkBench.UI.QuickDrawFunctions;
-using dt = Define.Utilities.Database_Functions.DataTableCommon;
-using dbf = Define.Utilities.Database_Functions;
 
 
 namespace WorkBench.UserControls.Configurator

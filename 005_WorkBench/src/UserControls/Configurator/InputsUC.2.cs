@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 using WorkBench.DataClasses;
-using WorkBench.Utilities;
 using WorkBench.UI.Configurator;
 using System.Drawing;
 using System.Collections.Generic;

@@ -2,17 +2,10 @@ using System;
 using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
-using WorkBench.DefineCalls;
 using WorkBench.DataClasses;
 using WorkBench.Properties;
-using WorkBench.UI.FormConfigurator;
-using WorkBench.UI.PortConfig.TransportAndProtocols.ModbusRTUAndTCP;
-using WorkBench.DataClasses.PortConfigClasses.TransportAndProtocols;
 using WorkBench.UI.Configurator;
-using WorkBench.UI.NetworkStatus;
 using Define.Utilities;
-using WorkBench.UI.Cryo;
-using WorkBench.UI.MacroBuilderPro;
 
 namespace WorkBench.UserControls.Configurator
 {

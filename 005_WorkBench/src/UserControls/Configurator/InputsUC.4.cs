@@ -3,9 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using WorkBench.Utilities;
 using WorkBench.DataClasses;
-using Define.Utilities;
 using Define;
 using ProductInfo = Define.ProductInfo;
 using Nim3DeviceUtilities;
@@ -410,7 +408,7 @@ namespace WorkBench.UserControls.Configurator {
 
                 // :> Add Retransmission Title
                 // Hide Retransmission module if a Merlin Sentry has no analog output
-                if (!Solnonix.device.isMerlinSentry || Solnonix.device.merlinSentryHardware.aoType != AnalogOutputType.NULL) {
+                if (!Solnonix.device.isMerlinSentry || Solnonix.device.merlinSentryHardware.aoType != AOMode.NONE) {
                     pnlNeededOutput.Add(pnlOutput_Title);
                     // :> add Retransmission Controls
                     pnlNeededOutput.Add(pnlOutputVal);

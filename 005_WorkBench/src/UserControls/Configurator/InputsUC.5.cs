@@ -8,9 +8,6 @@ using Define;
 using ProductInfo = Define.ProductInfo;
 using WorkBench.DataClasses;
 using WorkBench.DataLogReader;
-using Define.Utilities;
-using Logger;
-using Define.ConfiguratorUtilities;
 
 namespace WorkBench.UserControls.Configurator
 {

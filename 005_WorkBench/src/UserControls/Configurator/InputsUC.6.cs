@@ -8,12 +8,8 @@ using System.Resources;
 using System.Windows.Forms;
 using Define;
 using ProductInfo = Define.ProductInfo;
-using WorkBench.CustomControls;
 using WorkBench.DataClasses;
-using WorkBench.EventArguments;
 using WorkBench.HTML;
-using WorkBench.UserControls.Configurator.Zen_XPS;
-using ValueType = WorkBench.DataClasses.ValueType;
 using Utilities = Define.Utilities;
 
 #endregion

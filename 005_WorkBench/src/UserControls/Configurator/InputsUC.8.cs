@@ -2,12 +2,8 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using Define;
-using Define.DataStructures;
 using Define.Utilities;
 using WorkBench.DataClasses;
-using WorkBench.DataClasses.FormHelperClasses;
-using WorkBench.DataClasses.WebTableClasses;
-using Logger;
 
 namespace WorkBench.UserControls.Configurator
 {

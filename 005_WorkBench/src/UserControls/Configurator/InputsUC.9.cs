@@ -16,9 +16,7 @@ using System.Xml.Xsl;
 using Microsoft.Win32;
 using System.Xml.XPath;
 
-using Utilities;
 using WorkBench.DataClasses;
-using WorkBench.TempClasses;
 using WorkBench.ComClasses;
 
 namespace WorkBench.UserControls.Configurator

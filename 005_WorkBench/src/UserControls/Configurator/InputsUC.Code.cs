@@ -1,6 +1,5 @@
 #region Using Directives
 
-using DefineAPI;
 
 using ModbusMaster = Define.ModbusMaster;
 
@@ -9,7 +8,6 @@ using System.Data;
 using System.Windows.Forms;
 
 using WorkBench.DataClasses;
-using WorkBench.Engine;
 
 using Define;
 using ProductInfo = Define.ProductInfo;

@@ -1,5 +1,6 @@
 using Define;
 using ProductInfo = Define.ProductInfo;
+using Utilities = Define.Utilities;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

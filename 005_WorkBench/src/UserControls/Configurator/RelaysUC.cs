@@ -15,10 +15,7 @@ using System.Windows.Forms;
 using WorkBench.UI.ColorTheme;
 using WorkBench.DataClasses;
 using Define.Utilities;
-using Define.DEFCON;
-using Define.AppConstants;
 using WorkBench.RegMaps;
-using WorkBench.Interfaces;
 
 namespace WorkBench.UserControls.Configurator
 {

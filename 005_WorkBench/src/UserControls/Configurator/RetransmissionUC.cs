@@ -15,15 +15,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using WorkBench.Helpers;
-using WorkBench.ChannelControls;
 using WorkBench.UI;
 
 using WorkBench.DataClasses;
 
-using Define.Constants;
 using Define.Utilities;
 
-using Logger;
 
 namespace WorkBench.UserControls.Configurator
 {
@@ -141,8 +138,8 @@ namespace WorkBench.UserControls.Configurator
 
             applyImage = "btn_Apply_Output.png";
             tabImage = "tab_Retransmission.png";
-            footerColor = ColorTheme.ConfigColors.clrApplyFooter_Retrans;
-            applyTextColor = ColorTheme.ConfigColors.clrApplyText_Retrans;
+            footerColor = UI.ColorTheme.ConfigColors.clrApplyFooter_Retrans;
+            applyTextColor = UI.ColorTheme.ConfigColors.clrApplyText_Retrans;
 
             // This runs after InitializeComponent, so the colour replaces the Khaki set by the
             // designer.

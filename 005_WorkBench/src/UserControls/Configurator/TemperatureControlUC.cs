@@ -5,15 +5,9 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using Define.Language;
 using Define.Utilities;
-using BRAVIRIA.Hardware.State;
-using BRAVIRIA.Hardware;
-using BRAVIRIA.Utilities;
 using WorkBench.DataClasses;
 using WorkBench.UI;
-using WorkBench.UI.Class;
-using WorkBench.UI.CustomControls;
 using WorkBench.UI.Configurator;
 using WorkBench.UI.ColorTheme;
 

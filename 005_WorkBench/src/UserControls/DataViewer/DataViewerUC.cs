@@ -275,9 +275,10 @@ namespace WorkBench.UserControls.DataViewer
 
             StoreReadData(onlineSerial, dataSource.dataSourceID, data);
 
-            if (data.readCancelled && tabChangeCanceledDownload)
+            if (data.readCancelled)
             {
-                TabChangeHasCanceledDownload?.Invoke(this, EventArgs.Empty);
+                if (tabChangeCanceledDownload)
+                    TabChangeHasCanceledDownload?.Invoke(this, EventArgs.Empty);
                 return;
             }
 

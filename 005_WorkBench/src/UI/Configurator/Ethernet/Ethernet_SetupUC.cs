@@ -4,19 +4,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
-using SQLite;
 using Define;
-using Define.RadiaCodeDefines;
 using Define.Utilities;
-using Define.DataLogging;
-using Define.EventArgs;
-using Define.SQLiteDefines;
 using Define.ProductInfo;
 using ProductInfo = Define.ProductInfo;
-using Define.ApplicationDefines;
 
 using WorkBench.DataClasses;
-using WorkBench.Data;
 using WorkBench.UI;
 
 namespace WorkBench.UI.Configurator.Ethernet

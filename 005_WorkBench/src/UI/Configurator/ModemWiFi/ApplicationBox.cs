@@ -7,6 +7,7 @@ using WorkBench.ComClasses;
 using Define.Utilities;
 using WorkBench.UI.UserControls_Gen;
 using WorkBench.DataClasses.Configurator;
+using WorkBench.Tools;
 
 namespace WorkBench.UI.Configurator.ModemWiFi
 {
@@ -141,7 +142,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
             {
                 string app_img = "app_" + img_keyword + ".png";
                 Image img = Image.FromFile(this.appImgDir + app_img);
-                this.pbApp.AddImage(new Bitmap(img), 0, 0, img.Width, img.Height);
+                this.pbApp.AddImage(new Bitmap(img), 0, 0, img.Width, img.Height, 0);
             }
 
             Point signalLoc;
@@ -151,7 +152,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
 
                 string signal_img = "signalStrength" + this.signalStrength.currAppSignal.ToString() + "_App.png";
                 Image img = Image.FromFile(Solnonix.filePath_ModemWiFiGen + signal_img);
-                this.pbApp.AddImage(new Bitmap(img), signalLoc.X, signalLoc.Y, img.Width, img.Height);
+                this.pbApp.AddImage(new Bitmap(img), signalLoc.X, signalLoc.Y, img.Width, img.Height, 0);
             }
 
             if (this.app == ModemWiFiApp.REMOTE_ACCESS && this.currDnsState != DNSState.HIDDEN)
@@ -173,7 +174,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
                 }
 
                 Image img = Image.FromFile(Solnonix.filePath_ModemWiFiGen + dns_Img);
-                this.pbApp.AddImage(new Bitmap(img), dnsLoc.X, dnsLoc.Y, img.Width, img.Height);
+                this.pbApp.AddImage(new Bitmap(img), dnsLoc.X, dnsLoc.Y, img.Width, img.Height, 0);
             }
 
             this.pbApp.Redraw();

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 
 using WorkBench.DataClasses;
 using WorkBench.UI.ColorTheme;
-using Define.Globals;
 using Define.ProductInfo;
 
 namespace WorkBench.UI.Configurator.ModemWiFi

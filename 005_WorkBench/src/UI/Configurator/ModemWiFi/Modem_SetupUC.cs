@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 
 using WorkBench.DataClasses;
-using Define.Globals;
 using Define.ProductInfo;
 
 namespace WorkBench.UI.Configurator.ModemWiFi

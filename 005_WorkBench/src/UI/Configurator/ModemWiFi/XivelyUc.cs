@@ -3,10 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using Define.Utilities;
 using WorkBench.DataClasses;
-using WorkBench.ProductPicker.ProductPicker;
-using WorkBench.UI.BlackChip;
-using WorkBench.UI.BlackChip.Cellular;
-using UI.Common;
 using WorkBench.UI.ColorTheme;
 
 namespace WorkBench.UI.Configurator.ModemWiFi

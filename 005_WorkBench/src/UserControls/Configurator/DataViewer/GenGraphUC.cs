@@ -14,9 +14,7 @@ using System.Windows.Forms;
 using System.Drawing;
 using ZedGraph;
 using WorkBench;
-using UICommon;
 using Define;
-using Define.Utilities;
 
 namespace WorkBench.UserControls.Configurator.DataViewer
 {

@@ -7,7 +7,6 @@
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using UICommon;
 
 namespace WorkBench.UserControls.Configurator.DataViewer
 {

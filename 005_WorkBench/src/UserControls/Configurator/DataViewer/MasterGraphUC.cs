@@ -12,6 +12,7 @@ using System.Drawing;
 using System.ComponentModel;
 using System.Windows.Forms;
 using ZedGraph;
+using Label = System.Windows.Forms.Label;
 
 namespace WorkBench.UserControls.Configurator.DataViewer
 {
@@ -505,13 +506,13 @@ namespace WorkBench.UserControls.Configurator.DataViewer
                 if (!main_graphBlankedDueToNoData)
                 {//we just realized we have no data
                     main_graphBlankedDueToNoData = true;                    
-                    BlankGraph(zgcMaster);                    
+                    BlankGraph(zgcMaster, false);                    
                 }
             }
             else if(main_graphBlankedDueToNoData)
             {
                 main_graphBlankedDueToNoData = false;
-                UnblankGraph(zgcMaster);
+                UnblankGraph(zgcMaster, false);
             }
         }
         

@@ -15,11 +15,7 @@ using System.Windows.Forms;
 
 using ZedGraph;
 
-using Define.Utilities;
-using Define.Configuration;
-using Define.Configuration.Firmware;
 
-using Nim.DataViewer;
 
 namespace WorkBench.UserControls.Configurator.DataViewer
 {

@@ -2,10 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using Define.File;
-using Define.Genset;
-using Define.Utilities;
-using static WorkBench.AbstractDevice;
 
 namespace WorkBench.UserControls.Configurator.ModemWiFi
 {

@@ -1,11 +1,9 @@
-using Define.DataClasses;
 #if !MAC
 using Nim3DeviceUtilities;
 #endif
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using udpDiscoveryService;
 using WorkBench.DataClasses;
 using WorkBench.DataClasses.Configurator;
 using WorkBench.UI;

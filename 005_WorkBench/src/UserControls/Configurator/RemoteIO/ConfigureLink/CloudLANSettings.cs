@@ -186,6 +186,8 @@ namespace WorkBench.UserControls.Configurator.RemoteIO.ConfigureLink
 
 		private void pnlCancel_MouseClick (object sender, MouseEventArgs e)
 		{
+			if (CancelClicked != null)
+				CancelClicked (this, EventArgs.Empty);
 		}
 	}
 }
