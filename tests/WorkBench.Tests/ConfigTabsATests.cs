@@ -144,7 +144,8 @@ namespace WorkBench.Tests
 				Assert.True(Solnonix.deviceAlt.xportDataAltered);
 			}
 		}
-			[Fact]
+
+		[Fact]
 		public void XivelySiteDetails_CheckedAndSavedToDeviceAltPlugin()
 		{
 			Device device = SimulatedDevice();

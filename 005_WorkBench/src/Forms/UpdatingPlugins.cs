@@ -2,7 +2,8 @@
  * Shown by PluginComms.UpdateMacro while a macro is written to the device. A plugin (base macro)
  * is written from the newest matching file that PluginComms.GetLatestVersionOfBaseMacroFromDir
  * picks; an application or custom macro from the path given. The write runs off the UI thread
- * through MacroWriter once the window is shown, and the window closes itself when it ends.
+ * once the window is shown: the macro name the file holds goes to the device's base or custom macro
+ * registers, and the window closes itself when it ends.
  * error is "" after a successful write, otherwise the reason.
  */
 using System;
@@ -10,8 +11,10 @@ using System.ComponentModel;
 using System.IO;
 using System.Windows.Forms;
 using Define.MacroWriter;
+using Define.ModbusMaster;
 using WorkBench.ComClasses;
 using WorkBench.DataClasses;
+using WorkBench.RegMaps;
 
 namespace WorkBench.Forms
 {
@@ -21,6 +24,7 @@ namespace WorkBench.Forms
 
         private readonly string macroPath = "";
         private readonly ApplyMode applyMode = ApplyMode.FULL;
+        private readonly int macroRegister = RegMap_Zen16.customMacro;
         private readonly BackgroundWorker worker = new BackgroundWorker();
 
         public UpdatingPlugins(BaseMacro baseMacro, BaseMacroSubGroup baseMacroSubGroup, ApplyMode applyMode)
@@ -29,6 +33,7 @@ namespace WorkBench.Forms
             string macroFile = "";
             PluginComms.GetLatestVersionOfBaseMacroFromDir(baseMacro, baseMacroSubGroup, ref macroFile, ref macroPath);
             this.applyMode = applyMode;
+            macroRegister = RegMap_Zen16.baseMacro;
             lblTitle.Text = "Switching plugin";
             lblFile.Text = macroFile;
         }
@@ -61,15 +66,9 @@ namespace WorkBench.Forms
 
         private void Worker_DoWork(object sender, DoWorkEventArgs e)
         {
-            string err = "";
-            if (!MacroWriter.WriteMacro(macroPath, applyMode, ref err))
-            {
-                e.Result = err == "" ? "Error writing plugin" : err;
-            }
-            else
-            {
-                e.Result = "";
-            }
+            string[] lines = File.ReadAllLines(macroPath);
+            string macroName = lines.Length > 0 ? lines[0].Trim() : "";
+            e.Result = macroName != "" && TcpRtuWrap.WriteTextRegisters(macroName, macroRegister) ? "" : "Error writing plugin";
         }
 
         private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
