@@ -57,7 +57,7 @@ namespace WorkBench
         /// Most path fields below append a folder name straight onto this value without adding a
         /// separator.
         /// </summary>
-        public static string appDir = AppDomain.CurrentDomain.BaseDirectory;
+        public static string appDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\') + "/";
 
         public static SoftwareType softwareType = SoftwareType.WorkBench3;
         /// <summary>

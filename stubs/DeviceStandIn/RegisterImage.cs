@@ -2,7 +2,8 @@
 // It is not a model of any device: it holds the registers a seed file gives it, stores what is written and
 // answers function codes 3, 4, 6, 16 and 23, with a Modbus exception for any other function or an address
 // it does not hold. Besides plain registers it holds text slots: an address whose registers are one whole
-// value (the program reads 15 registers of text at 16820 and at 16822, so a slot is not 15 plain registers).
+// value (the program reads 15 registers of text at 16820 and at 16822, so a slot is not 15 plain registers),
+// and data logs: an address whose reads answer the record a pointer register selects.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -25,6 +26,17 @@ namespace DeviceStandIn
 	///                                        characters a register, high byte first) or one register's value.
 	///                                        A read that starts at a slot gets its registers, NUL-padded or cut
 	///                                        to the count read; a write that starts at a slot replaces them all.
+	///   [station:]first[-last] slot bytes HH HH ...
+	///                                        a slot holding these hex bytes (high byte of a register first,
+	///                                        a last odd byte padded with 0)
+	///   [station:]address log POINTER bytes HH HH ...
+	///                                        one record of a data log read at address, appended to the records
+	///                                        of earlier lines (the first line is record 0). A read (function 3,
+	///                                        4 or 23) that starts at address gets the record whose number is
+	///                                        the 32-bit value at POINTER (low word first, at POINTER; high word
+	///                                        at POINTER+1), NUL-padded or cut to the count read, and zeros past
+	///                                        the last record. A function 23 request writes the pointer first.
+	///   include FILE                         the lines of another seed file (a path relative to this file)
 	/// A line without a station belongs to the default station (given on the command line). A slot and a
 	/// plain register may share an address: requests that start there use the slot.
 	/// </summary>
@@ -32,11 +44,25 @@ namespace DeviceStandIn
 	{
 		private readonly Dictionary<byte, Dictionary<ushort, ushort>> stations = new Dictionary<byte, Dictionary<ushort, ushort>>();
 		private readonly Dictionary<byte, Dictionary<ushort, ushort[]>> slots = new Dictionary<byte, Dictionary<ushort, ushort[]>>();
+		private readonly Dictionary<byte, Dictionary<ushort, DataLog>> logs = new Dictionary<byte, Dictionary<ushort, DataLog>>();
+
+		// The records of a data log and the register that holds the number of the record to read
+		private class DataLog
+		{
+			public ushort pointer;
+			public List<ushort[]> records = new List<ushort[]>();
+		}
 		private readonly object sync = new object();
 
 		public static RegisterImage Load(string seedPath, byte defaultStation)
 		{
 			RegisterImage image = new RegisterImage();
+			image.LoadFile(seedPath, defaultStation);
+			return image;
+		}
+
+		private void LoadFile(string seedPath, byte defaultStation)
+		{
 			int lineNo = 0;
 			foreach (string rawLine in File.ReadAllLines(seedPath))
 			{
@@ -45,14 +71,15 @@ namespace DeviceStandIn
 				if (line.Length == 0) continue;
 				try
 				{
-					image.Seed(line, defaultStation);
+					if (line.StartsWith("include ") || line.StartsWith("include\t"))
+						LoadFile(Path.Combine(Path.GetDirectoryName(Path.GetFullPath(seedPath)), line.Substring(8).Trim()), defaultStation);
+					else Seed(line, defaultStation);
 				}
 				catch (Exception e) when (e is FormatException || e is OverflowException || e is ArgumentException)
 				{
 					throw new FormatException(seedPath + ":" + lineNo + ": " + e.Message, e);
 				}
 			}
-			return image;
 		}
 
 		public bool Serves(byte station)
@@ -94,6 +121,7 @@ namespace DeviceStandIn
 			{
 				stations[station] = new Dictionary<ushort, ushort>();
 				slots[station] = new Dictionary<ushort, ushort[]>();
+				logs[station] = new Dictionary<ushort, DataLog>();
 			}
 			Dictionary<ushort, ushort> regs = stations[station];
 
@@ -101,6 +129,20 @@ namespace DeviceStandIn
 			int first = ParseNumber(dash >= 0 ? where.Substring(0, dash) : where, 0xFFFF);
 			int last = dash >= 0 ? ParseNumber(where.Substring(dash + 1), 0xFFFF) : first;
 			if (last < first) throw new FormatException("range ends before it starts");
+
+			if (what.StartsWith("log ") || what.StartsWith("log\t"))
+			{
+				string rest = what.Substring(4).Trim();
+				int space = rest.IndexOfAny(new[] { ' ', '\t' });
+				if (space < 0 || dash >= 0) throw new FormatException("expected: address log POINTER bytes HH ...");
+				ushort pointer = (ushort)ParseNumber(rest.Substring(0, space), 0xFFFE);
+				DataLog log;
+				if (!logs[station].TryGetValue((ushort)first, out log))
+					logs[station][(ushort)first] = log = new DataLog { pointer = pointer };
+				else if (log.pointer != pointer) throw new FormatException("the log at " + first + " has its pointer at " + log.pointer);
+				log.records.Add(SlotContent(rest.Substring(space).Trim()));
+				return;
+			}
 
 			if (what == "slot" || what.StartsWith("slot ") || what.StartsWith("slot\t"))
 			{
@@ -132,10 +174,18 @@ namespace DeviceStandIn
 			}
 		}
 
-		// A slot's registers from its seed text: nothing, "text" or one value.
+		// A slot's registers from its seed text: nothing, "text", one value or bytes HH HH ...
 		private static ushort[] SlotContent(string text)
 		{
 			if (text.Length == 0) return new ushort[0];
+			if (text.StartsWith("bytes ") || text.StartsWith("bytes\t"))
+			{
+				string[] hex = text.Substring(6).Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries);
+				ushort[] words = new ushort[(hex.Length + 1) / 2];
+				for (int i = 0; i < hex.Length; i++)
+					words[i / 2] |= (ushort)(byte.Parse(hex[i], NumberStyles.HexNumber, CultureInfo.InvariantCulture) << (i % 2 == 0 ? 8 : 0));
+				return words;
+			}
 			if (!text.StartsWith("\"")) return new[] { (ushort)ParseNumber(text, 0xFFFF) };
 			if (text.Length < 2 || !text.EndsWith("\"")) throw new FormatException("unclosed text");
 			byte[] bytes = Encoding.ASCII.GetBytes(text.Substring(1, text.Length - 2));
@@ -173,6 +223,7 @@ namespace DeviceStandIn
 			Dictionary<ushort, ushort> regs;
 			if (!stations.TryGetValue(station, out regs)) return null;
 			Dictionary<ushort, ushort[]> text = slots[station];
+			Dictionary<ushort, DataLog> log = logs[station];
 			if (pdu.Length < 1) return null;
 			byte fc = pdu[0];
 			lock (sync)
@@ -185,6 +236,7 @@ namespace DeviceStandIn
 							if (pdu.Length != 5) return Exception(fc, 3);
 							int start = Word(pdu, 1), count = Word(pdu, 3);
 							if (count < 1 || count > 125) return Exception(fc, 3);
+							if (log.ContainsKey((ushort)start)) return SlotReply(fc, Record(regs, log[(ushort)start]), count);
 							if (text.ContainsKey((ushort)start)) return SlotReply(fc, text[(ushort)start], count);
 							if (!Holds(regs, start, count)) return Exception(fc, 2);
 							return ReadReply(fc, regs, start, count);
@@ -215,17 +267,29 @@ namespace DeviceStandIn
 							int writeStart = Word(pdu, 5), writeCount = Word(pdu, 7), bytes = pdu[9];
 							if (readCount < 1 || readCount > 125 || writeCount < 1 || writeCount > 121
 								|| bytes != writeCount * 2 || pdu.Length != 10 + bytes) return Exception(fc, 3);
+							bool readLog = log.ContainsKey((ushort)readStart);
 							bool readSlot = text.ContainsKey((ushort)readStart), writeSlot = text.ContainsKey((ushort)writeStart);
-							if ((!readSlot && !Holds(regs, readStart, readCount)) || (!writeSlot && !Holds(regs, writeStart, writeCount))) return Exception(fc, 2);
+							if ((!readLog && !readSlot && !Holds(regs, readStart, readCount)) || (!writeSlot && !Holds(regs, writeStart, writeCount))) return Exception(fc, 2);
 							// The write is done before the read
 							if (writeSlot) text[(ushort)writeStart] = Words(pdu, 10, writeCount);
 							else Write(regs, writeStart, writeCount, pdu, 10);
+							if (readLog) return SlotReply(fc, Record(regs, log[(ushort)readStart]), readCount);
 							return readSlot ? SlotReply(fc, text[(ushort)readStart], readCount) : ReadReply(fc, regs, readStart, readCount);
 						}
 					default:
 						return Exception(fc, 1);
 				}
 			}
+		}
+
+		// The record the log's pointer selects; none past the last record
+		private static ushort[] Record(Dictionary<ushort, ushort> regs, DataLog log)
+		{
+			ushort low, high;
+			regs.TryGetValue(log.pointer, out low);
+			regs.TryGetValue((ushort)(log.pointer + 1), out high);
+			long number = ((long)high << 16) | low;
+			return number < log.records.Count ? log.records[(int)number] : new ushort[0];
 		}
 
 		private static bool Holds(Dictionary<ushort, ushort> regs, int start, int count)

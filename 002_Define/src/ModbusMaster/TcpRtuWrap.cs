@@ -40,6 +40,9 @@ namespace Define.ModbusMaster
 		internal static readonly SimpleModbusMaster master = new SimpleModbusMaster() { AddressMode = SimpleModbusMaster.AddressingMode.ZERO_BASED };
 		internal static readonly object commsLock = new object();
 		static int retries;
+		// Set by OpenConnections and cleared by CloseConnections: a link lost in between (a TCP device that went
+		// away) is opened again by the next read or write, so that polling finds the device when it is back.
+		static bool linkWanted;
 
 		internal static bool IsSerial(ConType type)
 		{
@@ -71,6 +74,7 @@ namespace Define.ModbusMaster
 						master.ConnectTCP(ipAdd, TCPport);
 					}
 					retries = master.Retries;
+					linkWanted = true;
 					return true;
 				}
 				catch (Exception ex)
@@ -86,6 +90,7 @@ namespace Define.ModbusMaster
 		{
 			lock (commsLock)
 			{
+				linkWanted = false;
 				try
 				{
 					master.Disconnect();
@@ -221,7 +226,7 @@ namespace Define.ModbusMaster
 
 		static void Prepare()
 		{
-			if (!master.Connected)
+			if (!master.Connected && !(linkWanted && OpenConnections(true)))
 				throw new InvalidOperationException("No connection is open.");
 			master.readTimeout = timeout;
 			master.WriteTimeout = timeout;
@@ -241,6 +246,7 @@ namespace Define.ModbusMaster
 				catch (Exception ex)
 				{
 					Logging.LogToFile(name + " " + register + ": " + ex.Message);
+					DropFailedTcpLink(ex);
 					return false;
 				}
 			}
@@ -259,7 +265,20 @@ namespace Define.ModbusMaster
 				{
 					throw new ModbusDeviceException(ex.Message, ex.InnerException);
 				}
+				catch (Exception ex)
+				{
+					DropFailedTcpLink(ex);
+					throw;
+				}
 			}
+		}
+
+		// A TCP exchange that failed other than by a device's exception reply leaves the socket unusable: it is closed
+		// here and opened again by the next call (see linkWanted). A serial port stays open.
+		static void DropFailedTcpLink(Exception ex)
+		{
+			if (!IsSerial(conType) && !(ex.InnerException is global::Modbus.SlaveException) && !(ex is global::Modbus.SlaveException))
+				master.Disconnect();
 		}
 	}
 }

@@ -616,6 +616,7 @@ namespace WorkBench.UserControls
             appFontCollection.AddMemoryFont(appFontData, appFontDataLength);
             Marshal.FreeCoTaskMem(appFontData);
             var fontFamA = appFontCollection.Families[0];
+            try { new Font(fontFamA, 1f).GetHeight(); } catch (ArgumentException) { fontFamA = new FontFamily(fontFamA.Name); } // libgdiplus draws no private family: use the installed one of that name
             return fontFamA;
         }
 

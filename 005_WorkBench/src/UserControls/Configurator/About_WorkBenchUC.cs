@@ -48,6 +48,7 @@ namespace WorkBench.UserControls.Configurator
             {
                 case "F10":
                 {
+                    ShowStampProductCodeDialog();
                     break;
                 }
             }

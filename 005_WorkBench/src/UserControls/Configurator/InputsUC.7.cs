@@ -14,7 +14,7 @@ namespace WorkBench.UserControls.Configurator
         bool HasEventHandler(Control control, string eventName)
         {
             EventHandlerList eventHandlerList = (EventHandlerList)typeof(Component).GetProperty("Events", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(control, null);
-            object eventName_Key = typeof(Control).GetField(eventName, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic).GetValue(null);
+            object eventName_Key = (typeof(Control).GetField(eventName, System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic) ?? typeof(Control).GetField(eventName.Substring(5) + "Event", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)).GetValue(null);  // Mono names the key ClickEvent
             Delegate eventHandlerDelegate = eventHandlerList[eventName_Key];
             if (eventHandlerDelegate == null)
             {

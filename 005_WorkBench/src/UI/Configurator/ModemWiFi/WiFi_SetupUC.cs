@@ -61,10 +61,10 @@ namespace WorkBench.UI.Configurator.ModemWiFi
         private Image imgSwitchOff    = Image.FromFile(Solnonix.filePath_Gen       + @"switch_Off.png");
         private Image imgSwitchMiddle = Image.FromFile(Solnonix.filePath_Gen       + @"switch_Middle.png");
         private Image imgWiFiScan     = Image.FromFile(Solnonix.filePath_WorkBench + @"btn23_Scan.png");
-        private Image imgSignal_0     = Image.FromFile(Solnonix.filePath_WorkBench + @"WiFi\icon_SigStrength_0.png");
-        private Image imgSignal_1     = Image.FromFile(Solnonix.filePath_WorkBench + @"WiFi\icon_SigStrength_1.png");
-        private Image imgSignal_2     = Image.FromFile(Solnonix.filePath_WorkBench + @"WiFi\icon_SigStrength_2.png");
-        private Image imgSignal_3     = Image.FromFile(Solnonix.filePath_WorkBench + @"WiFi\icon_SigStrength_3.png");
+        private Image imgSignal_0     = Image.FromFile(Solnonix.filePath_WorkBench + @"WiFi/icon_SigStrength_0.png");
+        private Image imgSignal_1     = Image.FromFile(Solnonix.filePath_WorkBench + @"WiFi/icon_SigStrength_1.png");
+        private Image imgSignal_2     = Image.FromFile(Solnonix.filePath_WorkBench + @"WiFi/icon_SigStrength_2.png");
+        private Image imgSignal_3     = Image.FromFile(Solnonix.filePath_WorkBench + @"WiFi/icon_SigStrength_3.png");
 
         private ToolTip ttShowPass = new ToolTip();
 
