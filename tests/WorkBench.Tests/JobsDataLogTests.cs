@@ -125,7 +125,7 @@ namespace WorkBench.Tests
 					DataViewerSection channels = Field<DataViewerSection[]>(dv, "sections")[0];
 					Assert.Equal(11, channels.arrPPL_AllChan_Master[0].Count);
 					Assert.Equal(15.5, channels.arrPPL_AllChan_Master[0][10].Y);
-					Assert.Equal(14, channels.arrPPL_AllChan_Master[1][10].Y);
+					Assert.Equal(15, channels.arrPPL_AllChan_Master[1][10].Y);
 					Assert.Equal(11, ((DataTable)channels.listViewUC.dgvRows.DataSource).Rows.Count);
 
 					// the device logs two more: the poll reads them

@@ -177,7 +177,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
         }
 
         /// <summary>
-        /// Each subdirectory name, the text after the last backslash, becomes a country. A provider
+        /// Each subdirectory name, the text after the last backslash or slash, becomes a country. A provider
         /// is kept only if its title, APN, domain, maintenance APN and network country were all
         /// found; band masks may stay empty. A file that fails to read is skipped, and a later
         /// matching line overwrites an earlier one.
@@ -190,7 +190,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
                 string country = "";
                 try
                 {
-                    string[] directorySplit = directory.Split('\\');
+                    string[] directorySplit = directory.Split('\\', '/');
                     country = directorySplit[directorySplit.Length - 1];
                 }
                 catch
