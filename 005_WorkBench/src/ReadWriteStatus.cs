@@ -566,8 +566,11 @@ namespace WorkBench
                         }
                     }
 
-                    // Flags are set apart from the write. A logging list change alone sets LOGGING
-                    // without a logging write, and an interval or channel change sets META.
+                    // A logging list change writes the logged sources. A list or settings change sets
+                    // LOGGING, and an interval or channel change sets META.
+                    if (configDataAlt.loggingListAltered && !ComClasses.Config_ReadWrites.WriteLoggingChannels(configDataAlt.listLogging))
+                        return false;
+
                     if (configDataAlt.loggingListAltered || configDataAlt.loggingSettingsAltered)
                         configChangedFlags.SetFlag(DataClasses.ConfigChangedFlags.FlagType.LOGGING);
 

@@ -8,7 +8,7 @@ namespace DeviceStandIn
 	public static class Program
 	{
 		private const string Usage =
-			"usage: DeviceStandIn.exe --seed FILE [--station ID] [--tcp PORT] [--rtu DEVICE] [--udds PORT --udds-info TEXT [--udds-mac MAC]]\n" +
+			"usage: DeviceStandIn.exe --seed FILE [--station ID] [--tcp PORT] [--rtu DEVICE] [--udds PORT --udds-info TEXT [--udds-mac MAC]] [--files DIR]\n" +
 			"  --seed FILE    register image (see RegisterImage.cs for the format)\n" +
 			"  --station ID   station id of seed lines without one (default 1)\n" +
 			"  --tcp PORT     Modbus TCP on 127.0.0.1:PORT (0 = a free port; the port is printed)\n" +
@@ -16,11 +16,12 @@ namespace DeviceStandIn
 			"  --udds PORT    answer the UDP discovery probe on 127.0.0.1:PORT (0 = a free port; printed)\n" +
 			"  --udds-info TEXT  the reply's INFO, \"type,serial,name\"\n" +
 			"  --udds-mac MAC    the reply's MAC (default 02:00:00:00:00:01)\n" +
+			"  --files DIR    the file interface of FileInterface.cs; files written through it are saved in DIR\n" +
 			"Runs until it is killed.";
 
 		public static int Main(string[] args)
 		{
-			string seed = null, rtu = null, uddsInfo = null, uddsMac = "02:00:00:00:00:01";
+			string seed = null, rtu = null, files = null, uddsInfo = null, uddsMac = "02:00:00:00:00:01";
 			int tcp = -1, udds = -1;
 			byte station = 1;
 			try
@@ -37,6 +38,7 @@ namespace DeviceStandIn
 						case "--udds": udds = int.Parse(value); i++; break;
 						case "--udds-info": uddsInfo = value; i++; break;
 						case "--udds-mac": uddsMac = value; i++; break;
+						case "--files": files = value; i++; break;
 						default: throw new ArgumentException("unknown option " + args[i]);
 					}
 				}
@@ -51,6 +53,7 @@ namespace DeviceStandIn
 			}
 
 			RegisterImage image = RegisterImage.Load(seed, station);
+			if (files != null) image.Files = new FileInterface(files);
 			Console.WriteLine("stations " + string.Join(",", image.Stations.Select(s => s.ToString()).ToArray()));
 			if (tcp >= 0)
 			{

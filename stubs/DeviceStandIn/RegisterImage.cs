@@ -54,6 +54,9 @@ namespace DeviceStandIn
 		}
 		private readonly object sync = new object();
 
+		/// <summary>The file interface (FileInterface.cs), when the stand-in runs with one.</summary>
+		public FileInterface Files;
+
 		public static RegisterImage Load(string seedPath, byte defaultStation)
 		{
 			RegisterImage image = new RegisterImage();
@@ -211,7 +214,7 @@ namespace DeviceStandIn
 		/// </summary>
 		public byte[] Process(byte station, byte[] pdu)
 		{
-			byte[] reply = Answer(station, pdu);
+			byte[] reply = (Files != null && Serves(station) ? Files.Answer(station, pdu) : null) ?? Answer(station, pdu);
 			// Refused requests go to stderr, so that a run shows which registers a seed lacks.
 			if (reply != null && reply.Length == 2 && (reply[0] & 0x80) != 0)
 				Console.Error.WriteLine("station " + station + " function " + pdu[0] + (pdu.Length >= 5 ? " address " + Word(pdu, 1) + (pdu[0] == 6 ? " value " : " count ") + Word(pdu, 3) : "") + ": exception " + reply[1]);

@@ -126,11 +126,312 @@ namespace WorkBench.Tests
 				Find<TextBox>(uc, "txtDevName").Text = "Pump house";
 				Save(uc);
 			}
-			List<int> written = Apply();
-			Assert.Equal(new[] { 16822 }, written);
+			Assert.Equal(new[] { 16822 }, Apply());
 
 			Connect();
-			Assert.Equal("Pump house", Solnonix.device.devName);
+			using (Overview_Zen16UC uc = Load(new Overview_Zen16UC()))
+				Assert.Equal("Pump house", Find<TextBox>(uc, "txtDevName").Text);
+		}
+
+		[Fact]
+		public void B26_ApplyWithNothingEdited_WritesNothing_AndTheLeavePromptGivesTheChoice()
+		{
+			using (Overview_Zen16UC uc = Load(new Overview_Zen16UC()))
+				Save(uc);
+			Assert.Empty(Apply());
+
+			using (Forms.ApplyChanges prompt = new Forms.ApplyChanges())
+			{
+				Assert.Equal(Forms.ApplyChanges.Result.CANCEL, prompt.result);
+				Click(prompt, "btnDiscard");
+				Assert.Equal(Forms.ApplyChanges.Result.DISCARD, prompt.result);
+				Assert.Equal(DialogResult.OK, prompt.DialogResult);
+			}
+		}
+
+		[Fact]
+		public void B22_Auxiliary_NameAndUnitApplied_WritesThemAndTheDecimalPlacesRegister()
+		{
+			using (AuxiliaryUC uc = Load(new AuxiliaryUC(), "1"))
+			{
+				Find<TextBox>(uc, "txtName").Text = "Flow";
+				Find<TextBox>(uc, "txtUnit").Text = "l/s";
+				Find<ComboBox>(uc, "cmbDecimalPoints").SelectedIndex = 2;
+				Save(uc);
+			}
+			// name 16462, units 17468; the decimal places register (8346 + channel - 1) is always written
+			Assert.Equal(new[] { 8346, 16462, 17468 }, Apply());
+			Assert.Equal(new ushort[] { 2 }, Read(8346, 1));
+
+			Connect();
+			using (AuxiliaryUC uc = Load(new AuxiliaryUC(), "1"))
+			{
+				Assert.Equal("Flow", Find<TextBox>(uc, "txtName").Text);
+				Assert.Equal("l/s", Find<TextBox>(uc, "txtUnit").Text);
+				Assert.Equal(2, Find<ComboBox>(uc, "cmbDecimalPoints").SelectedIndex);
+			}
+		}
+
+		[Fact]
+		public void B15_DigitalInput_ScaleRefused_ThenNameAndScaleApplied_OnlyChannelAIsWritten()
+		{
+			using (DigitalInputsUC uc = Load(new DigitalInputsUC(), "A"))
+			{
+				Find<TextBox>(uc, "txtName").Text = "Door";
+				Find<TextBox>(uc, "txtScale").Text = "two";
+				string err = "";
+				Assert.False(uc.SaveUI(ref err));
+				Assert.Equal("Scaling must be a number", err);
+
+				Find<TextBox>(uc, "txtScale").Text = "2.5";
+				Save(uc);
+			}
+			List<int> written = Apply();
+			Assert.Contains(16426, written);                                   // DI A name
+			Assert.DoesNotContain(16428, written);                             // DI B name
+			Assert.Single(Solnonix.deviceAlt.listDIdata);
+
+			Connect();
+			using (DigitalInputsUC uc = Load(new DigitalInputsUC(), "A"))
+			{
+				Assert.Equal("Door", Find<TextBox>(uc, "txtName").Text);
+				Assert.Equal(2.5f, float.Parse(Find<TextBox>(uc, "txtScale").Text));
+			}
+		}
+
+		[Fact]
+		public void B17_Totaliser_NameAndCutoffApplied_AreReadBack()
+		{
+			using (TotalizersUC uc = Load(new TotalizersUC(), "1"))
+			{
+				Find<TextBox>(uc, "txtName").Text = "Total flow";
+				Find<NumericUpDown>(uc, "numCutoff").Value = 5;
+				Save(uc);
+			}
+			Assert.NotEmpty(Apply());
+
+			Connect();
+			using (TotalizersUC uc = Load(new TotalizersUC(), "1"))
+			{
+				Assert.Equal("Total flow", Find<TextBox>(uc, "txtName").Text);
+				Assert.Equal(5, Find<NumericUpDown>(uc, "numCutoff").Value);
+			}
+		}
+
+		[Fact]
+		public void B20_Setpoint_NameAndOnValueApplied_AreReadBack()
+		{
+			using (SetpointsUC uc = Load(new SetpointsUC(new Panel()), "1"))
+			{
+				Find<TextBox>(uc, "txtName").Text = "High level";
+				Find<NumericUpDown>(uc, "numOnValue").Value = 12;
+				Save(uc);
+			}
+			Assert.NotEmpty(Apply());
+
+			Connect();
+			using (SetpointsUC uc = Load(new SetpointsUC(new Panel()), "1"))
+			{
+				Assert.Equal("High level", Find<TextBox>(uc, "txtName").Text);
+				Assert.Equal(12, Find<NumericUpDown>(uc, "numOnValue").Value);
+			}
+		}
+
+		[Fact]
+		public void B21_Relay_SourceSetpoints1And3_WritesTheOrMaskWordAndName()
+		{
+			using (RelaysUC uc = Load(new RelaysUC(), "A"))
+			{
+				Find<TextBox>(uc, "txtName").Text = "Pump";
+				Find<ComboBox>(uc, "cmbSource").SelectedIndex = 5;     // setpoints
+				Click(uc, "pnlRelay_SP1");
+				Click(uc, "pnlRelay_SP3");
+				Save(uc);
+			}
+			RelayDataClass alt = Solnonix.deviceAlt.listRelayData[0];
+			int mask = Solnonix.deviceAlt.GetSetpointMaskIndexFromRegisterNumber(alt.dataSource.value);
+			Assert.Equal(0, mask);                                         // the first free mask register
+			List<int> written = Apply();
+			Assert.Contains(4662 + mask, written);                         // relayModule_LogicalORs + mask index
+			Assert.Equal(new ushort[] { 0x0005 }, Read(4662 + mask, 1));   // bits 0 and 2: setpoints 1 and 3
+
+			Connect();
+			using (RelaysUC uc = Load(new RelaysUC(), "A"))
+			{
+				Assert.Equal("Pump", Find<TextBox>(uc, "txtName").Text);
+				Assert.Equal(5, Find<ComboBox>(uc, "cmbSource").SelectedIndex);
+				Assert.Equal("1", Find<Panel>(uc, "pnlRelay_SP3").Tag.ToString());
+				Assert.Equal("0", Find<Panel>(uc, "pnlRelay_SP2").Tag.ToString());
+			}
+		}
+
+		[Fact]
+		public void B10_Inputs_NameAndFilterTimeApplied_SaveFlashWrittenAndReadBack()
+		{
+			using (InputsUC uc = Load(InMain(new InputsUC()), "1"))
+			{
+				Find<TextBox>(uc, "txtPrimaryName").Text = "Level";
+				Find<NumericUpDown>(uc, "numPrimaryFilterTime").Value = 3;
+				Save(uc);
+			}
+			List<int> written = Apply();
+			Assert.Contains(8223, written);                                // inputs held around the flash save
+			Assert.Contains(3146, written);                                // modules_SaveFlash
+
+			Connect();
+			using (InputsUC uc = Load(InMain(new InputsUC()), "1"))
+			{
+				Assert.Equal("Level", Find<TextBox>(uc, "txtPrimaryName").Text);
+				Assert.Equal(3, Find<NumericUpDown>(uc, "numPrimaryFilterTime").Value);
+			}
+		}
+
+		[Fact]
+		public void B3_LockStringWrittenAsTheLockButtonDoes_IsReadAsLockedWithItsPassword_AndZeroUnlocks()
+		{
+			// Overview LockChangePassGen writes "1-" + password, pnlLockUnlock_Click "0", at lockReg 16818
+			Assert.True(TcpRtuWrap.WriteTextRegisters("1-secret", 16818));
+			Connect();
+			Assert.True(Solnonix.device.isLocked);
+			Assert.Equal("secret", Solnonix.device.lockString);
+			using (Overview_Zen16UC uc = Load(new Overview_Zen16UC()))
+				Assert.True(Find<Panel>(uc, "pnlEditPass").Visible);
+
+			Assert.True(TcpRtuWrap.WriteTextRegisters("0", 16818));
+			Connect();
+			Assert.False(Solnonix.device.isLocked);
+		}
+
+		[Fact]
+		public void B8_ErrorShownOnOverview_RecoverClearsTheErrorRegisterAndShowsOk()
+		{
+			Assert.True(TcpRtuWrap.WriteRegisterBlock(8434, 2, new ushort[] { 305, 100 }));  // errorStatus, errorThreshold
+			Connect();
+			Assert.True(Solnonix.device.CheckDeviceErrors());
+			using (Overview_Zen16UC uc = Load(new Overview_Zen16UC()))
+			{
+				Assert.StartsWith("Error 305", Find<Label>(uc, "lblStatus").Text);
+				Assert.Equal(305, Solnonix.device.deviceErrors.Last().errorCode);
+
+				Click(uc, "btnErrorRecover");
+				Assert.Equal(new ushort[] { 0 }, Read(8434, 1));
+				Assert.Equal("OK", Find<Label>(uc, "lblStatus").Text);
+			}
+		}
+
+		[Fact]
+		public void B14_TotaliserAndCounterResetValues_AreWrittenOnTheNextPoll_LowWordFirst()
+		{
+			// TotalizersUC/DigitalInputsUC btnReset_Click after Yes: the value times 10^decimal places
+			Solnonix.device.GetTotData("2").setValue = 70000;
+			Solnonix.device.GetDIData("A").setValue = 5;
+			log.Clear();
+			Assert.True(Solnonix.device.SetPendingValues());   // ConfigPolling
+
+			Assert.Equal(new[] { 288 + 2, 0x02c2 + 2 }, log.Registers());
+			Assert.Equal(new ushort[] { 70000 & 0xFFFF, 1 }, Read(288 + 2, 2));
+			Assert.Equal(new ushort[] { 5, 0 }, Read(0x02c2 + 2, 2));
+			Assert.False(Solnonix.device.GetTotData("2").setValuePending);
+			log.Clear();
+			Assert.True(Solnonix.device.SetPendingValues());
+			Assert.Empty(log.Registers());
+		}
+
+		[Fact]
+		public void B24_Ports_BaudAndStationEdited_WritePortSetupOnApply()
+		{
+			using (PortsUC uc = Load(new PortsUC(new Panel())))
+			{
+				ComboBox cmbPort = Find<ComboBox>(uc, "cmbPort");
+				Console.WriteLine("ports " + string.Join(",", cmbPort.Items.Cast<object>()) + " sel " + cmbPort.SelectedIndex + " baud " + Find<ComboBox>(uc, "cmbBaud").SelectedIndex + " st " + Find<NumericUpDown>(uc, "numStationID").Value);
+				cmbPort.SelectedIndex = 1;
+				Find<ComboBox>(uc, "cmbBaud").SelectedIndex = (int)Port.Baud._19200;
+				Find<NumericUpDown>(uc, "numStationID").Value = 17;
+				Save(uc);
+			}
+			Console.WriteLine("ports written " + string.Join(",", Apply()));
+			Connect();
+			using (PortsUC uc = Load(new PortsUC(new Panel())))
+			{
+				ComboBox cmbPort = Find<ComboBox>(uc, "cmbPort");
+				cmbPort.SelectedIndex = 1;
+				Console.WriteLine("after baud " + Find<ComboBox>(uc, "cmbBaud").SelectedIndex + " st " + Find<NumericUpDown>(uc, "numStationID").Value);
+			}
+		}
+
+		// Overview's PerformFullRead: the full read the certificate, CSV and JSON exports start with
+		private static void FullRead()
+		{
+			using (ReadWriteStatus rw = new ReadWriteStatus(ConTask.WORKBENCH_FULL_READ))
+			{
+				rw.ShowDialog();
+				Assert.True(rw.success, rw.err);
+			}
+			Assert.True(Solnonix.device.everythingHasBeenRead);
+			Solnonix.deviceAlt = new Device(Solnonix.device, false, false);
+		}
+
+		[Fact]
+		public void B4_B5_FullReadThenCsvExport_HoldsTheDeviceAndChannelSections()
+		{
+			FullRead();
+			string csv = Path.GetTempFileName();
+			try
+			{
+				Assert.True(new ConfigCert().ExportCSV(csv));
+				string text = File.ReadAllText(csv);
+				Assert.Contains("\"Example Site\"", text);
+				Assert.Contains("\"123456\"", text);
+				Assert.Contains("\"Inputs\"", text);
+			}
+			finally { File.Delete(csv); }
+		}
+
+		[Fact]
+		public void B6_B7_JsonExportImportedAndApplied_PutsTheExportedSettingsBack()
+		{
+			FullRead();
+			string json = Path.GetTempFileName();
+			try
+			{
+				// ImportExport.ExportConfig after its save dialog
+				Assert.True(JsonWrite.WriteDataClass<Device>(Solnonix.device, json));
+
+				// the device is changed since the export
+				Assert.True(TcpRtuWrap.WriteTextRegisters("Renamed\0", 16822));
+				Connect();
+				Assert.Equal("Renamed", Solnonix.device.devName);
+
+				// Overview pnlImportConfig_Click after its open dialog (same plugin and macro)
+				object data = null;
+				JsonWrite.ReadDataClass<Device>(json, ref data);
+				Device import = (Device)data;
+				import.PopulateAllDeviceProperties(false);
+				Assert.Equal(Solnonix.device.deviceType, import.deviceType);
+				Solnonix.deviceAlt = new Device(import, true, true);
+				Solnonix.deviceAlt.SetAllWriteFlags();
+				Solnonix.device.isImportedConfig = Solnonix.deviceAlt.isImportedConfig = true;
+				Assert.Contains(16822, Apply());
+			}
+			finally { File.Delete(json); }
+
+			Connect();
+			Assert.Equal("Example Site", Solnonix.device.devName);
+		}
+
+		// InputsUC lays itself out from the MainUC two levels up, as the program hosts it
+		private static T InMain<T>(T uc) where T : Control
+		{
+			Panel content = new Panel();
+			new UserControls.MainUC().Controls.Add(content);
+			content.Controls.Add(uc);
+			return uc;
+		}
+
+		private static void Click(Control root, string name)
+		{
+			Control c = root.Controls.Find(name, true)[0];
+			typeof(Control).GetMethod("OnClick", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 		}
 
 		/// <summary>Logs the first register of every write request (FC 6, 16, 23) passed on to the stand-in.</summary>

@@ -12,7 +12,10 @@ using DeviceStandIn;
 using WorkBench.ComClasses;
 using WorkBench.DataClasses;
 using WorkBench.DataLogReader;
+using WorkBench.UserControls.Configurator;
+using WorkBench.UserControls.Configurator.DataLogDownload;
 using WorkBench.UserControls.Configurator.DataViewer;
+using WorkBench.UserControls.Configurator.LockUnlock;
 using WorkBench.UserControls.DataViewer;
 using Xunit;
 
@@ -58,6 +61,7 @@ namespace WorkBench.Tests
 			string db = AppDomain.CurrentDomain.BaseDirectory + "WorkBench.Tests.db";
 			if (!File.Exists(db)) Assert.True(DBMethods.CreateDatabase(db));
 			if (!DBMethods.DoesTableExist("tbDVSett")) Assert.True(DBMethods.CreateSettingsTables());
+			if (DBMethods.GetNumRowsInTable("tbGenSett") == 0) DBMethods.AddDefaultSettings();   // as the program's first start
 			Solnonix.filePath_Dataviewer = SourceFile("../../005_WorkBench/Img/WorkBench/DV") + "/";
 		}
 
@@ -92,6 +96,65 @@ namespace WorkBench.Tests
 		private static T Field<T>(object owner, string name)
 		{
 			return (T)owner.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public).GetValue(owner);
+		}
+
+		private static T Find<T>(Control root, string name) where T : Control
+		{
+			return (T)root.Controls.Find(name, true)[0];
+		}
+
+		private static void Click(Control control)
+		{
+			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { EventArgs.Empty });
+		}
+
+		// Answers the program's message boxes while it waits in them: Yes to a question, OK to the rest; keeps their texts
+		private sealed class MessageBoxAnswers : IDisposable
+		{
+			public readonly List<string> texts = new List<string>();
+			private readonly Timer timer = new Timer { Interval = 50 };
+
+			public MessageBoxAnswers()
+			{
+				timer.Tick += (s, e) =>
+				{
+					foreach (Form form in Application.OpenForms)
+					{
+						if (!(form is MyMessageBoxInstance) || !form.Visible || form.Tag as string == "answered") continue;
+						form.Tag = "answered";
+						texts.Add(form.Controls.Find("lblMessage1", true)[0].Text);
+						bool question = Field<MyMessageBox.Buttons>(form, "thisButtons") == MyMessageBox.Buttons.YES_NO;
+						form.DialogResult = question ? DialogResult.Yes : DialogResult.OK;
+						break;
+					}
+				};
+				timer.Start();
+			}
+
+			public void Dispose()
+			{
+				timer.Dispose();
+			}
+		}
+
+		private static ushort[] Registers(int address, int count)
+		{
+			ushort[] data = null;
+			Assert.True(TcpRtuWrap.ReadRegisterBlock(ref data, address, count));
+			return data;
+		}
+
+		// The log read through DataLogHelper into the device's data source, as the Data Viewer and the download dialog store it
+		private static int DownloadLog()
+		{
+			int id = DataViewerUC.PrepareOnlineSource(Solnonix.devSerial);
+			ReadCompleteData done = null;
+			DataLogHelper helper = new DataLogHelper();
+			helper.Complete += (s, e) => done = e.value;
+			Assert.True(helper.Start(PollType.START, int.MaxValue / 4, 0));
+			PumpUntil(() => done != null, 30);
+			Assert.True(DataViewerUC.StoreReadData(Solnonix.devSerial, id, done));
+			return id;
 		}
 
 		[Fact]
@@ -142,6 +205,215 @@ namespace WorkBench.Tests
 			{
 				DataViewerUC.StateChanged -= onState;
 				DataViewerUC.ProgressChanged -= onProgress;
+			}
+		}
+
+		[Fact]
+		public void C6_DataViewerOffline_ShowsAStoredSource_AfterTheDeviceIsDisconnected()
+		{
+			int id = DownloadLog();
+			TcpRtuWrap.CloseConnections();
+			Solnonix.appState = APPSTATE.DISCONNECTED;
+
+			List<DVState> states = new List<DVState>();
+			EventHandler<EventArgs<DVState>> onState = (s, e) => states.Add(e.value);
+			DataViewerUC.StateChanged += onState;
+			try
+			{
+				using (DataViewerUC dv = new DataViewerUC(DVSourceType.NULL))
+				{
+					dv.DisplayDataSourceSettings(-1);
+					Assert.Equal(DVState.OFFLINE_SELECT_SOURCE, dv.dvState);
+					ListBox sources = Find<ListBox>(dv, "lstSources");
+					int index = -1;
+					for (int i = 0; i < sources.Items.Count; i++)
+						if (sources.Items[i].ToString().Contains("(device " + Solnonix.devSerial + ") - 11 samples")) index = i;
+					Assert.True(index >= 0);
+
+					// Load with nothing chosen does nothing
+					Click(Find<Button>(dv, "btnLoadSource"));
+					Assert.Null(dv.dataSource);
+
+					sources.SelectedIndex = index;
+					Click(Find<Button>(dv, "btnLoadSource"));
+					Assert.Equal(DVSourceType.OFFLINE, dv.sourceType);
+					Assert.Equal(id, dv.dataSource.dataSourceID);
+					Assert.Equal(new[] { DVState.OFFLINE_SELECT_SOURCE, DVState.OFFLINE_PROCESSING, DVState.OFFLINE_DISPLAYING }, states.ToArray());
+
+					// the channels that hold data are shown
+					Assert.True(Solnonix.channelIsPresent[0] && Solnonix.channelIsPresent[1]);
+					Assert.False(Solnonix.channelIsPresent[2]);
+					DataViewerSection[] sections = Field<DataViewerSection[]>(dv, "sections");
+					Assert.Equal(11, sections[0].arrPPL_AllChan_Master[0].Count);
+					Assert.Equal(10.5, sections[0].arrPPL_AllChan_Master[0][1].Y);
+					Assert.Equal(11, ((DataTable)sections[1].listViewUC.dgvRows.DataSource).Rows.Count);
+
+					// the source on view is not deleted
+					dv.DisplayDataSourceSettings(id);
+					Click(Find<Button>(dv, "btnDeleteSource"));
+					Assert.True(DBMethods.DoesTableExist(DBMethods.dataTablePrefix + id));
+				}
+			}
+			finally
+			{
+				DataViewerUC.StateChanged -= onState;
+			}
+		}
+
+		[Fact]
+		public void C1_LoggingSetup_IntervalAndAnAddedChannel_AreWrittenAtApply()
+		{
+			Solnonix.deviceAlt = new Device(Solnonix.device, false, false);
+			using (Panel content = new Panel())
+			using (LoggingUC uc = new LoggingUC(content))
+			{
+				string err = "";
+				uc.isLoading = true;
+				Assert.True(uc.LoadUI(ref err));
+				uc.isLoading = false;
+
+				Find<NumericUpDown>(uc, "numMinutes").Value = 5;
+				foreach (object item in Field<System.Collections.IList>(uc, "listUnlogged_InfoWithGroupFlagAndPnlRef"))
+				{
+					DataLogTypeInfo info = Field<DataLogTypeInfo>(item, "dataLogTypeInfo");
+					if (!Field<bool>(item, "isGroup") && info.dataLogType == DataLogType.DI && info.channelNumber == 2)
+						Click(Field<Panel>(item, "pnl"));
+				}
+				Click(Find<Panel>(uc, "pnlAdd"));
+				Assert.True(uc.SaveUI(ref err), err);
+			}
+			Assert.Equal(3000u, Solnonix.deviceAlt.logInterval.value);   // 5 min in tenths of a second
+			Assert.Equal(5, Solnonix.deviceAlt.listLogging.Count);
+
+			using (ReadWriteStatus apply = new ReadWriteStatus(Solnonix.device, Solnonix.deviceAlt))
+				Assert.True((bool)typeof(ReadWriteStatus).GetMethod("ReadWriteGen", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(apply, null));
+
+			// as the next connection reads it
+			Device read = new Device(Solnonix.device.stampProductInfo);
+			Solnonix.device = read;
+			string readErr = "";
+			Assert.True(read.InitialRead(ref readErr) && read.FullRead_Zen(ref readErr), readErr);
+			Assert.Equal(3000u, read.logInterval.value);
+			Assert.Contains(read.listLogging, l => l.dataLogType == DataLogType.DI && l.channelNumber == 2);
+			Assert.Equal(5, read.listLogging.Count);
+			// the float sources in the order shown: inputs 1-2, DI 1-2, totalizer 1
+			Assert.Equal(new ushort[] { 0x4A9, 0x4AB, 0x70D, 0x70F, 0x621, 0 }, Registers(4274, 6));
+		}
+
+		[Fact]
+		public void C2_DeleteLog_AfterConfirming_ZeroesTheWritePointerAndTheStoredReadPointer()
+		{
+			DownloadLog();
+			int rp = 0;
+			Assert.True(DBMethods.ReadRPFromDB(Solnonix.devSerial, ref rp));
+			Assert.Equal(12, rp);
+
+			using (Panel content = new Panel())
+			using (LoggingUC uc = new LoggingUC(content))
+			using (MessageBoxAnswers answers = new MessageBoxAnswers())
+			{
+				string err = "";
+				Assert.True(uc.LoadUI(ref err));
+				bool reset = false;
+				uc.ResetOnlineDataviewing += (s, e) => reset = true;
+
+				Click(Find<Panel>(uc, "pnlDeleteLog"));
+
+				Assert.Equal(new[] { "Are you sure you wish to delete all data?", "Logged data successfully cleared" }, answers.texts.ToArray());
+				Assert.True(reset);
+			}
+			Assert.Equal(new ushort[] { 0, 0 }, Registers(0x1E8, 2));
+			Assert.True(DBMethods.ReadRPFromDB(Solnonix.devSerial, ref rp));
+			Assert.Equal(0, rp);
+		}
+
+		[Fact]
+		public void C3_SyncClock_WritesThePcTimeToTheDevice()
+		{
+			using (Panel content = new Panel())
+			using (LoggingUC uc = new LoggingUC(content))
+			using (MessageBoxAnswers answers = new MessageBoxAnswers())
+			{
+				string err = "";
+				Assert.True(uc.LoadUI(ref err));
+				Solnonix.deviceAlt = new Device(Solnonix.device, false, false);
+
+				Click(Find<Panel>(uc, "pnlSync"));
+				Assert.Empty(answers.texts);
+			}
+			DateTime now = DateTime.Now;
+			ushort[] clock = Registers(8237, 7);   // second, minute, hour, day of week, day, month, year-2000
+			DateTime device = new DateTime(2000 + clock[6], clock[5], clock[4], clock[2], clock[1], clock[0]);
+			Assert.InRange((now - device).TotalSeconds, -5, 5);
+			Assert.Equal((int)now.DayOfWeek, clock[3]);
+			Assert.InRange(Solnonix.device.timeDiff.TotalSeconds, -5, 5);
+		}
+
+		[Fact]
+		public void C4_ChangingLoggedChannels_DownloadFirst_StoresTheLogThenErasesIt()
+		{
+			using (Form host = new Form())
+			using (DataLogDownload_ContainerUC uc = new DataLogDownload_ContainerUC(Solnonix.devSerial, Solnonix.device.listLogging))
+			{
+				host.Controls.Add(uc);
+				Click(Find<Panel>(uc, "pnlDownload"));
+				PumpUntil(() => uc.Controls.Find("pnlFinish", true).Length == 1, 30);
+
+				int id = -1;
+				Assert.True(DBMethods.GetDataSourceIDForOnlineDevice(Solnonix.devSerial, ref id));
+				Assert.Equal(11, Rows(DBMethods.dataTablePrefix + id).Rows.Count);
+				Assert.Equal(new ushort[] { 0, 0 }, Registers(0x1E8, 2));
+
+				Click(Find<Panel>(uc, "pnlFinish"));
+				Assert.Equal(DialogResult.OK, host.DialogResult);
+			}
+		}
+
+		[Fact]
+		public void C12_ViewMode_PasswordStoredEncrypted_NextStartInViewMode_OnlyTheRightPasswordLeaves()
+		{
+			try
+			{
+				using (LockConfiguration lockUC = new LockConfiguration(LockType.VIEW_MODE))
+				{
+					Find<TextBox>(lockUC, "txtPassword").Text = "tank7";
+					Find<TextBox>(lockUC, "txtConfirm").Text = "tank7";
+					Click(Find<Button>(lockUC, "btnLock"));
+				}
+				Assert.True(Solnonix.isViewMode);
+				string stored = "";
+				Assert.True(DBMethods.GenericSelect("tbGenSett", "LockPass", ref stored));
+				Assert.DoesNotContain("tank7", stored);
+
+				// the next start reads it back (MainUC start-up)
+				Solnonix.isViewMode = false;
+				Solnonix.lockPass = "";
+				Assert.True(DBMethods.GetViewModeStateAndPass(ref Solnonix.isViewMode, ref Solnonix.lockPass));
+				Assert.True(Solnonix.isViewMode);
+
+				using (UnlockConfiguration unlock = new UnlockConfiguration(Solnonix.device.serial))
+				{
+					Find<TextBox>(unlock, "txtPassword").Text = "tank8";
+					Click(Find<Button>(unlock, "btnUnlock"));
+					Assert.False(unlock.successfulPassword);
+					Assert.True(Solnonix.isViewMode);
+
+					Find<TextBox>(unlock, "txtPassword").Text = "tank7";
+					Click(Find<Button>(unlock, "btnUnlock"));
+					Assert.True(unlock.successfulPassword);
+				}
+				Assert.False(Solnonix.isViewMode);
+				bool viewMode = true;
+				string pass = "x";
+				Assert.True(DBMethods.GetViewModeStateAndPass(ref viewMode, ref pass));
+				Assert.False(viewMode);
+				Assert.Equal("", pass);
+			}
+			finally
+			{
+				Solnonix.isViewMode = false;
+				Solnonix.lockPass = "";
+				DBMethods.UpdateViewModeStateAndPass(false, "");
 			}
 		}
 	}

@@ -248,6 +248,7 @@ namespace WorkBench.UserControls
 				}
 				return;
 			}
+			pnlViewMode.Visible = pnlConfigureMode.Visible = true;	// hidden while simulating
 
 			string imageUrlUnSelected = "toggle_ViewMode";
 			string imageUrlSelected = "toggle_Configure";
