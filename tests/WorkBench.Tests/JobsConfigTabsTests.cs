@@ -343,19 +343,43 @@ namespace WorkBench.Tests
 			using (PortsUC uc = Load(new PortsUC(new Panel())))
 			{
 				ComboBox cmbPort = Find<ComboBox>(uc, "cmbPort");
-				Console.WriteLine("ports " + string.Join(",", cmbPort.Items.Cast<object>()) + " sel " + cmbPort.SelectedIndex + " baud " + Find<ComboBox>(uc, "cmbBaud").SelectedIndex + " st " + Find<NumericUpDown>(uc, "numStationID").Value);
 				cmbPort.SelectedIndex = 1;
 				Find<ComboBox>(uc, "cmbBaud").SelectedIndex = (int)Port.Baud._19200;
 				Find<NumericUpDown>(uc, "numStationID").Value = 17;
 				Save(uc);
 			}
-			Console.WriteLine("ports written " + string.Join(",", Apply()));
+			Assert.Equal(new[] { 8207, 8211 }, Apply());           // port 2's settings word and station id
 			Connect();
 			using (PortsUC uc = Load(new PortsUC(new Panel())))
 			{
 				ComboBox cmbPort = Find<ComboBox>(uc, "cmbPort");
 				cmbPort.SelectedIndex = 1;
-				Console.WriteLine("after baud " + Find<ComboBox>(uc, "cmbBaud").SelectedIndex + " st " + Find<NumericUpDown>(uc, "numStationID").Value);
+				Assert.Equal((int)Port.Baud._19200, Find<ComboBox>(uc, "cmbBaud").SelectedIndex);
+				Assert.Equal(17, Find<NumericUpDown>(uc, "numStationID").Value);
+			}
+		}
+
+		[Fact]
+		public void B19_Retransmission_ModuleAsAnalogueOutput_NameAndInputFullApplied()
+		{
+			Assert.True(TcpRtuWrap.WriteRegisterBlock(4593, 1, new ushort[] { 0 }));   // module 3 present
+			Assert.True(TcpRtuWrap.WriteRegisterBlock(8516, 1, new ushort[] { 3 }));   // module 3 source: rio_ao
+			Assert.True(TcpRtuWrap.WriteRegisterBlock(1100, 2, new ushort[] { 0, 0x4180 }));   // its scalar 16.0 (low word first)
+			Connect();
+			Assert.Equal("3", Solnonix.device.listAOData.Single().channel);
+			using (RetransmissionUC uc = Load(InMain(new RetransmissionUC()), "3"))
+			{
+				Console.WriteLine("AO mode " + Find<ComboBox>(uc, "cmbAOmode").SelectedIndex + " src " + Find<ComboBox>(uc, "cmbInputSource").SelectedIndex + " full " + Find<NumericUpDown>(uc, "numAO_InputFull").Value+ " zero " + Find<NumericUpDown>(uc, "numAO_InputZero").Value);
+				Find<TextBox>(uc, "txtName").Text = "Out 3";
+				Find<NumericUpDown>(uc, "numAO_InputFull").Value = 50;
+				Save(uc);
+			}
+			Console.WriteLine("AO written " + string.Join(",", Apply()));
+			Connect();
+			using (RetransmissionUC uc = Load(InMain(new RetransmissionUC()), "3"))
+			{
+				Assert.Equal("Out 3", Find<TextBox>(uc, "txtName").Text);
+				Assert.Equal(50, Find<NumericUpDown>(uc, "numAO_InputFull").Value);
 			}
 		}
 

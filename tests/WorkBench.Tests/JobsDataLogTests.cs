@@ -416,5 +416,109 @@ namespace WorkBench.Tests
 				DBMethods.UpdateViewModeStateAndPass(false, "");
 			}
 		}
+
+		// A START read with the stand-in's pointers and the database's read pointer as set up; the entries read
+		private static List<SingleDataLogEntry> StartRead()
+		{
+			ReadCompleteData done = null;
+			DataLogHelper helper = new DataLogHelper();
+			helper.Complete += (s, e) => done = e.value;
+			Assert.True(helper.Start(PollType.START, int.MaxValue / 4, 0));
+			PumpUntil(() => done != null, 30);
+			Assert.False(done.readFailed);
+			return done.dataLogCollection.listLogEntries;
+		}
+
+		private static int[] Minutes(List<SingleDataLogEntry> entries)
+		{
+			return entries.ConvertAll(e => (e.timestamp - new DateTime(2026, 1, 1, 10, 0, 0)).Minutes).ToArray();
+		}
+
+		[Fact]
+		public void Pointers_ReadResumesAtTheStoredReadPointer_OrFromZeroWhenTheLogIsBehindIt()
+		{
+			DataViewerUC.PrepareOnlineSource(Solnonix.devSerial);
+
+			// read up to record 6 before: the new records from 6 (the last one comes with the next update)
+			DBMethods.WriteRPtoDatabaseWithXDate(Solnonix.devSerial, 6, 0);
+			Assert.Equal(new[] { 6, 7, 8, 9, 10 }, Minutes(StartRead()));
+
+			// a read pointer past the device's write pointer (the log was cleared since): from record 0, and stored as 0
+			DBMethods.WriteRPtoDatabaseWithXDate(Solnonix.devSerial, 20, 0);
+			Assert.Equal(new[] { 0, 1, 2, 3, 4, 6, 7, 8, 9, 10 }, Minutes(StartRead()));   // record 5 is an alarm
+			int rp = -1;
+			Assert.True(DBMethods.ReadRPFromDB(Solnonix.devSerial, ref rp));
+			Assert.Equal(0, rp);
+		}
+
+		[Fact]
+		public void Pointers_WrappedLog_ReadsOnPastTheEnd_OrSkipsTheOverwrittenRecords()
+		{
+			DataViewerUC.PrepareOnlineSource(Solnonix.devSerial);
+			// a log of 14 records that has wrapped: records 0 and 1 are the newest, 2-13 older
+			Assert.True(TcpRtuWrap.WriteRegisterBlock(8610, 2, MyConvert.U32_to_TwoU16s(14)));
+			Assert.True(TcpRtuWrap.WriteRegisterBlock(0x1E8, 2, MyConvert.U32_to_TwoU16s(2)));
+			Assert.True(TcpRtuWrap.WriteSingleRegister(0x20E8, 1 << 3));
+
+			// read up to record 9 before, and record 8 is still the one stored: read on from 9 to the end and round to 0
+			double record8 = new ZedGraph.XDate(new DateTime(2026, 1, 1, 10, 8, 0)).XLDate;
+			DBMethods.WriteRPtoDatabaseWithXDate(Solnonix.devSerial, 9, record8);
+			Assert.Equal(new[] { 9, 10, 11, 12, 13, 0 }, Minutes(StartRead()));
+
+			// record 8 is not the one stored: it was overwritten, so only the newest records past the write pointer are read
+			DBMethods.WriteRPtoDatabaseWithXDate(Solnonix.devSerial, 9, record8 + 1);
+			Assert.Equal(new[] { 12, 13, 0 }, Minutes(StartRead()));
+		}
+
+		[Fact]
+		public void Record_ParsedByTheInfoBlock_ValuesScaledByDecimalPlaces_BadTimeRefused()
+		{
+			DataLogHelper helper = new DataLogHelper();
+			// length, record length 15, firmware, 0, time format; input 1 as S32 (0x285, display format 3) and totalizer 1 as F32 (0x621)
+			byte[] info = { 16, 15, 1, 0x56, 0, 0, 0x02, 0x85, 0x50, 3, 0, 0x06, 0x21, 0x70, 1, 0 };
+			Assert.True(helper.ProcessInfoResponse(info));
+
+			byte[] record = { 26, 31, 12, 25, 0x83, 0xD6, 0x00 /* 23:59:59 */, 0xFF, 0xFF, 0xFB, 0x2E /* -1234 */, 0x40, 0xF0, 0x00, 0x00 /* 7.5 */ };
+			SingleDataLogEntry entry = null;
+			Assert.True(helper.ProcessLogData(record, DataLogHelper.TransferMethod.COM, 8, ref entry));
+			Assert.Equal(new DateTime(2025, 12, 31, 23, 59, 59), entry.timestamp);
+			Assert.Equal(8, entry.readPosition);
+			Assert.True(entry.supportedTrigger);
+			// online the device's decimal places: input 1 has 2, totalizer 1 has 1
+			Assert.Equal("-12.34", entry.listLogValues[0].value);
+			Assert.Equal(DataLogType.INPUT, entry.listLogValues[0].dataLogTypeInfo.dataLogType);
+			Assert.Equal("7.5", entry.listLogValues[1].value);
+			Assert.Equal(DataLogType.TOT, entry.listLogValues[1].dataLogTypeInfo.dataLogType);
+
+			// from a memory card the display format of the info block: 3 places
+			Assert.True(helper.ProcessLogData(record, DataLogHelper.TransferMethod.SD_CARD, -1, ref entry));
+			Assert.Equal("-1.234", entry.listLogValues[0].value);
+
+			record[1] = 32;   // 32 December
+			Assert.False(helper.ProcessLogData(record, DataLogHelper.TransferMethod.COM, 8, ref entry));
+		}
+
+		[Fact]
+		public void SourceRegisters_LoggedChannelsMapBothWays_AndOtherRegistersAreNoChannel()
+		{
+			foreach (DataLogType type in new[] { DataLogType.INPUT, DataLogType.DI, DataLogType.TOT, DataLogType.AUX })
+				foreach (RegType regType in new[] { RegType.F32, RegType.S32 })
+				{
+					int source = -1;
+					Assert.True(DataLogHelper.GetDataLogSourceReg(regType, type, 2, ref source));
+					DataLogType readType = DataLogType.NULL;
+					int channel = -1;
+					Assert.True(DataLogHelper.GetDataLogTypeAndChannelNumberFromSourceReg(source, ref readType, ref channel));
+					Assert.Equal(type, readType);
+					Assert.Equal(2, channel);
+				}
+
+			int none = 0;
+			Assert.False(DataLogHelper.GetDataLogSourceReg(RegType.U16, DataLogType.INPUT, 1, ref none));
+			DataLogType t = DataLogType.INPUT;
+			int ch = -1;
+			Assert.True(DataLogHelper.GetDataLogTypeAndChannelNumberFromSourceReg(0, ref t, ref ch));   // an unused source slot
+			Assert.Equal(DataLogType.NULL, t);
+		}
 	}
 }

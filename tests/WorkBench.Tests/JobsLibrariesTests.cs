@@ -233,12 +233,15 @@ namespace WorkBench.Tests
 			{
 				ConnectControl connect = new ConnectControl();
 				form.Controls.Add(connect);
+				form.Show();
 				TextBox address = (TextBox)connect.Controls.Find("ipAddr", true)[0];
 				Button button = (Button)connect.Controls.Find("connectButton", true)[0];
 				int connects = 0, disconnects = 0;
 				connect.ConnectRequested += (s, e) => connects++;
 				connect.DisconnectRequested += (s, e) => disconnects++;
 
+				Assert.True(connect.isRTU);	// RTU until the box is cleared
+				((CheckBox)connect.Controls.Find("rtuCheckBox", true)[0]).Checked = false;
 				address.Text = "127.0.0.1:15061";
 				Assert.True(connect.isTCP);
 				Assert.Equal("127.0.0.1", connect.Hostname);

@@ -243,6 +243,24 @@ namespace WorkBench.Tests
 			}
 		}
 
+		[Fact]
+		public void H7_Polling_TheInputsTabReadsTheLiveValuesOfEveryInput()
+		{
+			Connect();
+			Assert.True(TcpRtuWrap.WriteRegisterBlock(RegMaps.RegMap_Zen16.ku1_start, 4, new ushort[] { 1234, 0, 0xFFF6, 0xFFFF }));
+			ConfigPolling polling = new ConfigPolling();
+			ManualResetEventSlim done = new ManualResetEventSlim();
+			polling.Completed += (s, e) => done.Set();
+
+			Assert.True(polling.StartPolling(new ConfigPollingInfo { currTab = Tab.INPUTS }));
+			Assert.True(done.Wait(10000));
+			Assert.True(polling.success);
+			IMDataClass ch1 = Solnonix.device.listIMdata.First(im => im.channelAsInt == 1);
+			IMDataClass ch2 = Solnonix.device.listIMdata.First(im => im.channelAsInt == 2);
+			Assert.Equal(Define.Utilities.Helper.FormatValStringWithDP("1234", ch1.decimalPlaces), ch1.currentValue);
+			Assert.Equal(Define.Utilities.Helper.FormatValStringWithDP("-10", ch2.decimalPlaces), ch2.currentValue);
+		}
+
 		// A SynchronizationContext that keeps what is posted to it, so a notice is seen without being shown
 		private class PostRecorder : SynchronizationContext
 		{

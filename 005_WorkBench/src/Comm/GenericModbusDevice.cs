@@ -208,7 +208,8 @@ namespace WorkBench.Comm
                     }
                     finally
                     {
-                        handle.Close();
+                        // handle is not closed here: on Mono the connect's completion can still set it afterwards, and a closed
+                        // handle then ends the program (ObjectDisposedException); the socket's own disposal releases it
                     }
                 }
 
