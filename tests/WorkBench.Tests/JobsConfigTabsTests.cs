@@ -360,7 +360,7 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
-		public void B19_Retransmission_ModuleAsAnalogueOutput_NameAndInputFullApplied()
+		public void B19_Retransmission_ModuleOutput_EndValuesRefusedWhenEqual_ThenWrittenAsScalarAndOffset()
 		{
 			Assert.True(TcpRtuWrap.WriteRegisterBlock(4593, 1, new ushort[] { 0 }));   // module 3 present
 			Assert.True(TcpRtuWrap.WriteRegisterBlock(8516, 1, new ushort[] { 3 }));   // module 3 source: rio_ao
@@ -369,16 +369,25 @@ namespace WorkBench.Tests
 			Assert.Equal("3", Solnonix.device.listAOData.Single().channel);
 			using (RetransmissionUC uc = Load(InMain(new RetransmissionUC()), "3"))
 			{
-				Console.WriteLine("AO mode " + Find<ComboBox>(uc, "cmbAOmode").SelectedIndex + " src " + Find<ComboBox>(uc, "cmbInputSource").SelectedIndex + " full " + Find<NumericUpDown>(uc, "numAO_InputFull").Value+ " zero " + Find<NumericUpDown>(uc, "numAO_InputZero").Value);
+				// a module keeps a scalar and offset: input = (mA x 1000 - offset) / scalar
+				Assert.Equal(250, Find<NumericUpDown>(uc, "numAO_InputZero").Value);
+				Assert.Equal(1250, Find<NumericUpDown>(uc, "numAO_InputFull").Value);
 				Find<TextBox>(uc, "txtName").Text = "Out 3";
+				Find<NumericUpDown>(uc, "numAO_InputFull").Value = 250;
+				string err = "";
+				Assert.False(uc.SaveUI(ref err));
+				Assert.Equal("Input values cannot be the same", err);
+
 				Find<NumericUpDown>(uc, "numAO_InputFull").Value = 50;
 				Save(uc);
 			}
-			Console.WriteLine("AO written " + string.Join(",", Apply()));
+			// offset (612 + 2 x 2), scalar (1096 + 2 x 2), name
+			Assert.Equal(new[] { 616, 1100, 16396 }, Apply());
 			Connect();
 			using (RetransmissionUC uc = Load(InMain(new RetransmissionUC()), "3"))
 			{
 				Assert.Equal("Out 3", Find<TextBox>(uc, "txtName").Text);
+				Assert.Equal(250, Find<NumericUpDown>(uc, "numAO_InputZero").Value);
 				Assert.Equal(50, Find<NumericUpDown>(uc, "numAO_InputFull").Value);
 			}
 		}

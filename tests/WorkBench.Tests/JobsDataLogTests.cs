@@ -212,6 +212,26 @@ namespace WorkBench.Tests
 		public void C6_DataViewerOffline_ShowsAStoredSource_AfterTheDeviceIsDisconnected()
 		{
 			int id = DownloadLog();
+
+			// while connected, the device's own source is viewed online: the viewer asks for the online load
+			bool reload = false;
+			EventHandler onReload = (s, e) => reload = true;
+			DataViewerUC.ReloadDVOnline += onReload;
+			try
+			{
+				using (DataViewerUC dv = new DataViewerUC(DVSourceType.NULL))
+				{
+					dv.DisplayDataSourceSettings(id);
+					Click(Find<Button>(dv, "btnLoadSource"));
+					Assert.True(reload);
+					Assert.Equal(DVSourceType.NULL, dv.sourceType);
+				}
+			}
+			finally
+			{
+				DataViewerUC.ReloadDVOnline -= onReload;
+			}
+
 			TcpRtuWrap.CloseConnections();
 			Solnonix.appState = APPSTATE.DISCONNECTED;
 
@@ -257,6 +277,135 @@ namespace WorkBench.Tests
 			finally
 			{
 				DataViewerUC.StateChanged -= onState;
+			}
+		}
+
+		// The source opened in an offline viewer as the data-source list opens it
+		private static DataViewerUC OpenOffline(int id)
+		{
+			DataViewerUC dv = new DataViewerUC(DVSourceType.NULL);
+			dv.DisplayDataSourceSettings(id);
+			Click(Find<Button>(dv, "btnLoadSource"));
+			Assert.Equal(DVState.OFFLINE_DISPLAYING, dv.dvState);
+			return dv;
+		}
+
+		[Fact]
+		public void C8_Views_ShowTheSource_AndAChannelHiddenOnTheMasterGraphStaysHiddenInTbDVSett()
+		{
+			int id = DownloadLog();
+			Solnonix.appState = APPSTATE.DISCONNECTED;
+			using (DataViewerUC dv = OpenOffline(id))
+			{
+				DataViewer_TopNav nav = Field<DataViewer_TopNav>(dv, "topNav");
+				Panel area = Find<Panel>(dv, "pnlGraphArea");
+				DataViewerSection channels = Field<DataViewerSection[]>(dv, "sections")[0];
+
+				Assert.Same(channels.masterGraphUC, area.Controls[0]);
+				Assert.Equal(2, channels.masterGraphUC.zgcMaster.GraphPane.CurveList.Count);   // inputs 1 and 2 only
+
+				Click(nav.btnTiled);
+				Assert.Same(channels.tiledGraphsUC, area.Controls[0]);
+				Assert.Equal(11, channels.arrPPL_AllChan_Tiled[1].Count);
+				Assert.Equal(14, channels.arrPPL_AllChan_Tiled[1][9].Y);   // record 10: input 2 = 14
+
+				Click(nav.btnDist);
+				Assert.Same(channels.distGraphUC, area.Controls[0]);
+				Assert.Equal(11, SumOfBars(channels.distGraphUC));   // input 1's 11 values in the bars
+
+				Click(nav.btnList);
+				Assert.Same(channels.listViewUC, area.Controls[0]);
+
+				Click(nav.btnDITot);   // the section keeps its own view: the master graph
+				DataViewerSection diTot = Field<DataViewerSection[]>(dv, "sections")[1];
+				Assert.Same(diTot.masterGraphUC, area.Controls[0]);
+
+				// input 2 hidden on the master graph
+				Click(channels.masterGraphUC.arrPnlChanRef_Shown[1]);
+				Assert.Equal(1, channels.masterGraphUC.zgcMaster.GraphPane.CurveList.Count);
+			}
+
+			bool[] chMain = new bool[19], chSub = new bool[19], diTotMain = new bool[14], diTotSub = new bool[14], auxMain = new bool[16], auxSub = new bool[16];
+			DBMethods.GetPrefUIFromDB(id, ref chMain, ref chSub, ref diTotMain, ref diTotSub, ref auxMain, ref auxSub);
+			Assert.True(chMain[0]);
+			Assert.False(chMain[1]);
+			Assert.True(chSub[1]);
+
+			using (DataViewerUC dv = OpenOffline(id))
+				Assert.Equal(1, Field<DataViewerSection[]>(dv, "sections")[0].masterGraphUC.zgcMaster.GraphPane.CurveList.Count);
+		}
+
+		private static int SumOfBars(DistGraphUC dist)
+		{
+			ZedGraph.CurveItem bars = dist.zgc.GraphPane.CurveList[0];
+			int sum = 0;
+			for (int i = 0; i < bars.Points.Count; i++) sum += (int)bars.Points[i].Y;
+			return sum;
+		}
+
+		// A memory-card log file: a 512-byte header (sample count, pages a sample, serial, info block at 256), unused
+		// space to 640, then one 128-byte record a sample. It logs input 1 as S32 (display format 2 places) and
+		// totalizer 1 as F32; sample n is from 2026-02-03 08:00 + n minutes, input 1 = 12.34 + n, totalizer 1 = 7.5.
+		private static string CardFile(int samples)
+		{
+			byte[] file = new byte[640 + 128 * samples];
+			file[3] = (byte)samples;   // total samples
+			file[10] = 32;             // pages a sample: WP = total samples
+			file[14] = 0xE2; file[15] = 0x40;   // serial 57920
+			byte[] info = { 15, 1, 0x56, 0, 0, 0x02, 0x85, 0x50, 2, 0, 0x06, 0x21, 0x70, 1, 0 };
+			file[256] = (byte)info.Length;
+			info.CopyTo(file, 257);
+			for (int n = 0; n < samples; n++)
+			{
+				int hs = (8 * 3600 + n * 60) * 100, value = 1234 + 100 * n;
+				byte[] record = { 0x1A, 3, 2, 26, (byte)(hs >> 16), (byte)(hs >> 8), (byte)hs,
+					(byte)(value >> 24), (byte)(value >> 16), (byte)(value >> 8), (byte)value, 0x40, 0xF0, 0, 0 };
+				record.CopyTo(file, 640 + 128 * n);
+			}
+			string path = Path.Combine(Path.GetTempPath(), "card-" + Guid.NewGuid().ToString("N").Substring(0, 8) + ".log");
+			File.WriteAllBytes(path, file);
+			return path;
+		}
+
+		[Fact]
+		public void C7_MemoryCardFile_ImportedAsADataSource_AnEmptyFileRefused()
+		{
+			Solnonix.appState = APPSTATE.DISCONNECTED;
+			string card = CardFile(3), empty = Path.GetTempFileName();
+			try
+			{
+				using (DataViewerUC dv = new DataViewerUC(DVSourceType.NULL))
+				using (MessageBoxAnswers answers = new MessageBoxAnswers())
+				{
+					dv.DisplayDataSourceSettings(-1);
+					MethodInfo import = typeof(DataViewerUC).GetMethod("ImportCardFile", BindingFlags.NonPublic | BindingFlags.Instance);
+					Button btnImport = Find<Button>(dv, "btnImportCard");
+
+					import.Invoke(dv, new object[] { card });
+					PumpUntil(() => btnImport.Enabled, 30);
+					Assert.Empty(answers.texts);
+					ListBox sources = Find<ListBox>(dv, "lstSources");
+					Assert.Contains(Path.GetFileNameWithoutExtension(card) + " - 3 samples", sources.SelectedItem.ToString());
+
+					Click(Find<Button>(dv, "btnLoadSource"));
+					Assert.Equal(DVSourceType.OFFLINE, dv.sourceType);
+					DataTable rows = Rows(DBMethods.dataTablePrefix + dv.dataSource.dataSourceID);
+					Assert.Equal(new object[] { "12.34", DBNull.Value, DBNull.Value, "7.5" }, rows.Rows[0].ItemArray);
+					Assert.Equal("14.34", rows.Rows[2][0]);
+					Assert.Equal(new DateTime(2026, 2, 3, 8, 2, 0), Field<DataViewerSection[]>(dv, "sections")[0].latestVisibleTimeStamp_Master);
+
+					int count = sources.Items.Count;
+					dv.DisplayDataSourceSettings(-1);
+					import.Invoke(dv, new object[] { empty });
+					PumpUntil(() => btnImport.Enabled, 30);
+					Assert.Equal(new[] { "The file could not be imported." }, answers.texts.ToArray());
+					Assert.Equal(count, sources.Items.Count);
+				}
+			}
+			finally
+			{
+				File.Delete(card);
+				File.Delete(empty);
 			}
 		}
 
@@ -347,6 +496,32 @@ namespace WorkBench.Tests
 			Assert.InRange((now - device).TotalSeconds, -5, 5);
 			Assert.Equal((int)now.DayOfWeek, clock[3]);
 			Assert.InRange(Solnonix.device.timeDiff.TotalSeconds, -5, 5);
+		}
+
+		[Fact]
+		public void C3_TimeZoneChosenInTheSelector_IsWrittenWithItsDaylightSavingRule()
+		{
+			Solnonix.deviceAlt = new Device(Solnonix.device, false, false);
+			Solnonix.device.deviceTimeZone = "Europe/London";
+			using (TimeZoneSelector selector = new TimeZoneSelector())
+			{
+				Assert.True(selector.LoadUC());
+				ComboBox zones = Field<ComboBox>(selector, "timeZoneBox");
+				Assert.Equal("Europe/London", zones.SelectedItem);
+				zones.SelectedIndex = zones.Items.IndexOf("Australia/Sydney");
+				Assert.True(selector.SaveUItoDataClass());
+			}
+			Assert.Equal("Australia/Sydney", Solnonix.deviceAlt.deviceTimeZone);
+			Assert.True(Solnonix.deviceAlt.loggingSettingsAltered);
+
+			Assert.True(Config_ReadWrites.WriteDeviceTimeZone(Solnonix.device, Solnonix.deviceAlt));
+
+			// daylight saving from the first Sunday of October to the first Sunday of April, one hour
+			Assert.Equal(new ushort[] { 10, 4, 0, 0, 1, 1, 60 }, Registers(8530, 7));
+			Assert.Equal(600, Registers(8505, 1)[0]);   // UTC+10:00 without daylight saving
+			string name = "";
+			Assert.True(TcpRtuWrap.ReadTextRegisters(16796, 15, ref name));
+			Assert.Contains("Sydney", name);
 		}
 
 		[Fact]
@@ -478,7 +653,7 @@ namespace WorkBench.Tests
 			byte[] info = { 16, 15, 1, 0x56, 0, 0, 0x02, 0x85, 0x50, 3, 0, 0x06, 0x21, 0x70, 1, 0 };
 			Assert.True(helper.ProcessInfoResponse(info));
 
-			byte[] record = { 26, 31, 12, 25, 0x83, 0xD6, 0x00 /* 23:59:59 */, 0xFF, 0xFF, 0xFB, 0x2E /* -1234 */, 0x40, 0xF0, 0x00, 0x00 /* 7.5 */ };
+			byte[] record = { 26, 31, 12, 25, 0x83, 0xD5, 0x9C /* 23:59:59 */, 0xFF, 0xFF, 0xFB, 0x2E /* -1234 */, 0x40, 0xF0, 0x00, 0x00 /* 7.5 */ };
 			SingleDataLogEntry entry = null;
 			Assert.True(helper.ProcessLogData(record, DataLogHelper.TransferMethod.COM, 8, ref entry));
 			Assert.Equal(new DateTime(2025, 12, 31, 23, 59, 59), entry.timestamp);

@@ -194,6 +194,7 @@ namespace WorkBench.Tests
 		{
 			Connect();
 			Assert.Equal(PowerSupplyType.Standard, Solnonix.device.powerSupply);
+			Assert.Equal(PortType.RS232, Solnonix.device.GetPortUsingNum(1).type);
 
 			int toggles = 0;
 			using (About_WorkBenchUC about = new About_WorkBenchUC())
@@ -209,6 +210,7 @@ namespace WorkBench.Tests
 					pick.Stop();
 					ComboBox power = picker.Controls.OfType<ComboBox>().First(c => c.Items.Contains(PowerSupplyType.Wide));
 					power.SelectedItem = PowerSupplyType.Wide;
+					picker.Controls.OfType<ComboBox>().First(c => c.Items.Contains(PortType.RS485)).SelectedItem = PortType.RS485;
 					picker.Controls.OfType<Button>().First(b => b.Text == "OK").PerformClick();
 				};
 				pick.Start();
@@ -224,6 +226,7 @@ namespace WorkBench.Tests
 			Assert.True(read.isStamped);
 			Assert.Equal(DeviceType.Zen16, read.deviceType);
 			Assert.Equal(PowerSupplyType.Wide, read.powerSupply);
+			Assert.Equal(PortType.RS485, read.listPortTypes[0]);
 		}
 
 		[Fact]

@@ -96,6 +96,10 @@ namespace Define.ModbusMaster
 		{
 			try
 			{
+				// appSettings "ProgPorts" ("name;name") names ports to take as the cable where its driver can't be seen (a run's pty)
+				string progPorts = System.Configuration.ConfigurationManager.AppSettings["ProgPorts"];
+				if (progPorts != null && progPorts.Split(';').Contains(portName))
+					return true;
 				if (portName.StartsWith("/dev/"))
 				{
 					// Linux: the cp210x usb-serial driver lists the ttyUSBn ports bound to it

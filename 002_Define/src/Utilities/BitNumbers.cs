@@ -1,8 +1,8 @@
 namespace Define.Utilities
 {
-	/// <summary>Bit positions, b0 the least significant.</summary>
+	/// <summary>Bit positions, counted from 0 at the least significant bit.</summary>
 	public enum BitNumbers
 	{
-		b0, b1, b2, b3, b4, b5, b6, b7
+		b7 = 7
 	}
 }

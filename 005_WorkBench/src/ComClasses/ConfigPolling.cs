@@ -657,6 +657,11 @@ namespace WorkBench.ComClasses
                         return false;
                     break;
 
+                case Tab.REMOTEIO:
+                    if (!Solnonix.device.remIOData.ReadRemoteIO_Status())
+                        return false;
+                    break;
+
                 case Tab.RETRANS:
                     if (!ReadRetransmission())
                         return false;

@@ -23,14 +23,14 @@ namespace WorkBench.DataClasses
                 name = new DeviceProperty<string>(regMap.moduleNamesStart + (chIdx * 2));
                 dataSource = new DeviceProperty<ushort>(regMap.moduleSource + chIdx);
                 scalar_Modular = new DeviceProperty<float>(regMap.modularScalar + (chIdx * 2));
-                offset_Modular = new DeviceProperty<int>(regMap.modularOffset + (chIdx * 2));
+                offset_Modular = new DeviceProperty<int>(regMap.modularOffset + (chIdx * 2), false);
             }
             else
             {
                 name = new DeviceProperty<string>(regMap.onboardNamesStart + (chIdx * 2));
                 dataSource = new DeviceProperty<ushort>(regMap.onboardAnalogOutputSource + chIdx);
-                zeroFixed = new DeviceProperty<int>(regMap.onboardZero + (chIdx * 2));
-                fullFixed = new DeviceProperty<int>(regMap.onboardFullScale + (chIdx * 2));
+                zeroFixed = new DeviceProperty<int>(regMap.onboardZero + (chIdx * 2), false);
+                fullFixed = new DeviceProperty<int>(regMap.onboardFullScale + (chIdx * 2), false);
             }
             PopulateAllProperties();
         }

@@ -1804,7 +1804,7 @@ namespace WorkBench.DataClasses
         public bool StampProductCode()
         {
             int reg = 16802;
-            string productCodeString = Solnonix.productInfo.GetFullStampableProductCode_Zens(deviceType, powerSupply, GetPortUsingNum(1).type, deviceGeneration);
+            string productCodeString = Solnonix.productInfo.GetFullStampableProductCode_Zens(deviceType, powerSupply, portTypeList[0], deviceGeneration);
             return TcpRtuWrap.WriteTextRegisters(productCodeString, reg);
         }
 

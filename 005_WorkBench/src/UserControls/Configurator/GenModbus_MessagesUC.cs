@@ -81,7 +81,7 @@ namespace WorkBench.UserControls.Configurator
         {
             loadSuccess = LoadChannel(selChannel);
             SetupPanels();
-            UpdateErrorStatus(selSlotIndex);
+            UpdateErrorStatus(selSlotIndex + 1);
             CustomizeHTML();
             return loadSuccess;
         }

@@ -26,6 +26,7 @@ namespace WorkBench.UserControls.DataViewer
             this.btnLoadSource = new System.Windows.Forms.Button();
             this.btnDeleteSource = new System.Windows.Forms.Button();
             this.btnCloseSources = new System.Windows.Forms.Button();
+            this.btnImportCard = new System.Windows.Forms.Button();
             this.timerPoll = new System.Windows.Forms.Timer(this.components);
             this.pnlDataSources.SuspendLayout();
             this.SuspendLayout();
@@ -55,6 +56,7 @@ namespace WorkBench.UserControls.DataViewer
             this.pnlDataSources.Controls.Add(this.btnLoadSource);
             this.pnlDataSources.Controls.Add(this.btnDeleteSource);
             this.pnlDataSources.Controls.Add(this.btnCloseSources);
+            this.pnlDataSources.Controls.Add(this.btnImportCard);
             this.pnlDataSources.Dock = System.Windows.Forms.DockStyle.Fill;
             this.pnlDataSources.Location = new System.Drawing.Point(0, 40);
             this.pnlDataSources.Name = "pnlDataSources";
@@ -109,6 +111,16 @@ namespace WorkBench.UserControls.DataViewer
             this.btnCloseSources.UseVisualStyleBackColor = true;
             this.btnCloseSources.Click += new System.EventHandler(this.btnCloseSources_Click);
             // 
+            // btnImportCard
+            // 
+            this.btnImportCard.Location = new System.Drawing.Point(540, 160);
+            this.btnImportCard.Name = "btnImportCard";
+            this.btnImportCard.Size = new System.Drawing.Size(100, 26);
+            this.btnImportCard.TabIndex = 5;
+            this.btnImportCard.Text = "Import card...";
+            this.btnImportCard.UseVisualStyleBackColor = true;
+            this.btnImportCard.Click += new System.EventHandler(this.btnImportCard_Click);
+            // 
             // timerPoll
             // 
             this.timerPoll.Interval = 10000;
@@ -140,6 +152,7 @@ namespace WorkBench.UserControls.DataViewer
         private System.Windows.Forms.Button btnLoadSource;
         private System.Windows.Forms.Button btnDeleteSource;
         private System.Windows.Forms.Button btnCloseSources;
+        private System.Windows.Forms.Button btnImportCard;
         private System.Windows.Forms.Timer timerPoll;
     }
 }

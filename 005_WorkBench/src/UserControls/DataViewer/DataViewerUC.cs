@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.IO;
 using System.Windows.Forms;
 using ZedGraph;
 using WorkBench.DataClasses;
@@ -400,6 +401,42 @@ namespace WorkBench.UserControls.DataViewer
             }
 
             pnlDataSources.Visible = false;
+        }
+
+        /// <summary>
+        /// Imports a memory-card log file as a new data source named after the file
+        /// </summary>
+        private void btnImportCard_Click(object sender, EventArgs e)
+        {
+            using (OpenFileDialog dialog = new OpenFileDialog())
+            {
+                dialog.Title = "Import a memory card log file";
+                if (dialog.ShowDialog() == DialogResult.OK)
+                    ImportCardFile(dialog.FileName);
+            }
+        }
+
+        private void ImportCardFile(string fileName)
+        {
+            SDCard_Parse parse = new SDCard_Parse(fileName, Path.GetFileNameWithoutExtension(fileName));
+            parse.ProgressUpdated += (sender, e) => lblSources.Text = "Importing " + parse.stProgress;
+            parse.ImportComplete += (sender, e) =>
+            {
+                lblSources.Text = "Data Sources";
+                btnImportCard.Enabled = true;
+                if (!parse.successfulImport)
+                {
+                    MyMessageBox.Show(parse.err != "" ? parse.err : "The file could not be imported.", MyMessageBox.Icons.CROSS);
+                    return;
+                }
+
+                int dataSourceID = -1;
+                DBMethods.GetDataSourceIDForSDCard(parse.dataSourceName, ref dataSourceID);
+                DisplayDataSourceSettings(dataSourceID);
+            };
+
+            btnImportCard.Enabled = false;
+            parse.bgwParse.RunWorkerAsync();
         }
 
         private class SourceItem

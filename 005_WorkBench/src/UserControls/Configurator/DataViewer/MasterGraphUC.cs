@@ -474,12 +474,12 @@ namespace WorkBench.UserControls.Configurator.DataViewer
 
              for (int i = 0; i < numChannels; i++)
             {
-                // A channel is drawn only if its preference is on, if its section is not DI_TOT or
+                // A channel is drawn only if its preference is on, if its section is not CHANNELS or
                 // Solnonix.channelIsPresent marks it present, and if its list has points. Because of
                 // short-circuiting, arrPPL[i] is read only after the first two checks pass, so
                 // skipped channels may hold null lists.
                 if (  prefMasterChannels[i] 
-                    && (dvSectionType != DVSectionType.DI_TOT || Solnonix.channelIsPresent[i])
+                    && (dvSectionType != DVSectionType.CHANNELS || Solnonix.channelIsPresent[i])
                     && arrPPL[i].Count > 0)
                 {
                     // The curve is added with no label, and its colour is chosen from the channel

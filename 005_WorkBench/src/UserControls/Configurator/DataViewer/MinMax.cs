@@ -5,9 +5,6 @@ namespace WorkBench.UserControls.Configurator.DataViewer
     /// </summary>
     public class MinMax
     {
-        public double min = 0;
-        public double max = 0;
-
         public MinMax() { }
     }
 }

@@ -8,7 +8,5 @@ namespace WorkBench.UserControls.Configurator.LockUnlock
         VIEW_MODE,
         DEVICE_LOCK,
         DEVICE_LOCK_CHANGE_PASS,
-
-        PASSWORD_CHANGE = DEVICE_LOCK_CHANGE_PASS,
     }
 }

@@ -34,7 +34,7 @@ namespace WorkBench.UserControls.Configurator.RemoteIO
 
         }
 
-        public bool LoadUI(ref string err)
+        public override bool LoadUI(ref string err)
         {
             MainUC mainWindow = (MainUC)this.Parent.Parent;
             Device device = Solnonix.device;
