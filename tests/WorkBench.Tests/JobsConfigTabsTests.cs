@@ -452,11 +452,15 @@ namespace WorkBench.Tests
 			Assert.Equal("Example Site", Solnonix.device.devName);
 		}
 
-		// InputsUC lays itself out from the MainUC two levels up, as the program hosts it
+		// Inputs and Retransmission lay themselves out from the MainUC two levels up, as the program hosts them;
+		// its timers (update check, polling, auto-connect) are stopped: the tests poll by hand
 		private static T InMain<T>(T uc) where T : Control
 		{
+			UserControls.MainUC main = new UserControls.MainUC();
+			foreach (var f in typeof(UserControls.MainUC).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
+				if (f.FieldType == typeof(Timer)) ((Timer)f.GetValue(main)).Stop();
 			Panel content = new Panel();
-			new UserControls.MainUC().Controls.Add(content);
+			main.Controls.Add(content);
 			content.Controls.Add(uc);
 			return uc;
 		}

@@ -35,6 +35,15 @@ namespace Nim3DeviceUtilities
             {
                 return PosixRule.Parse(Rule).ToTimeZoneInfo(Name);
             }
+
+            /// <summary>
+            /// The daylight saving rule of GetEquivalentTimeZoneInfo() as built (none without daylight saving). Mono
+            /// hands a custom zone's rules back from its GetAdjustmentRules() rewritten as fixed dates.
+            /// </summary>
+            public TimeZoneInfo.AdjustmentRule[] GetAdjustmentRules()
+            {
+                return PosixRule.Parse(Rule).GetAdjustmentRules();
+            }
         }
 
         /// <summary>
@@ -110,9 +119,14 @@ namespace Nim3DeviceUtilities
             internal TimeZoneInfo ToTimeZoneInfo(string id)
             {
                 if (!hasDst) return TimeZoneInfo.CreateCustomTimeZone(id, stdOffset, id, stdName);
-                TimeZoneInfo.AdjustmentRule adjustment = TimeZoneInfo.AdjustmentRule.CreateAdjustmentRule(
-                    DateTime.MinValue.Date, DateTime.MaxValue.Date, dstOffset - stdOffset, start, end);
-                return TimeZoneInfo.CreateCustomTimeZone(id, stdOffset, id, stdName, dstName, new[] { adjustment });
+                return TimeZoneInfo.CreateCustomTimeZone(id, stdOffset, id, stdName, dstName, GetAdjustmentRules());
+            }
+
+            internal TimeZoneInfo.AdjustmentRule[] GetAdjustmentRules()
+            {
+                if (!hasDst) return new TimeZoneInfo.AdjustmentRule[0];
+                return new[] { TimeZoneInfo.AdjustmentRule.CreateAdjustmentRule(
+                    DateTime.MinValue.Date, DateTime.MaxValue.Date, dstOffset - stdOffset, start, end) };
             }
 
             private static string ReadName(string text, ref int i)

@@ -1686,7 +1686,7 @@ namespace WorkBench.ComClasses
 
             DateTime localTime = TimeZoneInfo.ConvertTime(DateTime.Now, tzInfo);
 
-            TimeZoneInfo.AdjustmentRule[] rules = tzInfo.GetAdjustmentRules();
+            TimeZoneInfo.AdjustmentRule[] rules = selectedTimeZone.GetAdjustmentRules();
             TimeZoneInfo.AdjustmentRule toApplyRule = null;
             foreach(TimeZoneInfo.AdjustmentRule rule in rules)
             {
