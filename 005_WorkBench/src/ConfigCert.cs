@@ -4,6 +4,7 @@ using System.IO;
 using System.Diagnostics;
 using WorkBench.HTML;
 using WorkBench.DataClasses;
+using Define.Utilities;
 
 namespace WorkBench
 {
@@ -81,6 +82,7 @@ public class ConfigCert
             string pdfPath = Solnonix.appDataDir + "config-cert\\config-cert" + epoch.ToString() + ".pdf";
 
             // Write to file first rather than writing direct to pdf, prevents 1 frame white screen
+            Directory.CreateDirectory(Solnonix.appDataDir + "config-cert");   // no installer has made it here
             File.WriteAllLines(htmlPath, htmlLines.ToArray());
 
             // Convert the finished html output to pdf

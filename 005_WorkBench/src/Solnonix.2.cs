@@ -10,6 +10,7 @@ using System;
 using System.Windows.Forms;
 
 
+using Define.Utilities;
 using Define.ProductInfo;
 
 using WorkBench.Tools;

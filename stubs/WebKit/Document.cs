@@ -13,7 +13,7 @@ namespace WebKit.DOM
 			Element element;
 			if (!elements.TryGetValue(id, out element))
 			{
-				element = new Element(id);
+				element = new Element();
 				elements[id] = element;
 			}
 			return element;
@@ -22,13 +22,7 @@ namespace WebKit.DOM
 
 	public class Element
 	{
-		public readonly string id;
-		public readonly Dictionary<string, string> attributes = new Dictionary<string, string>();
-
-		public Element(string id)
-		{
-			this.id = id;
-		}
+		private readonly Dictionary<string, string> attributes = new Dictionary<string, string>();
 
 		public string TextContent { get; set; }
 

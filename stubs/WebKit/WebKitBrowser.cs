@@ -1,9 +1,8 @@
 // Stand-in for WebKit.NET's WebKitBrowser, a native Windows WebKit renderer that no package registry serves
 // and Mono cannot run. It is a plain control with only the members WorkBench calls: it keeps the page it is
-// pointed at and the scripts it is asked to run, raises Navigating and DocumentCompleted as a browser
-// would, and renders nothing. Scripts are not run, so they return an empty string.
+// pointed at, raises Navigating and DocumentCompleted as a browser would, and renders nothing. Scripts are
+// not run, so they return an empty string.
 using System;
-using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace WebKit
@@ -12,11 +11,6 @@ namespace WebKit
 	{
 		private Uri url;
 		private bool completePending;
-
-		/// <summary>Pages navigated to, oldest first.</summary>
-		public readonly List<Uri> pages = new List<Uri>();
-		/// <summary>Scripts asked for, oldest first.</summary>
-		public readonly List<string> scripts = new List<string>();
 
 		public event WebBrowserNavigatingEventHandler Navigating;
 		public event WebBrowserDocumentCompletedEventHandler DocumentCompleted;
@@ -35,7 +29,6 @@ namespace WebKit
 				if (e.Cancel) return;
 
 				url = value;
-				pages.Add(value);
 				Document = new DOM.Document();
 				completePending = true;
 				if (IsHandleCreated) BeginInvoke((MethodInvoker)Complete);
@@ -44,7 +37,6 @@ namespace WebKit
 
 		public string StringByEvaluatingJavaScriptFromString(string script)
 		{
-			scripts.Add(script);
 			return "";
 		}
 

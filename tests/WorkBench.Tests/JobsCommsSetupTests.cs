@@ -1,7 +1,9 @@
 using System;
 using System.IO;
 using System.Runtime.CompilerServices;
+using System.Linq;
 using System.Windows.Forms;
+using Timer = System.Windows.Forms.Timer;
 using Define.ModbusMaster;
 using Define.ProductInfo;
 using DeviceStandIn;
@@ -26,6 +28,8 @@ namespace WorkBench.Tests
 			return Path.Combine(Path.GetDirectoryName(Path.GetDirectoryName(Path.GetDirectoryName(source))), relative);
 		}
 
+		private readonly APPSTATE appState = Solnonix.appState;
+
 		public JobsCommsSetupTests()
 		{
 			string dir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
@@ -41,6 +45,7 @@ namespace WorkBench.Tests
 			if (slave != null) slave.Stop();
 			Solnonix.device = new Device();
 			Solnonix.deviceAlt = new Device();
+			Solnonix.appState = appState;
 		}
 
 		// The stand-in seeded with tests/data/<seed>, then what ReadWriteStatus CONFIG_READ_WORKBENCH does
@@ -125,12 +130,12 @@ namespace WorkBench.Tests
 		}
 
 		// The Apply button's write (MainUC.ApplyChanges): ReadWriteStatus CONFIG_WRITE of device against deviceAlt
-		private static void Apply()
+		private static void Apply(bool succeeds = true)
 		{
 			using (ReadWriteStatus rws = new ReadWriteStatus(Solnonix.device, Solnonix.deviceAlt))
 			{
 				rws.ShowDialog();
-				Assert.True(rws.success, rws.err);
+				Assert.True(rws.success == succeeds, rws.err);
 			}
 		}
 
@@ -145,6 +150,14 @@ namespace WorkBench.Tests
 				ComboBox provider = Find<ComboBox>(uc, "cmbServiceProviders");
 				Assert.Equal("Australia", country.SelectedItem);
 				Assert.Equal("Example Mobile", provider.SelectedItem);
+
+				// live values: what MainUC shows after each poll of the MODEM tab
+				uc.UpdateSignalStrengthAndDNS();
+				uc.UpdateSignalQuality();
+				uc.UpdateStatus();
+				uc.UpdateModemInfo();
+				Assert.Equal("LE910", Find<Label>(uc, "lblModem_Model").Text);
+				Assert.Equal("350000000000001", Find<Label>(uc, "lblModem_IMEI").Text);
 
 				country.SelectedIndex = country.Items.IndexOf("United Kingdom");
 				Assert.Equal("Demo Wireless", provider.SelectedItem);
@@ -183,6 +196,13 @@ namespace WorkBench.Tests
 				Assert.True(Find<RadioButton>(uc, "radStationMode").Checked);
 				Assert.True(Find<RadioButton>(uc, "radDynamicIP").Checked);
 
+				// live values after a poll of the WIFI tab (ConfigPolling reads port 1's address while on DHCP)
+				Assert.True(Solnonix.device.GetPortUsingNum(1).xportData.ReadPort1IPSettings());
+				uc.UpdateSignalStrengthAndDNS();
+				uc.UpdateStatus();
+				uc.UpdateDynamicIPSettings();
+				Assert.Equal("0.0.0.0", Find<Label>(uc, "lblDynamicIP").Text);
+
 				ssid.Text = "";
 				TypeKey(uc, "txtSSID_KeyDown", ssid);
 				string err = "";
@@ -220,8 +240,12 @@ namespace WorkBench.Tests
 			// MainUC opens the settings database or ends the program
 			string db = AppDomain.CurrentDomain.BaseDirectory + "WorkBench.Tests.db";
 			if (!File.Exists(db)) Assert.True(DBMethods.CreateDatabase(db));
+			UserControls.MainUC main = new UserControls.MainUC();
+			// its timers (update check, polling, auto-connect) stay stopped: the tests poll by hand
+			foreach (System.Reflection.FieldInfo f in typeof(UserControls.MainUC).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
+				if (f.FieldType == typeof(Timer)) ((Timer)f.GetValue(main)).Stop();
 			Panel content = new Panel();
-			new UserControls.MainUC().Controls.Add(content);
+			main.Controls.Add(content);
 			return content;
 		}
 
@@ -308,14 +332,15 @@ namespace WorkBench.Tests
 				Assert.Equal(1, Find<ComboBox>(uc, "cmbLocal_Aux").SelectedIndex);
 				Assert.Equal(5, Solnonix.device.remIOData.remoteStationID.value);
 
-				Find<ComboBox>(uc, "cmbApplication").SelectedIndex = 3;
+				// 4-20mA Bridge: the local RIO relays are no longer driven
+				Find<ComboBox>(uc, "cmbApplication").SelectedIndex = 0;
 				uc.SaveUI();
 				// ConfigureLinkUC's RS485 "Next": the station entered, then the altered remote I/O data written
 				RemIOData altered = Solnonix.deviceAlt.remIOData;
 				altered.remoteStationID.value = 9;
 				Assert.True(altered.WriteDataIfAltered(Solnonix.device.remIOData, Solnonix.device));
 			}
-			Assert.Equal(4, Reg(image, 5159));
+			Assert.Equal(1, Reg(image, 5159));
 			Assert.Equal(0, Reg(image, 5160));
 			Assert.Equal(9, Reg(image, 11239));
 			Assert.Equal(0, Reg(image, 5123));
@@ -339,6 +364,310 @@ namespace WorkBench.Tests
 				Assert.Equal(System.Drawing.Color.Gainsboro, remoteRio[1].BackColor);
 			}
 			Assert.Equal(new[] { false, true }, remIO.arrbool_RemoteRelay_16);
+		}
+
+		[Fact]
+		public void D6_DynDnsUserAndPassword_WrittenAsOneBase64AuthStringAndSplitOnRead()
+		{
+			RegisterImage image = Connect("zen16-modem.seed");
+			ModemData modem = Solnonix.device.modemData;
+			Assert.True(modem.ReadAllProperties());
+			Assert.False(modem.dynDNSEnabled);
+			Solnonix.deviceAlt = new Device(Solnonix.device, false, false);
+			ModemData alt = Solnonix.deviceAlt.modemData;
+			alt.dynDNSEnabled = true;
+			alt.dynDNSHostName.value = "pump.example.net";
+			alt.dynDNSUserName = "operator";
+			alt.dynDNSPassword = "pa:ss";
+			Assert.True(alt.WriteProperties(modem.allProperties));
+			Assert.Equal(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("operator:pa:ss")), Text(image, 16886, 31));
+			Assert.Equal(1, Reg(image, 12273));
+
+			ModemData reread = new ModemData();
+			Assert.True(reread.ReadAllProperties());
+			Assert.True(reread.dynDNSEnabled);
+			Assert.Equal("operator", reread.dynDNSUserName);
+			Assert.Equal("pa:ss", reread.dynDNSPassword);
+		}
+
+		[Fact]
+		public void D2_WiFiTab_MalformedStaticAddressFailsTheApplyAndLeavesTheAddress()
+		{
+			RegisterImage image = Connect("zen16-wifi.seed");
+			using (WorkBench.UI.Configurator.ModemWiFi.WiFi_SetupUC uc = new WorkBench.UI.Configurator.ModemWiFi.WiFi_SetupUC(new Panel()))
+			{
+				Load(uc);
+				Find<RadioButton>(uc, "radStaticIP").Checked = true;
+				Find<TextBox>(uc, "txtStaticIP").Text = "10.1.2";
+				string err = "";
+				Assert.True(uc.SaveUI(ref err), err);
+				Apply(false);
+			}
+			Assert.Equal(0, Reg(image, 4648));
+			Assert.Equal(0, Reg(image, 4649));
+		}
+
+		[Fact]
+		public void D2_WiFiTab_ShortPassphrasesAreRefused()
+		{
+			Connect("zen16-wifi.seed");
+			using (WorkBench.UI.Configurator.ModemWiFi.WiFi_SetupUC uc = new WorkBench.UI.Configurator.ModemWiFi.WiFi_SetupUC(new Panel()))
+			{
+				Load(uc);
+				// the typed text: TextChanged notes which passphrase was edited
+				Find<TextBox>(uc, "txtPass_STA").Text = "short";
+				Find<TextBox>(uc, "txtPass_AP").Text = "";
+				string err = "";
+				Assert.False(uc.SaveUI(ref err));
+				Assert.Equal("Valid Station Passphrase required.\r\nValid Access Point Passphrase required.", err);
+				// an empty station passphrase is an open network
+				Find<TextBox>(uc, "txtPass_STA").Text = "";
+				Find<TextBox>(uc, "txtPass_AP").Text = "longenough";
+				err = "";
+				Assert.True(uc.SaveUI(ref err), err);
+			}
+		}
+
+		// ModemApnAndTechPh over a folder of provider files
+		private static ComboBox[] ProviderCombos(string root, out WorkBench.UI.Configurator.ModemWiFi.ModemApnAndTechPh uc)
+		{
+			Solnonix.filePath_MobileServProv = root;
+			uc = new WorkBench.UI.Configurator.ModemWiFi.ModemApnAndTechPh();
+			return new[] { Find<ComboBox>(uc, "cmbCountry"), Find<ComboBox>(uc, "cmbServiceProviders") };
+		}
+
+		private static void WriteBas(string dir, string file, params string[] lines)
+		{
+			Directory.CreateDirectory(dir);
+			File.WriteAllLines(Path.Combine(dir, file), lines);
+		}
+
+		[Fact]
+		public void ApnFiles_OnlyCompleteBasFilesAreProvidersAndEmptyCountriesAreNotListed()
+		{
+			Connect("zen16-modem.seed");
+			Assert.True(Solnonix.device.modemData.ReadAllProperties());
+			string root = Path.Combine(Path.GetTempPath(), "j16-apn-" + Guid.NewGuid().ToString("N"));
+			try
+			{
+				string[] full = { "title = \"Alpha\"", "&APN = \"a.example\" ' note", "&DOMAIN = \"alpha.example\"",
+					"&MAINTENANCE_APN = \"m.example\"", "&NETWORK_COUNTRY = \"AA\"", "&SMTP_PORT = 25 // port" };
+				WriteBas(Path.Combine(root, "Aland"), "Alpha.bas", full);
+				WriteBas(Path.Combine(root, "Aland"), "Alpha.bas.bak", full);
+				// no maintenance APN: not a provider
+				WriteBas(Path.Combine(root, "Aland"), "Beta.bas", "title = \"Beta\"", "&APN = \"b.example\"",
+					"&DOMAIN = \"beta.example\"", "&NETWORK_COUNTRY = \"AA\"");
+				WriteBas(Path.Combine(root, "Borduria"), "Gamma.bas", "title = \"Gamma\"", "&APN = \"b.example\"",
+					"&DOMAIN = \"beta.example\"", "&MAINTENANCE_APN = \"m.example\"", "&NETWORK_COUNTRY = \"BB\"");
+				WriteBas(Path.Combine(root, "Nowhere"), "Empty.bas", "title = \"Empty\"");
+
+				WorkBench.UI.Configurator.ModemWiFi.ModemApnAndTechPh uc;
+				ComboBox[] combos = ProviderCombos(root, out uc);
+				using (uc)
+				{
+					string[] countries = new string[combos[0].Items.Count];
+					combos[0].Items.CopyTo(countries, 0);
+					Array.Sort(countries);
+					Assert.Equal(new[] { "Aland", "Borduria" }, countries);
+
+					combos[0].SelectedIndex = combos[0].Items.IndexOf("Aland");
+					Assert.Equal(new object[] { "Alpha" }, new System.Collections.ArrayList(combos[1].Items).ToArray());
+
+					// SaveInfo puts the chosen provider's fields in the edited copy, flagged as new (bit 7)
+					ModemData alt = Solnonix.deviceAlt.modemData;
+					Assert.True(uc.SaveInfo(ref alt));
+					Assert.Equal(0x80, alt.serviceProviderSettingsFlag.value);
+					Assert.Equal("a.example", alt.apn.value);
+					Assert.Equal("alpha.example", alt.domain.value);
+					Assert.Equal("m.example", alt.maintAPN.value);
+					Assert.Equal("AA", alt.networkCountry.value);
+				}
+			}
+			finally { Directory.Delete(root, true); }
+		}
+
+		[Fact]
+		public void ApnFiles_ProvidersSharingDomainAndApnAreToldApartByTheDevicesCountry()
+		{
+			string root = Path.Combine(Path.GetTempPath(), "j16-apn-" + Guid.NewGuid().ToString("N"));
+			try
+			{
+				foreach (string country in new[] { "Aland", "Borduria" })
+					WriteBas(Path.Combine(root, country), "Shared.bas", "title = \"Shared " + country + "\"", "&APN = \"s.example\"",
+						"&DOMAIN = \"shared.example\"", "&MAINTENANCE_APN = \"m.example\"", "&NETWORK_COUNTRY = \"" + country.Substring(0, 2).ToUpper() + "\"");
+				WorkBench.UI.Configurator.ModemWiFi.ModemApnAndTechPh uc;
+				ComboBox[] combos = ProviderCombos(root, out uc);
+				using (uc)
+				{
+					Assert.True(uc.LoadInfo("shared.example", "s.example", "BO"));
+					Assert.Equal("Borduria", combos[0].SelectedItem);
+					Assert.Equal("Shared Borduria", combos[1].SelectedItem);
+					Assert.False(uc.currentUIaltered);
+				}
+			}
+			finally { Directory.Delete(root, true); }
+		}
+
+		[Fact]
+		public void MessageSlot_RegisterTypeFieldsAreEncodedInTheirOwnBits()
+		{
+			Connect("zen16-mbmaster.seed");
+			GenericMbDataClass slot = Solnonix.device.listMBData[0];
+			slot.registerType.value = 0x0033;
+			slot.Port = 2;
+			slot.Mode = 1;
+			Assert.Equal(0x2133, slot.registerType.value);
+			slot.Type = 2;
+			slot.Size = 9;
+			Assert.Equal(0x2129, slot.registerType.value);
+			Assert.Equal(2, slot.Port);
+			Assert.Equal(1, slot.Mode);
+			Assert.Equal(2, slot.Type);
+			Assert.Equal(9, slot.Size);
+			slot.Port = 0;
+			Assert.Equal(0x0129, slot.registerType.value);
+
+			Assert.Equal("Message timeout", slot.GetMessageStatus(16));
+			Assert.Equal("Unknown", slot.GetMessageStatus(0));
+			Assert.Equal("", slot.GetMessageStatus(9));
+		}
+
+		[Fact]
+		public void IPv4Text_TwoRegistersEitherWordOrderAndMalformedTextRefused()
+		{
+			ushort[] words = null;
+			Assert.True(Define.Utilities.MyConvert.IPv4StringToTwoU16s(" 192.168.10.254 ", ref words, false));
+			Assert.Equal(new ushort[] { 0xC0A8, 0x0AFE }, words);
+			Assert.Equal("192.168.10.254", Define.Utilities.MyConvert.TwoU16sToIPv4String(words));
+			Assert.True(Define.Utilities.MyConvert.IPv4StringToTwoU16s("255.255.255.0", ref words, true));
+			Assert.Equal(new ushort[] { 0xFF00, 0xFFFF }, words);
+			Assert.Equal("255.255.255.0", Define.Utilities.MyConvert.TwoU16sToIPv4String(words, true));
+			foreach (string bad in new[] { "10.1.2", "10.1.2.256", "10.1..2", "10.1.2.x", "1.2.3.4.5", "", null })
+			{
+				Assert.False(Define.Utilities.MyConvert.IPv4StringToTwoU16s(bad, ref words, false), bad);
+				Assert.Null(words);
+			}
+		}
+
+		// Answers the next message box from inside its own message loop
+		private static void AnswerMessageBox(DialogResult answer)
+		{
+			Timer timer = new Timer { Interval = 100 };
+			timer.Tick += (s, e) =>
+			{
+				MyMessageBoxInstance box = Application.OpenForms.OfType<MyMessageBoxInstance>().FirstOrDefault(f => f.Visible);
+				if (box == null) return;
+				timer.Stop();
+				box.DialogResult = answer;
+				box.Close();
+			};
+			timer.Start();
+		}
+
+		[Fact]
+		public void D3_G3Ethernet_BadAddressRefusedThenStaticAddressAppliedAndTheDeviceReset()
+		{
+			RegisterImage image = Connect("zen16-g3eth.seed");
+			Device device = Solnonix.device;
+			Assert.True(device.isG3 && device.hasEthernet);
+			Assert.Equal(4, device.regMap.regMapVersion);
+			Assert.Contains(Tab.ETHERNET, device.GetZenTabs());
+			using (WorkBench.UI.Configurator.Ethernet.Ethernet_SetupUC uc = new WorkBench.UI.Configurator.Ethernet.Ethernet_SetupUC(new Panel()))
+			{
+				Load(uc);
+				ComboBox dhcp = Find<ComboBox>(uc, "cmbDHCP");
+				Assert.Equal((int)device.ethernetData.dhcpMode.value, dhcp.SelectedIndex);
+				dhcp.SelectedIndex = 0;
+				Find<CheckBox>(uc, "chkboxEnable").Checked = true;
+				Find<TextBox>(uc, "txtStaticIP").Text = "10.0.0.300";
+				Find<TextBox>(uc, "txtStaticSubnet").Text = "255.255.255.0";
+				Find<TextBox>(uc, "txtStaticGateway").Text = "10.0.0.1";
+				Find<TextBox>(uc, "txtPrimaryDNS").Text = "10.0.0.1";
+				Find<TextBox>(uc, "txtSecondaryDNS").Text = "10.0.0.2";
+				string err = "";
+				Assert.False(uc.SaveUI(ref err));
+				Assert.Contains("IP Address", err);
+				Assert.False(Solnonix.deviceAlt.ethernetDataAltered);
+
+				Find<TextBox>(uc, "txtStaticIP").Text = "10.0.0.30";
+				AnswerMessageBox(DialogResult.Yes);
+				err = "";
+				Assert.True(uc.SaveUI(ref err), err);
+				Assert.True(Solnonix.deviceAlt.ethernetDataAltered);
+				// Apply writes the addresses, sends SYSTEM RESET and closes the link: the run ends as failed
+				Apply(false);
+			}
+			ModbusRegisterInfo.RegisterInfo ip = device.regMap.ethernet.STATIC_IP;
+			Assert.Equal(0x0A00, Reg(image, (ushort)(ip.FrameAddress + 1)));
+			Assert.Equal(0x001E, Reg(image, ip.FrameAddress));
+			Assert.Equal("SYSTEM RESET", Text(image, device.regMap.ethernet.SYS_CMD.FrameAddress));
+			Assert.Equal(APPSTATE.DISCONNECTING, Solnonix.appState);
+		}
+
+		[Fact]
+		public void D4_XPortPro_StaticAddressAppliedThroughPort1AndTheAdapterReset()
+		{
+			RegisterImage image = Connect("zen16-xpp.seed");
+			Assert.True(Solnonix.device.hasXPortPro);
+			Assert.Equal(BaseMacro.XPORT_PRO, Solnonix.device.baseMacro);
+			using (WorkBench.UI.Configurator.ModemWiFi.XPortPro_SetupUC uc = new WorkBench.UI.Configurator.ModemWiFi.XPortPro_SetupUC(new Panel()))
+			{
+				Load(uc);
+				Assert.Equal("Boiler house", Solnonix.device.xppData.siteName.value);
+				Assert.True(Find<RadioButton>(uc, "radDynamicIP").Checked);
+				Find<RadioButton>(uc, "radStaticIP").Checked = true;
+				Find<TextBox>(uc, "txtStaticIP").Text = "10.20.30.40";
+				Find<TextBox>(uc, "txtStaticSubnet").Text = "255.255.255.0";
+				string err = "";
+				Assert.True(uc.SaveUI(ref err), err);
+				Apply();
+			}
+			Assert.Equal(0x0A14, Reg(image, 4648));
+			Assert.Equal(0x1E28, Reg(image, 4649));
+			Assert.Equal(0xFFFF, Reg(image, 4651));
+			Assert.Equal(0xFF00, Reg(image, 4652));
+			Assert.Equal((ushort)IP_Mode.STATIC, Reg(image, 12281));
+			Assert.Equal(0x80, Reg(image, 12276));
+		}
+
+		private static void Click(Control c, string handler)
+		{
+			c.GetType().GetMethod(handler, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(c, new object[] { c, EventArgs.Empty });
+		}
+
+		private static int SensorRows(UserControls.Configurator.SensorSetupUC uc)
+		{
+			return ((System.Collections.ICollection)typeof(UserControls.Configurator.SensorSetupUC)
+				.GetField("sensorsConfigs", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(uc)).Count;
+		}
+
+		[Fact]
+		public void E4_IaqSensors_ScanAndFactoryResetCommandsThenTheFoundSensorListed()
+		{
+			RegisterImage image = Connect("zen16-iaq.seed");
+			Assert.True(Solnonix.device.isCustomMacroIAQSensor);
+			Assert.Contains(Tab.SENSOR, Solnonix.device.GetZenTabs());
+			using (UserControls.Configurator.SensorSetupUC uc = new UserControls.Configurator.SensorSetupUC())
+			{
+				ContentPanel().Controls.Add(uc);
+				Load(uc);
+				Assert.Equal(1, SensorRows(uc));
+				Assert.Equal(11u, Solnonix.device.listSensorData[0].stationAddress);
+
+				// Scan: command 0x0002 to the general purpose register (U32), then the progress register polled
+				Click(uc, "pnlSensorScan_Clicked");
+				Assert.Equal(new ushort[] { 2, 0 }, new[] { Reg(image, 240), Reg(image, 241) });
+				Assert.Equal(1, SensorRows(uc));
+
+				// Factory reset asks first; no leaves the device alone
+				AnswerMessageBox(DialogResult.No);
+				Click(uc, "pnlResetClicked");
+				Assert.Equal(2, Reg(image, 240));
+				AnswerMessageBox(DialogResult.Yes);
+				Click(uc, "pnlResetClicked");
+				Assert.Equal(0x20, Reg(image, 240));
+				Assert.Equal(1, SensorRows(uc));
+			}
 		}
 	}
 }

@@ -287,6 +287,44 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
+		public void B2_LiveDataTable_HasAPanelPerPresentInputAndEveryDigitalInputTotaliserAndAlarm()
+		{
+			Assert.True(TcpRtuWrap.WriteTextRegisters("Level", 16392));    // input 1's name, as the Inputs tab writes it
+			Connect();
+			using (DataOverview uc = new DataOverview())
+			{
+				Assert.True(uc.LoadUI());
+				List<Control> panels = uc.Controls.Cast<Control>().ToList();
+				Assert.Equal(2, panels.Count(p => p.Name.StartsWith("Input")));        // modules 3-16 absent
+				Assert.Single(panels, p => p.Name == "InputLevel" && p is LiveValuePanel);
+				Assert.Equal(4, panels.Count(p => p.Name.StartsWith("DigitalInput")));
+				Assert.Equal(10, panels.Count(p => p.Name.StartsWith("Totalizer")));
+				Assert.Equal(16, panels.Count(p => p.Name.StartsWith("Alarm") && p is LiveStatusPanel));
+			}
+		}
+
+		[Fact]
+		public void B13_ConductanceModule_CellConstantAndNameApplied_AreReadBack()
+		{
+			Assert.True(TcpRtuWrap.WriteRegisterBlock(4593, 1, new ushort[] { 0 }));   // module 3 present
+			Assert.True(TcpRtuWrap.WriteRegisterBlock(8516, 1, new ushort[] { 9 }));   // module 3 source: rio_conductance
+			Connect();
+			using (InputsUC uc = Load(InMain(new InputsUC()), "3"))
+			{
+				Find<TextBox>(uc, "txtChName").Text = "Tank EC";
+				Find<NumericUpDown>(uc, "numCellConstant").Value = 0.5m;
+				Save(uc);
+			}
+			Assert.NotEmpty(Apply());
+			Connect();
+			using (InputsUC uc = Load(InMain(new InputsUC()), "3"))
+			{
+				Assert.Equal("Tank EC", Find<TextBox>(uc, "txtChName").Text);
+				Assert.Equal(0.5m, Find<NumericUpDown>(uc, "numCellConstant").Value);
+			}
+		}
+
+		[Fact]
 		public void B3_LockStringWrittenAsTheLockButtonDoes_IsReadAsLockedWithItsPassword_AndZeroUnlocks()
 		{
 			// Overview LockChangePassGen writes "1-" + password, pnlLockUnlock_Click "0", at lockReg 16818
@@ -458,7 +496,7 @@ namespace WorkBench.Tests
 		{
 			UserControls.MainUC main = new UserControls.MainUC();
 			foreach (var f in typeof(UserControls.MainUC).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
-				if (f.FieldType == typeof(Timer)) ((Timer)f.GetValue(main)).Stop();
+				if (f.FieldType == typeof(System.Windows.Forms.Timer)) ((System.Windows.Forms.Timer)f.GetValue(main)).Stop();
 			Panel content = new Panel();
 			main.Controls.Add(content);
 			content.Controls.Add(uc);

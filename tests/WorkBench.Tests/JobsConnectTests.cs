@@ -140,6 +140,17 @@ namespace WorkBench.Tests
 			});
 		}
 
+		// The online Data Viewer reads the device's log in the background and reports a read that fails (as when the
+		// stand-in is gone) in a message box: the test disconnects (which ends that read) while the stand-in still runs,
+		// and closes any box, so that nothing opens in a later test.
+		static void EndDataViewer(MainUC main)
+		{
+			Answer<MyMessageBoxInstance>(box => { box.DialogResult = DialogResult.OK; box.Close(); });
+			main.Disconnect(true);
+			for (DateTime end = DateTime.Now.AddSeconds(1.5); DateTime.Now < end; Thread.Sleep(20))
+				Application.DoEvents();
+		}
+
 		static bool IsLinkOpen()
 		{
 			ushort[] data = null;
@@ -197,7 +208,7 @@ namespace WorkBench.Tests
 					Call(main, "pnlDisconnect_Click", main, EventArgs.Empty);
 
 					Assert.Equal(APPSTATE.DISCONNECTED, Solnonix.appState);
-					Assert.Equal(new[] { Tab.CONNECT, Tab.SIMULATOR, Tab.DATAVIEWER, Tab.ABOUT }, Tabs(main));
+					Assert.Equal(new[] { Tab.CONNECT, Tab.SIMULATOR, Tab.DATAVIEWER, Tab.ABOUT }, Tabs(main).ToArray());
 					Assert.Equal(Tab.CONNECT, main.currTab);
 					Assert.False(IsLinkOpen());		// closed, and not reopened by the next read
 				}
@@ -221,7 +232,7 @@ namespace WorkBench.Tests
 					Assert.Equal(2, TcpRtuWrap.stationID);
 					string err;
 					Assert.False(ConnectAndRead(uc, out err));
-					Assert.StartsWith("Unable to connect to device", err);
+					Assert.Contains("Unrecognised device", err);		// the link opens, the identification read gets no answer
 				}
 			}
 			finally
@@ -383,7 +394,7 @@ namespace WorkBench.Tests
 		// saves the rate that answered.
 		[Theory]
 		[InlineData(19200, 19200)]
-		[InlineData(12345, 115200)]
+		[InlineData(300, 115200)]
 		[InlineData(-1, 115200)]
 		public void A2_Rtu_ChosenStationConnectsAndTheBaudSearchSavesTheRate(int savedBaud, int expectedBaud)
 		{
@@ -392,6 +403,7 @@ namespace WorkBench.Tests
 			{
 				Assert.True(DBMethods.SaveConSett(new ConSettClass { conType = ConType.RTU, statID_RTU = 7 }));
 				DBMethods.GenericUpdate("tbConSett", "LastBaud", savedBaud.ToString());
+				TcpRtuWrap.baud = 9600;		// as at the program's start
 				using (Connect_WorkBenchUC uc = new Connect_WorkBenchUC())
 				{
 					Assert.Equal(ConType.RTU, uc.selectedConType);
@@ -483,6 +495,7 @@ namespace WorkBench.Tests
 
 					Assert.Equal(Tab.DATAVIEWER, main.currTab);
 					Assert.True(IsLinkOpen());
+					EndDataViewer(main);
 				}
 			}
 			finally
@@ -590,6 +603,7 @@ namespace WorkBench.Tests
 					Assert.Equal(APPSTATE.CONNECTED, Solnonix.appState);
 					Assert.Equal(Tab.DATAVIEWER, main.currTab);
 					Assert.Equal("123456", Solnonix.device.serial);
+					EndDataViewer(main);
 				}
 			}
 			finally

@@ -14,7 +14,6 @@ namespace Define.UICommon
 		/// <summary>Raised once the dialog is shown.</summary>
 		public event EventHandler FormShown;
 
-		private Control hosted;
 		private Panel pnlButtons;
 		private Button btnOK;
 		private Button btnCancel;
@@ -29,8 +28,6 @@ namespace Define.UICommon
 
 		public FormContainer(Control uc, bool showButtons, string title)
 		{
-			hosted = uc;
-
 			FormBorderStyle = FormBorderStyle.FixedDialog;
 			StartPosition = FormStartPosition.CenterParent;
 			MaximizeBox = false;

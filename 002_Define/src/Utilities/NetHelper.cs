@@ -8,13 +8,11 @@ namespace Define.Utilities
 	/// <summary>An IPv4 address of a network interface.</summary>
 	public class InterfaceInfo
 	{
-		public string name;
 		public IPAddress address;
 		public IPAddress mask;
 
-		public InterfaceInfo(string name, IPAddress address, IPAddress mask)
+		public InterfaceInfo(IPAddress address, IPAddress mask)
 		{
-			this.name = name;
 			this.address = address;
 			this.mask = mask;
 		}
@@ -40,7 +38,7 @@ namespace Define.Utilities
 				{
 					if (ua.Address.AddressFamily == AddressFamily.InterNetwork)
 					{
-						list.Add(new InterfaceInfo(nic.Name, ua.Address, ua.IPv4Mask));
+						list.Add(new InterfaceInfo(ua.Address, ua.IPv4Mask));
 					}
 				}
 			}

@@ -11,9 +11,7 @@ namespace ModbusRegisterInfo
         {
             HoldingReg,
             InputReg,
-            // Names the generated register maps use for read/write (holding) registers
-            R = HoldingReg,
-            READWRITE = HoldingReg,
+            // The name the legacy register map uses for read/write (holding) registers
             READ_WRITE = HoldingReg
         };
 

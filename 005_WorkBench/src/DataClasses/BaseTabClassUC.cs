@@ -4,6 +4,8 @@ using System.Drawing;
 
 using Define;
 using Define.Utilities;
+using Define.ModbusMaster;
+using Define.ModbusMaster.Exceptions;
 using WorkBench.RegMaps;
 using WorkBench.UI.Configurator;
 

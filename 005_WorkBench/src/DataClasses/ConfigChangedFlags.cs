@@ -1,3 +1,4 @@
+using Define.Utilities;
 using WorkBench.RegMaps;
 
 namespace WorkBench.DataClasses

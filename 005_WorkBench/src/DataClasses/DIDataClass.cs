@@ -1,6 +1,7 @@
 using System.Runtime.Serialization;
 using System.Windows.Forms;
 using Define;
+using Define.Utilities;
 using WorkBench.RegMaps;
 
 namespace WorkBench.DataClasses

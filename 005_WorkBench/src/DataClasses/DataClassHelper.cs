@@ -1,4 +1,6 @@
 using System;
+using Define.ModbusMaster;
+using Define.Utilities;
 using WorkBench.RegMaps;
 
 namespace WorkBench.DataClasses

@@ -1,3 +1,4 @@
+using Define.Utilities;
 using System.Collections.Generic;
 using WorkBench.RegMaps;
 

@@ -1,5 +1,6 @@
 using System;
 using Define;
+using Define.ModbusMaster;
 using System.Collections.Generic;
 using System.Linq;
 using System.Runtime.Serialization;

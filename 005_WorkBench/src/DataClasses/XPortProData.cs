@@ -11,6 +11,7 @@ namespace WorkBench.DataClasses
         public XPortProData()
         {
             Define.Logging.LogToFile("XPortPro Data");
+            stationMACAddress = new DeviceProperty<string>(16920, false);
             PopulateAllProperties();
         }
 

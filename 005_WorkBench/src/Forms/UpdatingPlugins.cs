@@ -23,7 +23,6 @@ namespace WorkBench.Forms
         public string error = "";
 
         private readonly string macroPath = "";
-        private readonly ApplyMode applyMode = ApplyMode.FULL;
         private readonly int macroRegister = RegMap_Zen16.customMacro;
         private readonly BackgroundWorker worker = new BackgroundWorker();
 
@@ -32,7 +31,6 @@ namespace WorkBench.Forms
         {
             string macroFile = "";
             PluginComms.GetLatestVersionOfBaseMacroFromDir(baseMacro, baseMacroSubGroup, ref macroFile, ref macroPath);
-            this.applyMode = applyMode;
             macroRegister = RegMap_Zen16.baseMacro;
             lblTitle.Text = "Switching plugin";
             lblFile.Text = macroFile;

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using Define.Utilities;
 using WebKit;
 using WorkBench.ComClasses;
 using System.IO;    //File,FileStream,FileMode

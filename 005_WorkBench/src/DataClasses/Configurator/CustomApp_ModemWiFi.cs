@@ -1,3 +1,4 @@
+using Define.Utilities;
 
 namespace WorkBench.DataClasses.Configurator
 {

@@ -21,6 +21,7 @@ using WorkBench.DataClasses;
 using WorkBench.Tools;
 using WorkBench.UI.ColorTheme;
 using Define.ModbusMaster;
+using Define.Utilities;
 
 namespace WorkBench.UI.UserControls_Gen {
     public partial class Connect_WorkBenchUC : BaseTabClassUC {

@@ -1,4 +1,5 @@
 using System;
+using Define.UICommon;
 using Define.Utilities;
 using WorkBench.DataClasses;
 

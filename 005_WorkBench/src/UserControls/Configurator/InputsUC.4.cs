@@ -4,6 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using WorkBench.DataClasses;
+using Define.Utilities;
 using Define;
 using ProductInfo = Define.ProductInfo;
 using Nim3DeviceUtilities;

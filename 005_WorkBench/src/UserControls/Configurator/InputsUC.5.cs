@@ -8,6 +8,7 @@ using Define;
 using ProductInfo = Define.ProductInfo;
 using WorkBench.DataClasses;
 using WorkBench.DataLogReader;
+using Define.Utilities;
 
 namespace WorkBench.UserControls.Configurator
 {

@@ -7,6 +7,7 @@
  * every move shifts panel positions so list order matches vertical order. The two bottom buttons
  * clear the stored log and sync the device clock straight over the comms link.
  */
+using Define.Utilities;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -13,6 +13,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using WorkBench.DataClasses;
+using Define.Utilities;
 using Define;
 
 namespace WorkBench.UserControls.Configurator

@@ -14,6 +14,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using Define.Utilities;
 using WorkBench.DataClasses;
 
 namespace WorkBench.UI.Configurator.ModemWiFi

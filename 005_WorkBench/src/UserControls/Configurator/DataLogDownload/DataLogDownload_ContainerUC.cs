@@ -16,11 +16,6 @@ namespace WorkBench.UserControls.Configurator.DataLogDownload
     {
         private string serial;
 
-        /// <summary>
-        /// The channels the device logs once the change is applied
-        /// </summary>
-        private List<DataLogTypeInfo> listLogging;
-
         private DataLogDownload_StartUC startUC = new DataLogDownload_StartUC();
         private DataLogDownload_SuccessUC successUC = new DataLogDownload_SuccessUC();
 
@@ -32,7 +27,6 @@ namespace WorkBench.UserControls.Configurator.DataLogDownload
             InitializeComponent();
 
             this.serial = serial;
-            this.listLogging = listLogging;
 
             this.Size = startUC.Size;
             ShowPage(startUC);

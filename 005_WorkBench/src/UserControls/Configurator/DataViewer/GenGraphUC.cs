@@ -15,6 +15,7 @@ using System.Drawing;
 using ZedGraph;
 using WorkBench;
 using Define;
+using Define.Utilities;
 
 namespace WorkBench.UserControls.Configurator.DataViewer
 {

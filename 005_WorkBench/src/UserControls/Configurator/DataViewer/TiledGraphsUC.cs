@@ -15,6 +15,7 @@ using System.Windows.Forms;
 
 using ZedGraph;
 
+using Define.Utilities;
 
 
 namespace WorkBench.UserControls.Configurator.DataViewer

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Timers;
 
+using Define.Utilities;
 
 namespace WorkBench.UserControls.Configurator.ModemWiFi
 {

@@ -4,6 +4,7 @@ using Nim3DeviceUtilities;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
+using udpDiscoveryService;
 using WorkBench.DataClasses;
 using WorkBench.DataClasses.Configurator;
 using WorkBench.UI;

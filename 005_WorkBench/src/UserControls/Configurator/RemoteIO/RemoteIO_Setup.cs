@@ -3,6 +3,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Define.UICommon;
+using Define.Utilities;
 using Define;
 using WorkBench.UserControls.Configurator.RemoteIO.ConfigureLink;
 using WorkBench.HTML;
