@@ -9,6 +9,8 @@ runner="$(find "${NUGET_PACKAGES:-$HOME/.nuget/packages}/xunit.runner.console/2.
 out=tests/WorkBench.Tests/bin/Debug/net48
 mkdir -p test-results
 export MONO_IOMAP=all
+# lets Mono's SerialPort open the pty that stands in for the device's serial line (stubs/DeviceStandIn/ptymodem.c)
+export LD_PRELOAD="$PWD/stubs/DeviceStandIn/bin/Debug/net48/libptymodem.so"
 xvfb-run -a mono "$runner" "$out/WorkBench.Tests.dll" -noshadow -xml test-results/results.xml
 rc=$?
 python3 - <<'PY'

@@ -300,6 +300,8 @@ namespace WorkBench.Tests
 				Assert.Equal(4, panels.Count(p => p.Name.StartsWith("DigitalInput")));
 				Assert.Equal(10, panels.Count(p => p.Name.StartsWith("Totalizer")));
 				Assert.Equal(16, panels.Count(p => p.Name.StartsWith("Alarm") && p is LiveStatusPanel));
+				// its refresh timer outlives the control (the program stops it when the view is left)
+				((System.Windows.Forms.Timer)typeof(DataOverview).GetField("updateTimer", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(uc)).Stop();
 			}
 		}
 

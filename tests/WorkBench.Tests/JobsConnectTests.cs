@@ -580,13 +580,13 @@ namespace WorkBench.Tests
 			TcpSlave probe = StartTcp(DataPath("zen16.seed"), 1, 0, out port);
 			probe.Stop();		// a free port, nothing listening yet
 			SaveTcpSettings(port, 1);
-			Solnonix.isViewMode = true;
-			Solnonix.lockPass = "view1";
+			Assert.True(DBMethods.UpdateViewModeStateAndPass(true, "view1"));		// read back by MainUC at its start
 			TcpSlave slave = null;
 			try
 			{
 				using (MainUC main = NewMainUC())
 				{
+					Assert.True(Solnonix.isViewMode);
 					Call(main, "AutoConnectViewMode");
 					AutoConnectFailed failed = Field<AutoConnectFailed>(main, "autoConnectFailed");
 					Assert.True(failed.Visible);
@@ -600,7 +600,7 @@ namespace WorkBench.Tests
 					slave = StartTcp(DataPath("zen16.seed"), 1, port, out port);
 					Call(main, "autoConnectFailed_RetryClicked", main, EventArgs.Empty);
 					Field<System.Windows.Forms.Timer>(main, "timerPoll").Stop();
-					Assert.Equal(APPSTATE.CONNECTED, Solnonix.appState);
+					Assert.True(Solnonix.appStateIsConnOrPausedConn);		// the online Data Viewer pauses polling
 					Assert.Equal(Tab.DATAVIEWER, main.currTab);
 					Assert.Equal("123456", Solnonix.device.serial);
 					EndDataViewer(main);
@@ -608,6 +608,7 @@ namespace WorkBench.Tests
 			}
 			finally
 			{
+				DBMethods.UpdateViewModeStateAndPass(false, "");
 				if (slave != null) slave.Stop();
 			}
 		}
