@@ -10,9 +10,10 @@ out=tests/WorkBench.Tests/bin/Debug/net48
 mkdir -p test-results
 export MONO_IOMAP=all
 # lets Mono's SerialPort open the pty that stands in for the device's serial line (stubs/DeviceStandIn/ptymodem.c)
-export LD_PRELOAD="$PWD/stubs/DeviceStandIn/bin/Debug/net48/libptymodem.so"
-xvfb-run -a mono "$runner" "$out/WorkBench.Tests.dll" -noshadow -xml test-results/results.xml
+preload="$PWD/stubs/DeviceStandIn/bin/Debug/net48/libptymodem.so"
+xvfb-run -a env LD_PRELOAD="$preload" mono "$runner" "$out/WorkBench.Tests.dll" -noshadow -xml test-results/results.xml
 rc=$?
+[ -f test-results/results.xml ] || { echo "0 passed, 1 failed"; exit 1; }
 python3 - <<'PY'
 import xml.etree.ElementTree as ET
 a = ET.parse('test-results/results.xml').getroot().find('assembly')
