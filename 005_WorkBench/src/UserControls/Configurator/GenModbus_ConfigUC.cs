@@ -325,6 +325,7 @@ namespace WorkBench.UserControls.Configurator
                     {
                         // Handlers of WriteCustom carry out the macro write. The mode is set to
                         // master right after raising the event, whatever the handler did.
+                        WorkBench.ComClasses.PluginComms.customMacroUpdatePath = customMacro;
                         WriteCustom(this, EventArgs.Empty);
                     }
                     altMbData.modbusMode.value = (ushort)ModbusMode.MASTER;
