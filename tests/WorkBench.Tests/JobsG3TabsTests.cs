@@ -22,7 +22,13 @@ namespace WorkBench.Tests
 	{
 		private TcpSlave slave;
 		private RegisterImage image;
+		// what the tests change, put back afterwards
 		private readonly string filePath_WorkBench = Solnonix.filePath_WorkBench, filePath_Gen = Solnonix.filePath_Gen;
+		private readonly Device device = Solnonix.device, deviceAlt = Solnonix.deviceAlt;
+		private readonly ConType conType = TcpRtuWrap.conType;
+		private readonly string ipAdd = TcpRtuWrap.ipAdd;
+		private readonly int tcpPort = TcpRtuWrap.TCPport, timeout = TcpRtuWrap.timeout;
+		private readonly byte stationID = TcpRtuWrap.stationID;
 
 		public JobsG3TabsTests()
 		{
@@ -36,8 +42,13 @@ namespace WorkBench.Tests
 		{
 			TcpRtuWrap.CloseConnections();
 			if (slave != null) slave.Stop();
-			Solnonix.device = new Device();
-			Solnonix.deviceAlt = new Device();
+			Solnonix.device = device;
+			Solnonix.deviceAlt = deviceAlt;
+			TcpRtuWrap.conType = conType;
+			TcpRtuWrap.ipAdd = ipAdd;
+			TcpRtuWrap.TCPport = tcpPort;
+			TcpRtuWrap.timeout = timeout;
+			TcpRtuWrap.stationID = stationID;
 			Solnonix.filePath_WorkBench = filePath_WorkBench;
 			Solnonix.filePath_Gen = filePath_Gen;
 		}
