@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.IO;
 using WorkBench.DataLogReader;
@@ -7,23 +8,28 @@ using Xunit;
 
 namespace WorkBench.Tests
 {
-	public class DataViewerTests
+	public class DataViewerTests : IDisposable
 	{
-		static readonly object dbLock = new object();
-		static bool dbCreated = false;
+		private readonly string filteredTable = Solnonix.tbSourceData_FilteredByRange;
+		private readonly string imagePath = Solnonix.filePath_Dataviewer;
+		private readonly List<int> sources = new List<int>();
 
-		// The database the test configuration names ({AppDir}WorkBench.Tests.db), created empty once with its settings tables.
+		// The sources a test stored are removed (a source without its data table would stop the source list of later tests)
+		public void Dispose()
+		{
+			foreach (int id in sources)
+			{
+				DBMethods.RemoveFromDVSettTable(id);
+				if (DBMethods.DoesTableExist(DBMethods.dataTablePrefix + id)) DBMethods.DropTable(DBMethods.dataTablePrefix + id);
+			}
+			Solnonix.tbSourceData_FilteredByRange = filteredTable;
+			Solnonix.filePath_Dataviewer = imagePath;
+		}
+
+		// The database the test configuration names, with its settings tables, as the program's start leaves it.
 		static void CreateDatabase()
 		{
-			lock (dbLock)
-			{
-				if (dbCreated) return;
-				string path = AppDomain.CurrentDomain.BaseDirectory + "WorkBench.Tests.db";
-				if (File.Exists(path)) File.Delete(path);
-				Assert.True(DBMethods.CreateDatabase(path));
-				Assert.True(DBMethods.CreateSettingsTables());
-				dbCreated = true;
-			}
+			ProgramState.Database();
 		}
 
 		// The data viewer images stay in the source tree: point the viewer at them.
@@ -56,6 +62,7 @@ namespace WorkBench.Tests
 			Assert.True(DBMethods.InsertNewRowIntoDataViewerSettingsTable(false, "", "Card A"));
 			int id = -1;
 			Assert.True(DBMethods.GetDataSourceIDForSDCard("Card A", ref id));
+			sources.Add(id);
 			string table = DBMethods.dataTablePrefix + id.ToString();
 			DBMethods.CreateNewDeviceDataTable(table);
 
@@ -107,6 +114,7 @@ namespace WorkBench.Tests
 			Assert.True(DBMethods.InsertNewRowIntoDataViewerSettingsTable(false, "", "Card B"));
 			int id = -1;
 			Assert.True(DBMethods.GetDataSourceIDForSDCard("Card B", ref id));
+			sources.Add(id);
 			DataRow row = null;
 			Assert.True(DBMethods.GetDVSettRow(id, ref row));
 			DVSettClass settings = DVSettClass.FromRow(row);

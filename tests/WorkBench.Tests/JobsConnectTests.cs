@@ -41,6 +41,14 @@ namespace WorkBench.Tests
 			Solnonix.isViewMode = false;
 			Solnonix.lockPass = "";
 			Solnonix.appState = APPSTATE.DISCONNECTED;
+			// an answer no dialog took would take a later test's dialog
+			foreach (System.Windows.Forms.Timer timer in answers) timer.Dispose();
+			answers.Clear();
+			// the saved connection (a stand-in's port, closed now) and device passwords back to the first start's: a later
+			// MainUC sets TcpRtuWrap from them
+			DBMethods.ClearTable("tbConSett");
+			DBMethods.ClearTable("tbMeterLock");
+			ProgramState.Database();
 		}
 
 		#region helpers
@@ -67,10 +75,7 @@ namespace WorkBench.Tests
 
 		static void EnsureDatabase()
 		{
-			string path = AppDomain.CurrentDomain.BaseDirectory + "WorkBench.Tests.db";
-			if (!File.Exists(path)) Assert.True(DBMethods.CreateDatabase(path));
-			if (!DBMethods.Does_tbConSett_Exist()) Assert.True(DBMethods.CreateSettingsTables());
-			if (DBMethods.GetNumRowsInTable("tbConSett") == 0) DBMethods.AddDefaultSettings();
+			ProgramState.Database();
 			DBMethods.GenericUpdate("tbConSett", "LastBaud", "-1");
 		}
 
@@ -115,10 +120,12 @@ namespace WorkBench.Tests
 			typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
 		}
 
-		// Answers the next modal dialog of type T from inside its own message loop
+		// Answers the next modal dialog of type T from inside its own message loop (until the test ends)
+		static readonly List<System.Windows.Forms.Timer> answers = new List<System.Windows.Forms.Timer>();
 		static void Answer<T>(Action<T> answer) where T : Form
 		{
 			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 100 };
+			answers.Add(timer);
 			timer.Tick += (s, e) =>
 			{
 				T form = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);

@@ -30,14 +30,17 @@ namespace WorkBench.Tests
 	{
 		private readonly TcpSlave standIn;
 
+		// The Data Viewer's static events, emptied while a test runs: a main screen another test made stays subscribed
+		// to them (MainUC subscribes once for the program's life) and would act on these viewers.
+		private readonly Dictionary<FieldInfo, object> viewerEvents = new Dictionary<FieldInfo, object>();
+
 		private static string SourceFile(string relative, [CallerFilePath] string here = "")
 		{
 			return Path.GetFullPath(Path.Combine(Path.GetDirectoryName(here), relative));
 		}
 
 		// The stand-in holding tests/data/zen16-log.seed (12 records logged: 11 timer samples and one alarm), the link
-		// opened to it and the device read as a connection reads it. The device gets a serial of its own, so each
-		// test starts with no rows of it in the database.
+		// opened to it and the device read as a connection reads it, with a serial of its own.
 		public JobsDataLogTests()
 		{
 			standIn = new TcpSlave(RegisterImage.Load(SourceFile("../data/zen16-log.seed"), 1));
@@ -58,15 +61,26 @@ namespace WorkBench.Tests
 			Assert.True(Device.ReadSerialNumber(ref Solnonix.devSerial));   // as ReadWriteStatus DV_INIT
 			Solnonix.appState = APPSTATE.CONNECTED;
 
+			// a database of its own, as the program's first start makes it (other tests leave sources in theirs)
 			string db = AppDomain.CurrentDomain.BaseDirectory + "WorkBench.Tests.db";
-			if (!File.Exists(db)) Assert.True(DBMethods.CreateDatabase(db));
-			if (!DBMethods.DoesTableExist("tbDVSett")) Assert.True(DBMethods.CreateSettingsTables());
-			if (DBMethods.GetNumRowsInTable("tbGenSett") == 0) DBMethods.AddDefaultSettings();   // as the program's first start
+			if (File.Exists(db)) File.Delete(db);
+			Assert.True(DBMethods.CreateDatabase(db));
+			Assert.True(DBMethods.CreateSettingsTables());
+			DBMethods.AddDefaultSettings();
 			Solnonix.filePath_Dataviewer = SourceFile("../../005_WorkBench/Img/WorkBench/DV") + "/";
+
+			foreach (EventInfo ev in typeof(DataViewerUC).GetEvents(BindingFlags.Public | BindingFlags.Static))
+			{
+				FieldInfo field = typeof(DataViewerUC).GetField(ev.Name, BindingFlags.NonPublic | BindingFlags.Static);
+				viewerEvents[field] = field.GetValue(null);
+				field.SetValue(null, null);
+			}
 		}
 
 		public void Dispose()
 		{
+			foreach (KeyValuePair<FieldInfo, object> ev in viewerEvents)
+				ev.Key.SetValue(null, ev.Value);
 			TcpRtuWrap.CloseConnections();
 			standIn.Stop();
 			Solnonix.device = new Device();
@@ -112,23 +126,25 @@ namespace WorkBench.Tests
 		private sealed class MessageBoxAnswers : IDisposable
 		{
 			public readonly List<string> texts = new List<string>();
-			private readonly Timer timer = new Timer { Interval = 50 };
+			private readonly Timer timer = new Timer { Interval = 10 };
 
 			public MessageBoxAnswers()
 			{
-				timer.Tick += (s, e) =>
-				{
-					foreach (Form form in Application.OpenForms)
-					{
-						if (!(form is MyMessageBoxInstance) || !form.Visible || form.Tag as string == "answered") continue;
-						form.Tag = "answered";
-						texts.Add(form.Controls.Find("lblMessage1", true)[0].Text);
-						bool question = Field<MyMessageBox.Buttons>(form, "thisButtons") == MyMessageBox.Buttons.YES_NO;
-						form.DialogResult = question ? DialogResult.Yes : DialogResult.OK;
-						break;
-					}
-				};
+				timer.Tick += Answer;
 				timer.Start();
+			}
+
+			private void Answer(object sender, EventArgs e)
+			{
+				foreach (Form form in Application.OpenForms)
+				{
+					if (!(form is MyMessageBoxInstance) || !form.Visible || form.Tag as string == "answered") continue;
+					form.Tag = "answered";
+					texts.Add(form.Controls.Find("lblMessage1", true)[0].Text);
+					bool question = Field<MyMessageBox.Buttons>(form, "thisButtons") == MyMessageBox.Buttons.YES_NO;
+					form.DialogResult = question ? DialogResult.Yes : DialogResult.OK;
+					break;
+				}
 			}
 
 			public void Dispose()
