@@ -26,12 +26,6 @@ namespace WorkBench.Tests
 			Solnonix.filePath_Dataviewer = imagePath;
 		}
 
-		// The database the test configuration names, with its settings tables, as the program's start leaves it.
-		static void CreateDatabase()
-		{
-			ProgramState.Database();
-		}
-
 		// The data viewer images stay in the source tree: point the viewer at them.
 		static void FindDataViewerImages()
 		{
@@ -56,7 +50,6 @@ namespace WorkBench.Tests
 		[Fact]
 		public void DataLogCollection_StoredInDatabase_IsReadBackAsGraphPointsAndTableRows()
 		{
-			CreateDatabase();
 			FindDataViewerImages();
 
 			Assert.True(DBMethods.InsertNewRowIntoDataViewerSettingsTable(false, "", "Card A"));
@@ -109,7 +102,6 @@ namespace WorkBench.Tests
 		[Fact]
 		public void DataViewerSettings_SavedToTbDVSett_AreReadBack()
 		{
-			CreateDatabase();
 
 			Assert.True(DBMethods.InsertNewRowIntoDataViewerSettingsTable(false, "", "Card B"));
 			int id = -1;
