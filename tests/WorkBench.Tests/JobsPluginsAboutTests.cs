@@ -322,5 +322,43 @@ namespace WorkBench.Tests
 			Assert.Equal(3, requests.Count);
 			Assert.All(requests, r => Assert.Equal("GET " + new Uri(url).AbsolutePath + "versions/workbench", r));
 		}
+
+		[Fact]
+		public void F6_F10OnTheFocusedLinkOfAbout_OpensThePicker_AndCancelWritesNothing()
+		{
+			Connect();
+			int toggles = 0, pickers = 0;
+			using (About_WorkBenchUC about = new About_WorkBenchUC())
+			using (Define.UICommon.FormContainer form = new Define.UICommon.FormContainer(about, false))
+			{
+				about.ToggleComms += (s, e) => toggles++;
+				form.Show();
+				Application.DoEvents();
+				// The key goes where the focus is: a link label inside About, never About itself
+				Control focused = new[] { "linkLabel_Website", "linkedLabelSupport" }.Select(n => about.Controls.Find(n, true)[0]).Single(c => c.Focused);
+				Assert.False(about.Focused);
+				System.Windows.Forms.Timer cancel = new System.Windows.Forms.Timer { Interval = 200 };
+				cancel.Tick += (s, e) =>
+				{
+					Define.ProductPicker.ProductPicker picker = Application.OpenForms.Cast<Form>()
+						.SelectMany(f => f.Controls.OfType<Define.ProductPicker.ProductPicker>()).FirstOrDefault();
+					if (picker == null) return;
+					pickers++;
+					picker.Controls.OfType<Button>().First(b => b.Text == "Cancel").PerformClick();
+				};
+				cancel.Start();
+				object[] key = { Message.Create(focused.Handle, 0x100, (IntPtr)Keys.F10, IntPtr.Zero) };	// WM_KEYDOWN
+				typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(focused, key);
+				cancel.Dispose();
+				form.Close();
+			}
+
+			Assert.Equal(1, pickers);
+			Assert.Equal(0, toggles);	// no write, polling untouched
+			StampProductInfo read = new StampProductInfo();
+			Assert.True(Config_ReadWrites.TestForWorkBenchDevices(ref read));
+			Assert.Equal(PowerSupplyType.Standard, read.powerSupply);
+			Assert.Equal(PortType.RS232, read.listPortTypes[0]);
+		}
 	}
 }

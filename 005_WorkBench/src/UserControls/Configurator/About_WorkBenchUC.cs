@@ -41,6 +41,12 @@ namespace WorkBench.UserControls.Configurator
             Process.Start(e.Link.LinkData as string);
         }
 
+        // Focus always sits on a link label inside: the keys it gets reach KeyDown here first, as a form's KeyPreview does
+        protected override bool ProcessKeyPreview(ref Message m)
+        {
+            return ProcessKeyEventArgs(ref m) || base.ProcessKeyPreview(ref m);
+        }
+
         private void About_WorkBenchUC_KeyDown(object sender, KeyEventArgs e)
         {
             string keyCode = e.KeyCode.ToString();
