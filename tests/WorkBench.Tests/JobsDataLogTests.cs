@@ -711,5 +711,127 @@ namespace WorkBench.Tests
 			Assert.True(DataLogHelper.GetDataLogTypeAndChannelNumberFromSourceReg(0, ref t, ref ch));   // an unused source slot
 			Assert.Equal(DataLogType.NULL, t);
 		}
+
+		[Fact]
+		public void C11_SourceRenamedAndClearedInTheDataSourcePanel_TheSourceOnViewIsNotCleared()
+		{
+			int id = DownloadLog();
+			Solnonix.appState = APPSTATE.DISCONNECTED;
+			string table = DBMethods.dataTablePrefix + id;
+			using (DataViewerUC dv = OpenOffline(id))
+			{
+				dv.DisplayDataSourceSettings(id);
+				ListBox sources = Find<ListBox>(dv, "lstSources");
+				TextBox name = Find<TextBox>(dv, "txtSourceName");
+				Assert.Equal(dv.dataSource.dataSourceName, name.Text);
+
+				name.Text = "Boiler room";
+				Click(Find<Button>(dv, "btnRenameSource"));
+				Assert.StartsWith("Boiler room (device ", sources.SelectedItem.ToString());
+				Assert.Equal("Boiler room", dv.dataSource.dataSourceName);
+
+				Click(Find<Button>(dv, "btnClearSource"));   // it is on view
+				Assert.Equal(11, DBMethods.GetNumRowsInTable(table));
+			}
+
+			using (DataViewerUC dv = new DataViewerUC(DVSourceType.NULL))
+			{
+				dv.DisplayDataSourceSettings(id);
+				Click(Find<Button>(dv, "btnClearSource"));
+				Assert.Equal(0, DBMethods.GetNumRowsInTable(table));
+				Assert.EndsWith(" - 0 samples", Find<ListBox>(dv, "lstSources").SelectedItem.ToString());
+			}
+		}
+
+		[Fact]
+		public void C8_SettingsSavedInTbDVSett_ReadBack_TheDateRangeAndExcludeOverFilterTheGraph()
+		{
+			int id = DownloadLog();
+			Solnonix.appState = APPSTATE.DISCONNECTED;
+			DataTable times = null;
+			Assert.True(DBMethods.GenericDBread("SELECT DateTime(TimeStamp) FROM [" + DBMethods.dataTablePrefix + id + "] ORDER BY TimeStamp", ref times));
+			using (DataViewerUC dv = OpenOffline(id))
+			{
+				Click(Field<DataViewer_TopNav>(dv, "topNav").btnSettings);
+				Assert.True(Find<Panel>(dv, "pnlSettings").Visible);
+				Find<TextBox>(dv, "txtTitle").Text = "Boiler";   // channels' master graph, the first in the list
+				Find<CheckBox>(dv, "chkAutoScroll").Checked = false;
+				Find<NumericUpDown>(dv, "numLineBreak").Value = 5;
+				Find<CheckBox>(dv, "chkExcludeOver").Checked = true;
+				Find<NumericUpDown>(dv, "numExcludeOver").Value = 13;
+				Find<CheckBox>(dv, "chkRange").Checked = true;
+				Find<DateTimePicker>(dv, "dtpFrom").Value = Convert.ToDateTime(times.Rows[2][0]);
+				Find<DateTimePicker>(dv, "dtpTo").Value = Convert.ToDateTime(times.Rows[8][0]);
+				Click(Find<Button>(dv, "btnSaveSettings"));
+
+				// rows 3-9 in range: records 2-9 but the alarm (5), input 1 = 11 to 14.5; those over 13 are dropped
+				DataViewerSection channels = Field<DataViewerSection[]>(dv, "sections")[0];
+				Assert.Equal(7, DBMethods.GetNumRowsInTable(Solnonix.tbSourceData_FilteredByRange));
+				Assert.Equal(new[] { 11.0, 11.5, 12, 13 }, channels.arrPPL_AllChan_Master[0].ConvertAll(p => p.Y).ToArray());
+				Assert.Equal("Boiler", channels.masterGraphUC.zgcMaster.GraphPane.Title.Text);
+			}
+
+			DataRow row = null;
+			Assert.True(DBMethods.GetDVSettRow(id, ref row));
+			DVSettClass sett = DVSettClass.FromRow(row);
+			Assert.Equal("Boiler", sett.ch_Main_Labels.title);
+			Assert.False(sett.autoScroll);
+			Assert.Equal(TimeSpan.FromMinutes(5), sett.lineBreakRange);
+			Assert.True(sett.excludeOverEnabled && !sett.excludeUnderEnabled);
+			Assert.Equal(13, sett.excludeOverVal);
+			DateTime from = DateTime.MinValue, to = DateTime.MinValue;
+			Assert.True(DBMethods.GetToAndFrom_DBranges(id, ref from, ref to));
+			Assert.Equal(Convert.ToDateTime(times.Rows[8][0]), to);
+
+			// the source opened again shows the same, and its settings screen the values kept
+			using (DataViewerUC dv = OpenOffline(id))
+			{
+				Assert.Equal(4, Field<DataViewerSection[]>(dv, "sections")[0].arrPPL_AllChan_Master[0].Count);
+				Click(Field<DataViewer_TopNav>(dv, "topNav").btnSettings);
+				Assert.True(Find<CheckBox>(dv, "chkRange").Checked);
+				Assert.Equal(Convert.ToDateTime(times.Rows[2][0]), Find<DateTimePicker>(dv, "dtpFrom").Value);
+				Assert.Equal(13, Find<NumericUpDown>(dv, "numExcludeOver").Value);
+			}
+		}
+
+		[Fact]
+		public void C10_PrintPreview_OpensOnThePrintDocumentOfTheGraphOnView_InTheOrientationChosen()
+		{
+			int id = DownloadLog();
+			Solnonix.appState = APPSTATE.DISCONNECTED;
+			using (DataViewerUC dv = OpenOffline(id))
+			using (Timer answer = new Timer { Interval = 10 })
+			{
+				answer.Tick += (s, e) =>
+				{
+					foreach (Form form in Application.OpenForms)
+					{
+						if (!(form is PrintDialog) || !form.Visible) continue;
+						answer.Stop();
+						Find<RadioButton>(form, "radPortrait").Checked = true;
+						Click(Find<Button>(form, "btnPrintPreview"));
+						break;
+					}
+				};
+				answer.Start();
+				Click(Field<DataViewer_TopNav>(dv, "topNav").btnPrint);
+
+				ZedGraph.ZedGraphControl master = Field<DataViewerSection[]>(dv, "sections")[0].masterGraphUC.zgcMaster;
+				PrintPreviewDialog preview = null;
+				foreach (Form form in Application.OpenForms)
+					if (form is PrintPreviewDialog) preview = (PrintPreviewDialog)form;
+				Assert.NotNull(preview);
+				try
+				{
+					// (the pages themselves Mono draws only for an installed printer: its getters refuse without one)
+					Assert.Same(master.PrintDocument, preview.Document);
+					Assert.Contains("Landscape=False", preview.Document.DefaultPageSettings.ToString());
+				}
+				finally
+				{
+					preview.Close();
+				}
+			}
+		}
 	}
 }

@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Data;
+using System.Data.SQLite;
+using System.Drawing.Printing;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using ZedGraph;
 using WorkBench.DataClasses;
@@ -50,6 +54,10 @@ namespace WorkBench.UserControls.DataViewer
 
         private string onlineSerial = "";
 
+        // the settings being edited in pnlSettings, and the graph labels of their graph list
+        private DVSettClass editSett;
+        private GraphLabels[] editLabels;
+
         /// <summary>
         /// True while the preview of a large log is shown and the full log is still to be read
         /// </summary>
@@ -92,6 +100,12 @@ namespace WorkBench.UserControls.DataViewer
             topNav.btnDist.Click += (sender, e) => ShowGraphType(DVGraphType.DIST);
             topNav.btnList.Click += (sender, e) => ShowGraphType(DVGraphType.LIST);
             topNav.btnDataSource.Click += (sender, e) => DisplayDataSourceSettings(dataSource == null ? -1 : dataSource.dataSourceID);
+            topNav.btnSettings.Click += (sender, e) => DisplayViewerSettings();
+            topNav.btnPrint.Click += (sender, e) => PrintGraph();
+            lstSources.SelectedIndexChanged += (sender, e) => txtSourceName.Text = lstSources.SelectedItem == null ? "" : ((SourceItem)lstSources.SelectedItem).dataSource.dataSourceName;
+            txtTitle.TextChanged += (sender, e) => editLabels[cboGraph.SelectedIndex].title = txtTitle.Text;
+            txtX.TextChanged += (sender, e) => editLabels[cboGraph.SelectedIndex].x_axis = txtX.Text;
+            txtY.TextChanged += (sender, e) => editLabels[cboGraph.SelectedIndex].y_axis = txtY.Text;
 
             if (sourceType == DVSourceType.ONLINE)
                 StartOnline();
@@ -389,6 +403,32 @@ namespace WorkBench.UserControls.DataViewer
             DisplayDataSourceSettings(dataSource == null ? -1 : dataSource.dataSourceID);
         }
 
+        private void btnClearSource_Click(object sender, EventArgs e)
+        {
+            SourceItem item = lstSources.SelectedItem as SourceItem;
+            if (item == null || (dataSource != null && item.dataSource.dataSourceID == dataSource.dataSourceID))
+                return;
+
+            DBMethods.ClearTable(DBMethods.dataTablePrefix + item.dataSource.dataSourceID.ToString());
+            DisplayDataSourceSettings(item.dataSource.dataSourceID);
+        }
+
+        private void btnRenameSource_Click(object sender, EventArgs e)
+        {
+            SourceItem item = lstSources.SelectedItem as SourceItem;
+            if (item == null || txtSourceName.Text.Trim() == "")
+                return;
+
+            DBMethods.UpdateNameInDVSettTable(item.dataSource.dataSourceID, txtSourceName.Text.Trim());
+            if (dataSource != null && item.dataSource.dataSourceID == dataSource.dataSourceID)
+            {
+                dataSource.dataSourceName = txtSourceName.Text.Trim();
+                if (sourceType == DVSourceType.OFFLINE)
+                    SetSourceType(sourceType);   // the header shows the new name
+            }
+            DisplayDataSourceSettings(item.dataSource.dataSourceID);
+        }
+
         private void btnCloseSources_Click(object sender, EventArgs e)
         {
             if (dataSource == null)
@@ -454,6 +494,155 @@ namespace WorkBench.UserControls.DataViewer
 
         #endregion
 
+        #region Settings
+
+        /// <summary>
+        /// Shows the settings of the source on view (its tbDVSett row) to edit: graph labels,
+        /// auto-scroll, line break, exclude under/over and the date range
+        /// </summary>
+        private void DisplayViewerSettings()
+        {
+            DataRow row = null;
+            if (dataSource == null || !DBMethods.GetDVSettRow(dataSource.dataSourceID, ref row))
+                return;
+
+            editSett = DVSettClass.FromRow(row);
+            string[] sectionNames = { "Channels", "DI / Totalizers", "Auxiliary" };
+            editLabels = new GraphLabels[0];
+            cboGraph.Items.Clear();
+            for (int n = 0; n < sections.Length; n++)
+            {
+                GraphLabels[] labels = SectionLabels(editSett, n);
+                for (int i = 0; i < labels.Length; i++)
+                    cboGraph.Items.Add(sectionNames[n] + " - " + (i == 0 ? "master graph" : i == 1 ? "distribution" : (i - 1).ToString() + " " + sections[n].channelNames[i - 2]));
+                editLabels = editLabels.Concat(labels).ToArray();
+            }
+            cboGraph.SelectedIndex = 0;
+
+            chkAutoScroll.Checked = editSett.autoScroll;
+            numAutoScroll.Value = (decimal)editSett.autoScrollRange.TotalSeconds;
+            chkLineBreak.Checked = editSett.lineBreakEnabled;
+            numLineBreak.Value = (decimal)editSett.lineBreakRange.TotalMinutes;
+            chkExcludeUnder.Checked = editSett.excludeUnderEnabled;
+            numExcludeUnder.Value = (decimal)editSett.excludeUnderVal;
+            chkExcludeOver.Checked = editSett.excludeOverEnabled;
+            numExcludeOver.Value = (decimal)editSett.excludeOverVal;
+
+            // no range kept (or the whole range): the source's first and last samples are offered
+            DateTime dtFrom = DateTimePicker.MinimumDateTime, dtTo = DateTimePicker.MaximumDateTime;
+            chkRange.Checked = DBMethods.GetToAndFrom_DBranges(dataSource.dataSourceID, ref dtFrom, ref dtTo)
+                && (dtFrom > DateTimePicker.MinimumDateTime || dtTo < DateTimePicker.MaximumDateTime);
+            DataTable dt = null;
+            if (!chkRange.Checked)
+            {
+                dtFrom = dtTo = DateTime.Today;
+                if (DBMethods.GenericDBread("SELECT DateTime(MIN(CAST(TimeStamp AS REAL))), DateTime(MAX(CAST(TimeStamp AS REAL))) FROM [" + DBMethods.dataTablePrefix + dataSource.dataSourceID.ToString() + "]", ref dt)
+                    && dt.Rows.Count > 0 && dt.Rows[0][0] != DBNull.Value)
+                {
+                    dtFrom = Convert.ToDateTime(dt.Rows[0][0]);
+                    dtTo = Convert.ToDateTime(dt.Rows[0][1]);
+                }
+            }
+            dtpFrom.Value = dtFrom;
+            dtpTo.Value = dtTo;
+
+            pnlSettings.Visible = true;
+            pnlSettings.BringToFront();
+        }
+
+        private void cboGraph_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (cboGraph.SelectedIndex < 0)
+                return;
+
+            GraphLabels labels = editLabels[cboGraph.SelectedIndex];
+            txtTitle.Text = labels.title;
+            txtX.Text = labels.x_axis;
+            txtY.Text = labels.y_axis;
+        }
+
+        /// <summary>
+        /// Keeps the settings in tbDVSett and shows the source again with them
+        /// </summary>
+        private void btnSaveSettings_Click(object sender, EventArgs e)
+        {
+            editSett.autoScroll = chkAutoScroll.Checked;
+            editSett.autoScrollRange = TimeSpan.FromSeconds((double)numAutoScroll.Value);
+            editSett.lineBreakEnabled = chkLineBreak.Checked;
+            editSett.lineBreakRange = TimeSpan.FromMinutes((double)numLineBreak.Value);
+            editSett.excludeUnderEnabled = chkExcludeUnder.Checked;
+            editSett.excludeUnderVal = (double)numExcludeUnder.Value;
+            editSett.excludeOverEnabled = chkExcludeOver.Checked;
+            editSett.excludeOverVal = (double)numExcludeOver.Value;
+
+            DBMethods.SaveDVSett(editSett);
+            DBMethods.SaveToAndFrom_DBranges(dataSource.dataSourceID, chkRange.Checked ? dtpFrom.Value : DateTimePicker.MinimumDateTime,
+                chkRange.Checked ? dtpTo.Value : DateTimePicker.MaximumDateTime);
+            settings = editSett;
+            pnlSettings.Visible = false;
+
+            // a download under way shows the source with them when it completes
+            if (!downloadInProgress)
+                LoadSourceIntoViewer();
+        }
+
+        private void btnCloseSettings_Click(object sender, EventArgs e)
+        {
+            pnlSettings.Visible = false;
+        }
+
+        #endregion
+
+        #region Print
+
+        /// <summary>
+        /// Prints the graph on view (the master graph, the distribution, or of the tiled graphs the one
+        /// last clicked, else the first shown) through its ZedGraph print document, on the printer and
+        /// in the orientation chosen in PrintDialog; the table view has no graph to print
+        /// </summary>
+        private void PrintGraph()
+        {
+            ZedGraphControl zgc;
+            switch (currSection.currGraphType)
+            {
+                case DVGraphType.LIST: return;
+                case DVGraphType.DIST: zgc = currSection.distGraphUC.zgc; break;
+                case DVGraphType.CHAN: zgc = currSection.tiledGraphsUC.zgcLastSelected ?? currSection.tiledGraphsUC.GetSingleVisibleTile(); break;
+                default: zgc = currSection.masterGraphUC.zgcMaster; break;
+            }
+            if (zgc == null)
+                return;
+
+            using (PrintDialog dialog = new PrintDialog(new PrinterSettings().PrinterName))
+            {
+                dialog.ShowDialog();
+                if (dialog.thisSelection == PrintDialog.selection.CANCEL)
+                    return;
+
+                PrintDocument doc = zgc.PrintDocument;
+                if (dialog.thisPrinter != "")
+                    doc.PrinterSettings.PrinterName = dialog.thisPrinter;
+                doc.DefaultPageSettings.Landscape = dialog.thisOrientation == PrintDialog.orientation.LANDSCAPE;
+
+                // as ZedGraph's own DoPrint, a printing error (no printer installed) is shown, not thrown
+                if (dialog.thisSelection == PrintDialog.selection.PRINT_PREVIEW)
+                    zgc.DoPrintPreview();
+                else
+                {
+                    try
+                    {
+                        doc.Print();
+                    }
+                    catch (Exception ex)
+                    {
+                        MyMessageBox.Show(ex.Message, MyMessageBox.Icons.CROSS);
+                    }
+                }
+            }
+        }
+
+        #endregion
+
         #region Display
 
         /// <summary>
@@ -472,8 +661,21 @@ namespace WorkBench.UserControls.DataViewer
             }
             else DBMethods.CreateNewDeviceDataTable(tblFiltered);
 
+            // only the samples within the source's date range: TimeStamp holds the text of the Julian day (DBMethods.ConvertToJulian),
+            // so the range ends are given in the same text and compared as numbers
+            DateTime dtFrom = DateTimePicker.MinimumDateTime, dtTo = DateTimePicker.MaximumDateTime;
+            DBMethods.GetToAndFrom_DBranges(dataSource.dataSourceID, ref dtFrom, ref dtTo);
             if (DBMethods.DoesTableExist(tblData))
-                DBMethods.GenericNonQuery("INSERT INTO [" + tblFiltered + "] SELECT * FROM [" + tblData + "] ORDER BY TimeStamp ASC");
+            {
+                using (SQLiteConnection conn = new SQLiteConnection(ConfigurationManager.ConnectionStrings["SqliteConnection"].ConnectionString.Replace("{AppDir}", AppDomain.CurrentDomain.BaseDirectory)))
+                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO [" + tblFiltered + "] SELECT * FROM [" + tblData + "] WHERE CAST(TimeStamp AS REAL) BETWEEN CAST(@from AS REAL) AND CAST(@to AS REAL) ORDER BY TimeStamp ASC", conn))
+                {
+                    cmd.Parameters.AddWithValue("@from", Helpers.StringFormatting.ToString_WithDecDot(DBMethods.ConvertToJulian(dtFrom)));
+                    cmd.Parameters.AddWithValue("@to", Helpers.StringFormatting.ToString_WithDecDot(DBMethods.ConvertToJulian(dtTo)));
+                    conn.Open();
+                    cmd.ExecuteNonQuery();
+                }
+            }
 
             bool[] chMain = new bool[19], chSub = new bool[19];
             bool[] diTotMain = new bool[14], diTotSub = new bool[14];
@@ -499,14 +701,6 @@ namespace WorkBench.UserControls.DataViewer
 
             bool[][] mainPrefs = { chMain, diTotMain, auxMain };
             bool[][] subPrefs = { chSub, diTotSub, auxSub };
-            GraphLabels[][] labels = {
-                new GraphLabels[] { settings.ch_Main_Labels, settings.ch_Dist_Labels },
-                new GraphLabels[] { settings.di_Tot_Main_Labels, settings.di_Tot_Dist_Labels },
-                new GraphLabels[] { settings.aux_Main_Labels, settings.aux_Dist_Labels } };
-            GraphLabels[][] subLabels = {
-                settings.ch_SubGraph_Labels,
-                Concat(settings.di_SubGraph_Labels, settings.tot_SubGraph_Labels),
-                settings.aux_SubGraph_Labels };
 
             for (int n = 0; n < sections.Length; n++)
             {
@@ -520,19 +714,25 @@ namespace WorkBench.UserControls.DataViewer
                 s.tiledGraphsUC.InitGraphs(settings, s.channelNames, s.channelUnits, true);
                 s.InitButtonsAndGraphsFromActive();
                 s.GraphMasterAndTiled(settings, true);
-                s.UpdateAllGraphLabels(labels[n][0], labels[n][1], subLabels[n]);
+                GraphLabels[] labels = SectionLabels(settings, n);
+                s.UpdateAllGraphLabels(labels[0], labels[1], labels.Skip(2).ToArray());
                 s.listViewUC.LoadRows();
             }
 
             ShowSection(currSection);
         }
 
-        private static GraphLabels[] Concat(GraphLabels[] a, GraphLabels[] b)
+        /// <summary>
+        /// The labels of section n's graphs: master graph, distribution, then one a tiled graph
+        /// </summary>
+        private static GraphLabels[] SectionLabels(DVSettClass sett, int n)
         {
-            GraphLabels[] r = new GraphLabels[a.Length + b.Length];
-            a.CopyTo(r, 0);
-            b.CopyTo(r, a.Length);
-            return r;
+            switch (n)
+            {
+                case 0: return new[] { sett.ch_Main_Labels, sett.ch_Dist_Labels }.Concat(sett.ch_SubGraph_Labels).ToArray();
+                case 1: return new[] { sett.di_Tot_Main_Labels, sett.di_Tot_Dist_Labels }.Concat(sett.di_SubGraph_Labels).Concat(sett.tot_SubGraph_Labels).ToArray();
+                default: return new[] { sett.aux_Main_Labels, sett.aux_Dist_Labels }.Concat(sett.aux_SubGraph_Labels).ToArray();
+            }
         }
 
         private void ShowSection(DataViewerSection section)

@@ -25,6 +25,8 @@ namespace WorkBench.UserControls.DataViewer
             this.btnDist = new System.Windows.Forms.Button();
             this.btnList = new System.Windows.Forms.Button();
             this.btnDataSource = new System.Windows.Forms.Button();
+            this.btnSettings = new System.Windows.Forms.Button();
+            this.btnPrint = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // btnChannels
@@ -107,6 +109,26 @@ namespace WorkBench.UserControls.DataViewer
             this.btnDataSource.Text = "Data Source";
             this.btnDataSource.UseVisualStyleBackColor = true;
             // 
+            // btnSettings
+            // 
+            this.btnSettings.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnSettings.Location = new System.Drawing.Point(865, 7);
+            this.btnSettings.Name = "btnSettings";
+            this.btnSettings.Size = new System.Drawing.Size(80, 26);
+            this.btnSettings.TabIndex = 8;
+            this.btnSettings.Text = "Settings";
+            this.btnSettings.UseVisualStyleBackColor = true;
+            // 
+            // btnPrint
+            // 
+            this.btnPrint.FlatStyle = System.Windows.Forms.FlatStyle.Flat;
+            this.btnPrint.Location = new System.Drawing.Point(950, 7);
+            this.btnPrint.Name = "btnPrint";
+            this.btnPrint.Size = new System.Drawing.Size(60, 26);
+            this.btnPrint.TabIndex = 9;
+            this.btnPrint.Text = "Print";
+            this.btnPrint.UseVisualStyleBackColor = true;
+            // 
             // DataViewer_TopNav
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -120,8 +142,10 @@ namespace WorkBench.UserControls.DataViewer
             this.Controls.Add(this.btnDist);
             this.Controls.Add(this.btnList);
             this.Controls.Add(this.btnDataSource);
+            this.Controls.Add(this.btnSettings);
+            this.Controls.Add(this.btnPrint);
             this.Name = "DataViewer_TopNav";
-            this.Size = new System.Drawing.Size(870, 40);
+            this.Size = new System.Drawing.Size(1020, 40);
             this.ResumeLayout(false);
 
         }
@@ -136,5 +160,7 @@ namespace WorkBench.UserControls.DataViewer
         public System.Windows.Forms.Button btnDist;
         public System.Windows.Forms.Button btnList;
         public System.Windows.Forms.Button btnDataSource;
+        public System.Windows.Forms.Button btnSettings;
+        public System.Windows.Forms.Button btnPrint;
     }
 }
