@@ -795,42 +795,62 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
-		public void C10_PrintPreview_OpensOnThePrintDocumentOfTheGraphOnView_InTheOrientationChosen()
+		public void C10_PrintPreviewThenPrint_TheGraphOnViewGoesToThePrinter_InTheOrientationChosen()
 		{
 			int id = DownloadLog();
 			Solnonix.appState = APPSTATE.DISCONNECTED;
 			using (DataViewerUC dv = OpenOffline(id))
-			using (Timer answer = new Timer { Interval = 10 })
 			{
-				answer.Tick += (s, e) =>
-				{
-					foreach (Form form in Application.OpenForms)
-					{
-						if (!(form is PrintDialog) || !form.Visible) continue;
-						answer.Stop();
-						Find<RadioButton>(form, "radPortrait").Checked = true;
-						Click(Find<Button>(form, "btnPrintPreview"));
-						break;
-					}
-				};
-				answer.Start();
-				Click(Field<DataViewer_TopNav>(dv, "topNav").btnPrint);
-
+				Button btnPrint = Field<DataViewer_TopNav>(dv, "topNav").btnPrint;
 				ZedGraph.ZedGraphControl master = Field<DataViewerSection[]>(dv, "sections")[0].masterGraphUC.zgcMaster;
+
+				AnswerPrintDialog("btnPrintPreview");
+				Click(btnPrint);
 				PrintPreviewDialog preview = null;
 				foreach (Form form in Application.OpenForms)
 					if (form is PrintPreviewDialog) preview = (PrintPreviewDialog)form;
 				Assert.NotNull(preview);
-				try
+				preview.PrintPreviewControl.Refresh();	// the pages are drawn
+				preview.Close();
+				Assert.Same(master.PrintDocument, preview.Document);
+				Assert.False(master.PrintDocument.DefaultPageSettings.Landscape);
+
+				// printed after the preview, the page reaches the printer (the CUPS-PDF queue .ci/run sets up), not the preview again
+				int jobs = CompletedPrintJobs();
+				AnswerPrintDialog("btnPrint");
+				Click(btnPrint);
+				DateTime until = DateTime.Now.AddSeconds(20);
+				while (CompletedPrintJobs() == jobs && DateTime.Now < until)
+					System.Threading.Thread.Sleep(250);
+				Assert.Equal(jobs + 1, CompletedPrintJobs());
+			}
+		}
+
+		// Answers the next PrintDialog: portrait, then the button named
+		private static void AnswerPrintDialog(string button)
+		{
+			Timer answer = new Timer { Interval = 10 };
+			answer.Tick += (s, e) =>
+			{
+				foreach (Form form in Application.OpenForms)
 				{
-					// (the pages themselves Mono draws only for an installed printer: its getters refuse without one)
-					Assert.Same(master.PrintDocument, preview.Document);
-					Assert.Contains("Landscape=False", preview.Document.DefaultPageSettings.ToString());
+					if (!(form is PrintDialog) || !form.Visible) continue;
+					answer.Dispose();
+					Find<RadioButton>(form, "radPortrait").Checked = true;
+					Click(Find<Button>(form, button));
+					break;
 				}
-				finally
-				{
-					preview.Close();
-				}
+			};
+			answer.Start();
+		}
+
+		private static int CompletedPrintJobs()
+		{
+			using (System.Diagnostics.Process lpstat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("lpstat", "-W completed -o PDF") { UseShellExecute = false, RedirectStandardOutput = true }))
+			{
+				string output = lpstat.StandardOutput.ReadToEnd();
+				lpstat.WaitForExit();
+				return output.Split(new[] { '\n' }, StringSplitOptions.RemoveEmptyEntries).Length;
 			}
 		}
 	}

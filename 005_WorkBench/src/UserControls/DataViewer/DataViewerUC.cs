@@ -629,6 +629,9 @@ namespace WorkBench.UserControls.DataViewer
                     zgc.DoPrintPreview();
                 else
                 {
+                    // Mono's preview leaves its own controller on the document: printing then would only preview again
+                    if (doc.PrintController.IsPreview)
+                        doc.PrintController = new StandardPrintController();
                     try
                     {
                         doc.Print();
