@@ -12,7 +12,8 @@ namespace DeviceStandIn
 			"  --seed FILE    register image (see RegisterImage.cs for the format)\n" +
 			"  --station ID   station id of seed lines without one (default 1)\n" +
 			"  --tcp PORT     Modbus TCP on 127.0.0.1:PORT (0 = a free port; the port is printed)\n" +
-			"  --rtu DEVICE   Modbus RTU on a serial device: one end of a socat pty pair\n" +
+			"  --rtu DEVICE   Modbus RTU on a serial device: one end of a socat pty pair; with port 1 bridged to port 3\n" +
+			"                 through the registers, the text set-up menu of XPortMenu.cs answers there\n" +
 			"  --udds PORT    answer the UDP discovery probe on 127.0.0.1:PORT (0 = a free port; printed)\n" +
 			"  --udds-info TEXT  the reply's INFO, \"type,serial,name\"\n" +
 			"  --udds-mac MAC    the reply's MAC (default 02:00:00:00:00:01)\n" +

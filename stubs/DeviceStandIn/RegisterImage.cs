@@ -95,6 +95,23 @@ namespace DeviceStandIn
 			get { return stations.Keys; }
 		}
 
+		/// <summary>A plain register of a station; null when the station holds none there.</summary>
+		public ushort? Get(byte station, ushort address)
+		{
+			lock (sync)
+			{
+				Dictionary<ushort, ushort> regs;
+				ushort value;
+				return stations.TryGetValue(station, out regs) && regs.TryGetValue(address, out value) ? value : (ushort?)null;
+			}
+		}
+
+		/// <summary>Sets a plain register of a station that holds it.</summary>
+		public void Set(byte station, ushort address, ushort value)
+		{
+			lock (sync) stations[station][address] = value;
+		}
+
 		private static string StripComment(string line)
 		{
 			bool quoted = false;

@@ -105,6 +105,7 @@ namespace DeviceStandIn
 	/// Modbus RTU slave on a serial device (one end of a socat pty pair, made raw by socat): address + PDU + CRC16,
 	/// low byte first. Frames for other stations and frames with a bad CRC get no reply, as on a real bus.
 	/// The device is read as a file: Mono's SerialPort cannot open a pty (its modem-line ioctl fails there).
+	/// While the registers bridge port 1 to port 3, the line's bytes go to XPort (XPortMenu.cs) instead.
 	/// </summary>
 	public class RtuSlave
 	{
@@ -113,6 +114,9 @@ namespace DeviceStandIn
 		private readonly BlockingCollection<byte[]> received = new BlockingCollection<byte[]>();
 		private FileStream line;
 		private volatile bool running;
+
+		/// <summary>The adapter's set-up menu on port 1, reached through the port 1 to port 3 bridge.</summary>
+		public readonly XPortMenu XPort = new XPortMenu();
 
 		public RtuSlave(RegisterImage image)
 		{
@@ -172,6 +176,11 @@ namespace DeviceStandIn
 					frame.Clear();
 					continue;
 				}
+				if (XPort.Bridged)
+				{
+					Send(XPort.Receive(chunk));
+					continue;
+				}
 				frame.AddRange(chunk);
 
 				// A complete request of a known function code is answered without waiting for the gap.
@@ -216,6 +225,12 @@ namespace DeviceStandIn
 			byte[] outCrc = Crc(output, output.Length - 2);
 			output[output.Length - 2] = outCrc[0];
 			output[output.Length - 1] = outCrc[1];
+			Send(output);
+			XPort.AfterModbus(image, frame[0]);
+		}
+
+		private void Send(byte[] output)
+		{
 			line.Write(output, 0, output.Length);
 			line.Flush();
 		}

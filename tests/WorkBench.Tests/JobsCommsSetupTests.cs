@@ -21,6 +21,8 @@ namespace WorkBench.Tests
 	public class JobsCommsSetupTests : IDisposable
 	{
 		private TcpSlave slave;
+		private RtuSlave rtuSlave;
+		private System.Diagnostics.Process socat;
 
 		// tests/data and 005_WorkBench beside this source file (the tests are built into a scratch folder)
 		private static string RepoPath(string relative, [CallerFilePath] string source = "")
@@ -43,6 +45,8 @@ namespace WorkBench.Tests
 		{
 			TcpRtuWrap.CloseConnections();
 			if (slave != null) slave.Stop();
+			if (rtuSlave != null) rtuSlave.Stop();
+			if (socat != null && !socat.HasExited) socat.Kill();
 			Solnonix.device = new Device();
 			Solnonix.deviceAlt = new Device();
 			Solnonix.appState = appState;
@@ -62,6 +66,35 @@ namespace WorkBench.Tests
 			TcpRtuWrap.stationID = 1;
 			TcpRtuWrap.timeout = 1000;
 			Assert.True(TcpRtuWrap.OpenConnections(false));
+			Identify();
+			return image;
+		}
+
+		// The stand-in over Modbus RTU on one end of a socat pty pair, the program's link on the other
+		// (Mono opens the pty only with the stand-in's libptymodem.so preloaded, as tests/run.sh does)
+		private RegisterImage ConnectRtu(string seed, int timeout)
+		{
+			Assert.True((Environment.GetEnvironmentVariable("LD_PRELOAD") ?? "").Contains("libptymodem"),
+				"the serial-link tests need LD_PRELOAD=<DeviceStandIn build>/libptymodem.so");
+			string stem = Path.Combine(Path.GetTempPath(), "wbtest-" + Guid.NewGuid().ToString("N").Substring(0, 8));
+			socat = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("socat",
+				"pty,raw,echo=0,link=" + stem + "-dev pty,raw,echo=0,link=" + stem + "-wb") { UseShellExecute = false });
+			for (int i = 0; i < 50 && !(File.Exists(stem + "-dev") && File.Exists(stem + "-wb")); i++) System.Threading.Thread.Sleep(50);
+			RegisterImage image = RegisterImage.Load(RepoPath("tests/data/" + seed), 1);
+			rtuSlave = new RtuSlave(image);
+			rtuSlave.Start(stem + "-dev");
+			TcpRtuWrap.conType = ConType.RTU;
+			TcpRtuWrap.comPort = stem + "-wb";
+			TcpRtuWrap.baud = 115200;
+			TcpRtuWrap.stationID = 1;
+			TcpRtuWrap.timeout = timeout;
+			Assert.True(TcpRtuWrap.OpenConnections(false));
+			Identify();
+			return image;
+		}
+
+		private void Identify()
+		{
 			StampProductInfo stamp = new StampProductInfo();
 			Assert.True(Config_ReadWrites.TestForWorkBenchDevices(ref stamp));
 			Solnonix.device = new Device(stamp);
@@ -73,7 +106,6 @@ namespace WorkBench.Tests
 			Solnonix.device.ethernetData = new EthernetData();
 			// MainUC.PerformConnection
 			Solnonix.deviceAlt = new Device(Solnonix.device, false, false);
-			return image;
 		}
 
 		private static string Text(RegisterImage image, ushort address, int count = 15)
@@ -668,6 +700,36 @@ namespace WorkBench.Tests
 				Assert.Equal(0x20, Reg(image, 240));
 				Assert.Equal(1, SensorRows(uc));
 			}
+		}
+
+		[Fact]
+		public void D5_XPort_StaticAddressAndMasterModeWrittenThroughTheSetupMenuOverTheBridge()
+		{
+			// The menu takes one entry a read timeout: a short timeout keeps the run short
+			RegisterImage image = ConnectRtu("zen16-xport.seed", 200);
+			Port port1 = Solnonix.deviceAlt.GetPortUsingNum(1);
+			Assert.Equal(PortType.Ethernet_TCP, port1.type);
+			Assert.Equal("192.168.1.50", port1.xportData.ipAdd);
+			port1.xportData.ipAssignmentType = IPAssignmentType.STATIC;
+			port1.xportData.ipAdd = "10.1.2.3";
+			port1.xportData.defaultGateway = "10.1.2.254";
+			port1.xportData.subnetmask = "255.255.0.0";
+			port1.xportData.isMaster = true;
+
+			Assert.True(Solnonix.deviceAlt.WriteAlteredXPortSetup());
+			Assert.Equal(1, rtuSlave.XPort.Saves);
+			Assert.Equal("10.1.2.3", rtuSlave.XPort.IpAddress);
+			Assert.Equal("10.1.2.254", rtuSlave.XPort.Gateway);
+			Assert.Equal("255.255.0.0", rtuSlave.XPort.Netmask);
+			Assert.Equal(2, rtuSlave.XPort.AttachedDevice);
+			// The bridge is gone: port 1 is a Modbus RTU master again at 115200, port 3 as it was, and the
+			// addresses are on page 0
+			Assert.False(rtuSlave.XPort.Bridged);
+			Assert.Equal((ushort)Port.Mode.MB_RTU_MASTER, Reg(image, 8214));
+			Assert.Equal((ushort)Port.Baud._115200, Reg(image, 8206));
+			Assert.Equal((ushort)Port.Mode.MB_RTU_SLAVE, Reg(image, 8216));
+			Assert.Equal(new ushort[] { 0x0A01, 0x0203, 0xFFFF, 0x0000, 0x0A01, 0x02FE },
+				new[] { Reg(image, 4648), Reg(image, 4649), Reg(image, 4651), Reg(image, 4652), Reg(image, 4654), Reg(image, 4655) });
 		}
 	}
 }
