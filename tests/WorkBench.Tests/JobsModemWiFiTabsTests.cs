@@ -42,6 +42,8 @@ namespace WorkBench.Tests
 			if (slave != null) slave.Stop();
 			Solnonix.device = new Device();
 			Solnonix.deviceAlt = new Device();
+			Solnonix.fieldDevice = new Device();
+			Solnonix.fieldDeviceAlt = new Device();
 			Solnonix.appState = appState;
 			PluginComms.customMacroUpdatePath = macroPath;
 		}
@@ -139,6 +141,227 @@ namespace WorkBench.Tests
 			Assert.Equal("RTU MB Master v1.00", Text(image, 16824));
 			Assert.True(Solnonix.device.isCustomMacroGenericModbus);
 			Assert.Equal((ushort)UserControls.Configurator.GenModbus_ConfigUC.ModbusMode.MASTER, Solnonix.deviceAlt.listMBData[0].modbusMode.value);
+		}
+
+		// Issue 16, D6-D10: the sub tabs of the XPORT_PRO tab (ModemWiFi_TopNavUC), against the stand-in seeded with
+		// tests/data/zen16-xpp-apps.seed: the XPort Pro device on port 3 running the custom application with all parts.
+
+		// Connected as the program connects (ReadWriteStatus CONFIG_READ_WORKBENCH: fresh plugin data classes for the
+		// identified device), then a MainUC with the XPORT_PRO side tab clicked
+		private UserControls.MainUC OpenXPortProTab(out RegisterImage image)
+		{
+			image = RegisterImage.Load(RepoPath("tests/data/zen16-xpp-apps.seed"), 1);
+			slave = new TcpSlave(image);
+			TcpRtuWrap.conType = ConType.TCP360;
+			TcpRtuWrap.ipAdd = "127.0.0.1";
+			TcpRtuWrap.TCPport = slave.Start(0);
+			TcpRtuWrap.stationID = 1;
+			TcpRtuWrap.timeout = 1000;
+			Assert.True(TcpRtuWrap.OpenConnections(false));
+			StampProductInfo stamp = new StampProductInfo();
+			Assert.True(Config_ReadWrites.TestForWorkBenchDevices(ref stamp));
+			Solnonix.device = new Device(stamp);
+			string err = "";
+			Assert.True(Solnonix.device.InitialRead(ref err), err);
+			Solnonix.fieldDevice.wifiData = Solnonix.fieldDeviceAlt.wifiData = Solnonix.device.wifiData = new WifiData();
+			Solnonix.fieldDevice.modemData = Solnonix.fieldDeviceAlt.modemData = Solnonix.device.modemData = new ModemData();
+			Solnonix.fieldDevice.xppData = Solnonix.fieldDeviceAlt.xppData = Solnonix.device.xppData = new XPortProData();
+			Solnonix.fieldDevice.ethernetData = Solnonix.fieldDeviceAlt.ethernetData = Solnonix.device.ethernetData = new EthernetData();
+			Assert.Contains(Tab.XPORT_PRO, Solnonix.device.GetZenTabs());
+
+			UserControls.MainUC main = new UserControls.MainUC();
+			Invoke(main, "PerformConnection", false);
+			foreach (System.Reflection.FieldInfo f in typeof(UserControls.MainUC).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
+				if (f.FieldType == typeof(Timer)) ((Timer)f.GetValue(main)).Stop();
+			Invoke(main, "TabClicked_WorkBench", Tab.XPORT_PRO);
+			Assert.Equal(Tab.XPORT_PRO, main.currTab);
+			return main;
+		}
+
+		private static object Invoke(object target, string method, params object[] args)
+		{
+			return target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(target, args);
+		}
+
+		// A header of the top nav clicked: MainUC's handler of ModemWiFi_TopNavUC.Tab_Click
+		private static void ClickSubTab(UserControls.MainUC main, UI.Configurator.ModemWiFi.ModemWiFiXPortTab tab)
+		{
+			Invoke(main, "modemWiFi_TopNavUC_Tab_Click", main.modemWiFi_TopNavUC, new Define.Utilities.EventArgs<UI.Configurator.ModemWiFi.ModemWiFiXPortTab>(tab));
+			Assert.Equal(tab, main.modemWiFi_TopNavUC.currTab);
+		}
+
+		private static T Find<T>(Control root, string name) where T : Control
+		{
+			return (T)root.Controls.Find(name, true)[0];
+		}
+
+		private static ushort Reg(RegisterImage image, ushort address)
+		{
+			byte[] reply = image.Process(1, new byte[] { 3, (byte)(address >> 8), (byte)address, 0, 1 });
+			return (ushort)((reply[2] << 8) | reply[3]);
+		}
+
+		[Fact]
+		public void D6_RemoteAccess_SubTabLoadsEditsAndAppliesTheDynamicDnsSettings()
+		{
+			RegisterImage image;
+			UserControls.MainUC main = OpenXPortProTab(out image);
+			ClickSubTab(main, UI.Configurator.ModemWiFi.ModemWiFiXPortTab.REMOTE_ACCESS);
+			UserControls.Configurator.ModemWiFi.ModemWiFi_Remote_UC uc = main.modemWifi_Remote_UC;
+			Assert.Equal("plant.example.net", Find<TextBox>(uc, "txtDynDNS_HostName").Text);
+			Assert.False(uc.currentUIaltered);
+
+			Find<TextBox>(uc, "txtDynDNS_HostName").Text = "pump.example.net";
+			Find<TextBox>(uc, "txtDynDNS_UserName").Text = "plant";
+			Find<TextBox>(uc, "txtDynDNS_Password").Text = "pw1";
+			Invoke(uc, "txtDynDNS_HostName_KeyDown", uc, new KeyEventArgs(Keys.P));
+			Assert.True(uc.currentUIaltered);
+			main.ApplyChanges();
+
+			Assert.False(uc.currentUIaltered);
+			Assert.Equal("pump.example.net", Text(image, 16650));
+			Assert.Equal(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("plant:pw1")), Text(image, 16886, 31));
+			// the page reloaded from the device data after the write
+			Assert.Equal("pump.example.net", Find<TextBox>(uc, "txtDynDNS_HostName").Text);
+			main.Dispose();
+		}
+
+		[Fact]
+		public void D7_Contacts_SubTabLoadsEditsAndAppliesTheEmailContacts()
+		{
+			RegisterImage image;
+			UserControls.MainUC main = OpenXPortProTab(out image);
+			ClickSubTab(main, UI.Configurator.ModemWiFi.ModemWiFiXPortTab.CONTACTS);
+			UserControls.Configurator.ModemWiFi.ModemWiFi_ContactsUC uc = main.modemWifi_ContactsUC;
+			// no modem, so no SMS numbers: the e-mail contacts load
+			Assert.Equal("ops@example.com", Find<TextBox>(uc, "txtEmail1").Text);
+			Assert.Equal("1", Find<Panel>(uc, "pnlEmailActive1").Tag);
+
+			TextBox email2 = Find<TextBox>(uc, "txtEmail2");
+			Invoke(uc, "Email_Enter", email2, EventArgs.Empty);
+			email2.Text = "night@example.com";
+			Invoke(uc, "ActiveGen_MouseDown", Find<Panel>(uc, "pnlEmailActive2"), new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+			Assert.True(uc.currentUIaltered);
+			main.ApplyChanges();
+
+			Assert.Equal("night@example.com", Text(image, 16834, 31));
+			Assert.Equal(3, Reg(image, 11265));
+			Assert.Equal("night@example.com", Find<TextBox>(uc, "txtEmail2").Text);
+			main.Dispose();
+		}
+
+		[Fact]
+		public void D8_Alerts_SubTabLoadsEditsAndAppliesAlertTextSetpointsAndAttempts()
+		{
+			RegisterImage image;
+			UserControls.MainUC main = OpenXPortProTab(out image);
+			ClickSubTab(main, UI.Configurator.ModemWiFi.ModemWiFiXPortTab.ALARMS);
+			UserControls.Configurator.ModemWiFi.ModemWiFi_AlarmsUC uc = main.modemWifi_AlarmsUC;
+			Assert.Equal("Tank high", uc.txtMessage1.Text);
+			Assert.Equal(new[] { "1", "0", "1" }, new[] { 1, 2, 3 }.Select(i => (string)Find<Panel>(uc, "pnlMessage1_SP" + i).Tag));
+			Assert.Equal(3, uc.numNotificationAttempts.Value);
+
+			uc.txtMessage2.Text = "Pump fault";
+			Invoke(uc, "Alert2_SP_Click", Find<Panel>(uc, "pnlMessage2_SP2"), EventArgs.Empty);
+			uc.numNotificationAttempts.Value = 4;
+			Assert.True(uc.currentUIaltered);
+			main.ApplyChanges();
+
+			Assert.Equal("Pump fault", Text(image, 16568));
+			Assert.Equal(0x0002, Reg(image, 5133));
+			Assert.Equal(0x0005, Reg(image, 5132));
+			Assert.Equal(4, Reg(image, 11246));
+			main.Dispose();
+		}
+
+		[Fact]
+		public void D9_DataLogEmail_SubTabLoadsEditsAndAppliesAddressAndInterval()
+		{
+			RegisterImage image;
+			UserControls.MainUC main = OpenXPortProTab(out image);
+			ClickSubTab(main, UI.Configurator.ModemWiFi.ModemWiFiXPortTab.DATALOG);
+			UserControls.Configurator.ModemWiFi.ModemWiFi_DataLogUC uc = main.modemWifi_DataLogUC;
+			Assert.Equal("log@example.com", Find<TextBox>(uc, "txtEmailSendTo").Text);
+
+			Find<TextBox>(uc, "txtEmailSendTo").Text = "reports@example.com";
+			Find<NumericUpDown>(uc, "numEmailUpdateIntv_Hours").Value = 1;
+			Find<NumericUpDown>(uc, "numEmailUpdateIntv_Minutes").Value = 30;
+			Assert.True(uc.currentUIaltered);
+			main.ApplyChanges();
+
+			Assert.Equal("reports@example.com", Text(image, 16850, 31));
+			Assert.Equal(90, Reg(image, 5120));
+			Assert.Equal("reports@example.com", Find<TextBox>(uc, "txtEmailSendTo").Text);
+			main.Dispose();
+		}
+
+		[Fact]
+		public void D10_ServerUpdates_SubTabLoadsEditsAndAppliesServerAndInterval()
+		{
+			RegisterImage image;
+			UserControls.MainUC main = OpenXPortProTab(out image);
+			ClickSubTab(main, UI.Configurator.ModemWiFi.ModemWiFiXPortTab.SERVER_UPDATE);
+			UserControls.Configurator.ModemWiFi.ModemWiFi_UpdatesUC uc = main.modemWifi_ServerUpdatesUC;
+			Assert.Equal("cloud.example.com", Find<TextBox>(uc, "txtURL").Text);
+			Assert.Equal(8883, Find<NumericUpDown>(uc, "numPort").Value);
+			Assert.Equal("Never", Find<ComboBox>(uc, "cmbUpdateInterval").Text);
+
+			Find<TextBox>(uc, "txtURL").Text = "iot.example.com";
+			Find<ComboBox>(uc, "cmbUpdateInterval").SelectedIndex = 5;	// 15 minutes
+			Assert.True(uc.currentUIaltered);
+			main.ApplyChanges();
+
+			Assert.Equal("iot.example.com", Text(image, 16854, 40));
+			Assert.Equal(15, Reg(image, 6130));
+			Assert.Equal("iot.example.com", Find<TextBox>(uc, "txtURL").Text);
+			main.Dispose();
+		}
+
+		// The header of the XPORT_PRO tab after a sub tab: the main page is back on screen, and Apply saves that page
+		[Fact]
+		public void XPortProTab_BackToItsMainHeaderTheMainPageIsTheOneApplied()
+		{
+			RegisterImage image;
+			UserControls.MainUC main = OpenXPortProTab(out image);
+			ClickSubTab(main, UI.Configurator.ModemWiFi.ModemWiFiXPortTab.REMOTE_ACCESS);
+			ClickSubTab(main, UI.Configurator.ModemWiFi.ModemWiFiXPortTab.XPORT_PRO);
+			Find<TextBox>(main, "txtSiteName").Text = "Plant room";
+			main.ApplyChanges();
+			Assert.Equal("Plant room", Text(image, 16658));
+			main.Dispose();
+		}
+
+		// SetupTabsForApp: the headers the application of the plugin (macroAux) and its custom parts give
+		[Fact]
+		public void SetupTabsForApp_SubTabsFollowTheApplicationAndItsCustomParts()
+		{
+			Solnonix.device = new Device { baseMacroRawString = "Telit Boot Loader v6.20" };
+			ModemData modem = Solnonix.device.modemData;
+			using (UI.Configurator.ModemWiFi.ModemWiFi_TopNavUC nav = new UI.Configurator.ModemWiFi.ModemWiFi_TopNavUC())
+			{
+				Func<ModemWiFiApp, string> tabs = app =>
+				{
+					modem.app.value = app;
+					nav.SetupTabsForApp(Solnonix.device);
+					Assert.Equal(UI.Configurator.ModemWiFi.ModemWiFiXPortTab.MODEM, nav.currTab);
+					return string.Join(",", ((System.Collections.IEnumerable)typeof(UI.Configurator.ModemWiFi.ModemWiFi_TopNavUC)
+						.GetField("listVisibleTabs", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(nav))
+						.Cast<UI.CollapsableTabHeader>().Select(t => t.tabType.ToString()));
+				};
+				Assert.Equal("MODEM", tabs(ModemWiFiApp.NONE));
+				Assert.Equal("MODEM,REMOTE_ACCESS", tabs(ModemWiFiApp.REMOTE_ACCESS));
+				Assert.Equal("MODEM,CONTACTS,ALARMS", tabs(ModemWiFiApp.SMS_ALERTS));
+				Assert.Equal("MODEM,CONTACTS,ALARMS,DATALOG", tabs(ModemWiFiApp.SMS_EMAIL_ALERTS_DATALOG));
+				Assert.Equal("MODEM,SERVER_UPDATE", tabs(ModemWiFiApp.SERVER_UPDATES));
+				// custom: each part its own headers; the parts count only for the custom application
+				modem.customApp.SetFromRegisterValue(0x0C);	// e-mail and data log
+				Assert.Equal("MODEM,CONTACTS,ALARMS,DATALOG", tabs(ModemWiFiApp.CUSTOM));
+				modem.customApp.SetFromRegisterValue(0x11);	// remote access and server updates
+				Assert.Equal("MODEM,REMOTE_ACCESS,SERVER_UPDATE", tabs(ModemWiFiApp.CUSTOM));
+				Assert.Equal("MODEM", tabs(ModemWiFiApp.NONE));
+				modem.customApp.SetFromRegisterValue(0);
+				Assert.Equal("MODEM", tabs(ModemWiFiApp.CUSTOM));
+			}
 		}
 	}
 }

@@ -544,6 +544,18 @@ namespace WorkBench.UserControls
         private UserControl GetUCFromClickedTab(Tab clickedTab)
         {
             #region Workbench
+            // the modem/WiFi/XPort Pro tab on screen shows the page of its top nav's current sub tab
+            if (clickedTab == currTab && (clickedTab == Tab.MODEM || clickedTab == Tab.WIFI || clickedTab == Tab.XPORT_PRO))
+            {
+                switch (modemWiFi_TopNavUC.currTab)
+                {
+                    case UI.Configurator.ModemWiFi.ModemWiFiXPortTab.REMOTE_ACCESS: return modemWifi_Remote_UC;
+                    case UI.Configurator.ModemWiFi.ModemWiFiXPortTab.CONTACTS: return modemWifi_ContactsUC;
+                    case UI.Configurator.ModemWiFi.ModemWiFiXPortTab.ALARMS: return modemWifi_AlarmsUC;
+                    case UI.Configurator.ModemWiFi.ModemWiFiXPortTab.DATALOG: return modemWifi_DataLogUC;
+                    case UI.Configurator.ModemWiFi.ModemWiFiXPortTab.SERVER_UPDATE: return modemWifi_ServerUpdatesUC;
+                }
+            }
             switch (clickedTab)
             {
                 case Tab.CONNECT:

@@ -248,6 +248,7 @@ namespace WorkBench.UserControls
                         case Tab.MODEM:
                             baseTabUC.isLoading = !baseTabUC.LoadUI(ref errorMsg);
                             modemWiFi_TopNavUC.SetupTabsForApp(Solnonix.device);
+                            modemWifi_Remote_UC.tabImage = modemWifi_ContactsUC.tabImage = modemWifi_AlarmsUC.tabImage = modemWifi_DataLogUC.tabImage = modemWifi_ServerUpdatesUC.tabImage = baseTabUC.tabImage;  // its sub pages show in this side tab
                             break;
                         default:
                             baseTabUC.isLoading = !baseTabUC.LoadUI(ref errorMsg);

@@ -539,6 +539,7 @@ namespace WorkBench.UserControls
             }
 
             modemWiFi_TopNavUC.SelectTab(clickedTab.value);
+            ReloadCurrentTab_Zen16();   // fills the page just shown from the device data
             modemWiFi_TopNavUC.Visible = true;
             modemWiFi_TopNavUC.BringToFront();
             browser.Visible = showBrowser; //the above calls lose this var, so assign again

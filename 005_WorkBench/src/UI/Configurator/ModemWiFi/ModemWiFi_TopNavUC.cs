@@ -131,6 +131,11 @@ namespace WorkBench.UI.Configurator.ModemWiFi
             //clear all visible tables and add new lists
             listVisibleTabs.Clear();
             if (tab != null) listVisibleTabs.Add(tab);      
+            bool custom = (app == ModemWiFiApp.CUSTOM);
+            if (app == ModemWiFiApp.REMOTE_ACCESS || (custom && customApp.remoteAccess)) listVisibleTabs.Add(tabRemoteAccess);
+            if (app == ModemWiFiApp.SMS_ALERTS || app == ModemWiFiApp.SMS_EMAIL_ALERTS_DATALOG || (custom && (customApp.sms || customApp.email))) listVisibleTabs.AddRange(new CollapsableTabHeader[] { tabContacts, tabAlerts });
+            if (app == ModemWiFiApp.SMS_EMAIL_ALERTS_DATALOG || (custom && customApp.dataLog)) listVisibleTabs.Add(tabDataLog);
+            if (app == ModemWiFiApp.SERVER_UPDATES || (custom && customApp.serverUpdates)) listVisibleTabs.Add(tabServer);
 
             //now any tabs no on the visible tabs list are hidden
             int endTabXPos = firstTabXPos;

@@ -154,6 +154,7 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
         {
             var plugin = Solnonix.device.pluginBase;
             if (plugin == null) return false;
+            if (!Solnonix.isSimMode && !plugin.hasBeenRead && !plugin.ReadAllProperties()) return false;   // not read yet (also after an Apply): read from the device
             
             plugin.alarmInterval.SetupNumericWithValueAndDefaultLimits(numNotificationIntv);
             plugin.alarmAttempts.SetupNumericWithValueAndDefaultLimits(numNotificationAttempts);

@@ -77,7 +77,7 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
 
         public override bool LoadUI(ref string err)
         {
-            loadSuccess = LoadUI(true, true);
+            loadSuccess = LoadUI(Solnonix.device.hasModem, true);
 
             CustomizeHTML();
             return loadSuccess;
@@ -94,6 +94,7 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
             DataClasses.PluginBase plugin = Solnonix.device.pluginBase;
             if (plugin == null)
                 return false;
+            if (!Solnonix.isSimMode && !plugin.hasBeenRead && !plugin.ReadAllProperties()) return false;   // not read yet (also after an Apply): read from the device
 
             #region Visibility and Positions
 

@@ -18,13 +18,14 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
 
         #region UI Load / Save
 
-        public void LoadUI()
+        public override bool LoadUI(ref string err)
         {
             MainUC parentUC = (MainUC)this.Parent.Parent;
 
             PluginBase deviceConfig = Solnonix.device.pluginBase;
             if (deviceConfig == null)
-                return;
+                return false;
+            if (!Solnonix.isSimMode && !deviceConfig.hasBeenRead && !deviceConfig.ReadAllProperties()) return false;   // not read yet (also after an Apply): read from the device
 
             deviceConfig.emailSendToAdd.SetupTextBoxValueAndMaxLength(txtEmailSendTo);
             deviceConfig.emailSentFromAdd.SetupTextBoxValueAndMaxLength(txtEmailSentFrom);
@@ -38,6 +39,7 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
 
             numEmailUpdateIntv_Hours.Value = valEmailUpdateIntvHr;
             numEmailUpdateIntv_Minutes.Value = valEmailUpdateIntvMin;
+            return true;
         }
 
         public override bool SaveUI(ref string err)

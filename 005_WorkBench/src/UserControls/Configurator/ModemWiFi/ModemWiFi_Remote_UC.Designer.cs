@@ -27,6 +27,7 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
             PluginBase deviceConfig = Solnonix.device.pluginBase;
             if (deviceConfig == null)
                 return false;
+            if (!Solnonix.isSimMode && !deviceConfig.hasBeenRead && !deviceConfig.ReadAllProperties()) return false;   // not read yet (also after an Apply): read from the device
 
             if (deviceConfig.dynDNSEnabled)
             {

@@ -114,6 +114,7 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
                 PluginBase pb = Solnonix.device.pluginBase;
                 if (pb == null)
                     return false;
+                if (!Solnonix.isSimMode && !pb.hasBeenRead && !pb.ReadAllProperties()) return false;   // not read yet (also after an Apply): read from the device
 
                 cmbUpdateInterval.SelectedIndex = mapUpdateInterval.GetItemIndexOf(pb.serverUpdateInt.value); //Set value in combo box from short
 
