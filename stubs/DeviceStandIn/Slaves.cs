@@ -159,7 +159,14 @@ namespace DeviceStandIn
 				}
 				byte[] chunk = new byte[n];
 				Array.Copy(buffer, chunk, n);
-				received.Add(chunk);
+				try
+				{
+					received.Add(chunk);
+				}
+				catch (InvalidOperationException)
+				{
+					return;	// stopped while this chunk was read
+				}
 			}
 		}
 
@@ -231,8 +238,15 @@ namespace DeviceStandIn
 
 		private void Send(byte[] output)
 		{
-			line.Write(output, 0, output.Length);
-			line.Flush();
+			try
+			{
+				line.Write(output, 0, output.Length);
+				line.Flush();
+			}
+			catch (Exception) when (!running)
+			{
+				// stopped: the line is closed
+			}
 		}
 
 		// CRC-16/MODBUS, low byte first; over a frame with its CRC it is {0, 0}.
