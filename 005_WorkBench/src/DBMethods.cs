@@ -199,7 +199,7 @@ namespace WorkBench
          return true;
       }
 
-      private static bool ExecuteNonQuery(string sqlStatement, bool closeConn)
+      private static bool ExecuteNonQuery(string sqlStatement, bool closeConn, params SQLiteParameter[] parameters)
       {
          try
          {
@@ -207,6 +207,7 @@ namespace WorkBench
             {
                return false;
             }
+            command.Parameters.AddRange(parameters);
 
             if (connection.State != ConnectionState.Open)
             {
@@ -1774,9 +1775,9 @@ namespace WorkBench
             return true;
          }
       }
-      public static bool GenericNonQuery(string sqlStatement)
+      public static bool GenericNonQuery(string sqlStatement, params SQLiteParameter[] parameters)
       {
-         return ExecuteNonQuery(sqlStatement, true);
+         return ExecuteNonQuery(sqlStatement, true, parameters);
       }
 
       public static bool GetCounterAndTotResets(ref int[] counterTotResets)

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Configuration;
 using System.Data;
 using System.Data.SQLite;
 using System.Drawing.Printing;
@@ -670,14 +669,9 @@ namespace WorkBench.UserControls.DataViewer
             DBMethods.GetToAndFrom_DBranges(dataSource.dataSourceID, ref dtFrom, ref dtTo);
             if (DBMethods.DoesTableExist(tblData))
             {
-                using (SQLiteConnection conn = new SQLiteConnection(ConfigurationManager.ConnectionStrings["SqliteConnection"].ConnectionString.Replace("{AppDir}", AppDomain.CurrentDomain.BaseDirectory)))
-                using (SQLiteCommand cmd = new SQLiteCommand("INSERT INTO [" + tblFiltered + "] SELECT * FROM [" + tblData + "] WHERE CAST(TimeStamp AS REAL) BETWEEN CAST(@from AS REAL) AND CAST(@to AS REAL) ORDER BY TimeStamp ASC", conn))
-                {
-                    cmd.Parameters.AddWithValue("@from", Helpers.StringFormatting.ToString_WithDecDot(DBMethods.ConvertToJulian(dtFrom)));
-                    cmd.Parameters.AddWithValue("@to", Helpers.StringFormatting.ToString_WithDecDot(DBMethods.ConvertToJulian(dtTo)));
-                    conn.Open();
-                    cmd.ExecuteNonQuery();
-                }
+                DBMethods.GenericNonQuery("INSERT INTO [" + tblFiltered + "] SELECT * FROM [" + tblData + "] WHERE CAST(TimeStamp AS REAL) BETWEEN CAST(@from AS REAL) AND CAST(@to AS REAL) ORDER BY TimeStamp ASC",
+                    new SQLiteParameter("@from", Helpers.StringFormatting.ToString_WithDecDot(DBMethods.ConvertToJulian(dtFrom))),
+                    new SQLiteParameter("@to", Helpers.StringFormatting.ToString_WithDecDot(DBMethods.ConvertToJulian(dtTo))));
             }
 
             bool[] chMain = new bool[19], chSub = new bool[19];
