@@ -728,6 +728,9 @@ namespace WorkBench
                                         return false;
                                 }
                             }
+
+                            if (!configDataAlt.remIOData.WriteDataIfAltered(configDataInit.remIOData, configDataInit))
+                                return false;
                         }
 
                         // An Ethernet change ends the session. After the properties are written,

@@ -260,12 +260,6 @@ namespace WorkBench.Tests
 			Assert.Equal(0, Reg(image, 4654));
 		}
 
-		// Entering the MODBUS tab (MainUC.LoadTab) reads the master's message slots first
-		private static void EnterModbusTab()
-		{
-			Assert.True(Config_ReadWrites.ReadMbSlots());
-		}
-
 		// A tab as MainUC hosts it: in its content panel, two levels below the MainUC
 		private static Panel ContentPanel()
 		{
@@ -287,10 +281,9 @@ namespace WorkBench.Tests
 			RegisterImage image = Connect("zen16-mbmaster.seed");
 			Assert.True(Solnonix.device.isCustomMacroGenericModbus);
 			Assert.Contains(Tab.MODBUS, Solnonix.device.GetZenTabs());
-			EnterModbusTab();
-			using (UserControls.Configurator.GenModbus_ConfigPortsUC uc = new UserControls.Configurator.GenModbus_ConfigPortsUC(ContentPanel()))
+			using (UserControls.MainUC main = JobsModemWiFiTabsTests.OpenModbusTab(UserControls.Configurator.GenericModbusTopTab.CONFIG))
 			{
-				Load(uc);
+				UserControls.Configurator.GenModbus_ConfigPortsUC uc = main.genMbConfigPortsUC;
 				Assert.True(Find<RadioButton>(uc, "rBtnMbMaster").Checked);
 				Assert.Equal(1.50m, Find<NumericUpDown>(uc, "numPollingRate").Value);
 				Assert.Equal(2.5m, Find<NumericUpDown>(uc, "numPollingTimeOut").Value);
@@ -299,9 +292,7 @@ namespace WorkBench.Tests
 				Find<NumericUpDown>(uc, "numPollingRate").Value = 2.00m;
 				Find<NumericUpDown>(uc, "numPollingTimeOut").Value = 5.0m;
 				Find<ComboBox>(uc, "cmbParity").SelectedIndex = 1;
-				string err = "";
-				Assert.True(uc.SaveUI(ref err), err);
-				Apply();
+				main.ApplyChanges();
 			}
 			Assert.Equal(200, Reg(image, 5400));
 			Assert.Equal(50, Reg(image, 5401));
@@ -314,16 +305,13 @@ namespace WorkBench.Tests
 		public void E2_ModbusTcpMaster_TimeoutLoadedAndApplied()
 		{
 			RegisterImage image = Connect("zen16-mbmaster.seed");
-			EnterModbusTab();
-			using (UserControls.Configurator.GenModbus_ConfigTCPUC uc = new UserControls.Configurator.GenModbus_ConfigTCPUC(ContentPanel()))
+			// SetupModbusTabs never shows the TCP header: its page is reached through the handler of its click
+			using (UserControls.MainUC main = JobsModemWiFiTabsTests.OpenModbusTab(UserControls.Configurator.GenericModbusTopTab.TCP))
 			{
-				Load(uc);
-				NumericUpDown timeout = Find<NumericUpDown>(uc, "numTCPTimeout");
+				NumericUpDown timeout = Find<NumericUpDown>(main.genMbConfigTCPUC, "numTCPTimeout");
 				Assert.Equal(3.0m, timeout.Value);
 				timeout.Value = 4.5m;
-				string err = "";
-				Assert.True(uc.SaveUI(ref err), err);
-				Apply();
+				main.ApplyChanges();
 			}
 			Assert.Equal(45, Reg(image, 5486));
 		}
@@ -332,18 +320,15 @@ namespace WorkBench.Tests
 		public void E3_ModbusMasterMessage_SlotShownWithItsLastErrorAndItsStationApplied()
 		{
 			RegisterImage image = Connect("zen16-mbmaster.seed");
-			EnterModbusTab();
-			using (UserControls.Configurator.GenModbus_MessagesUC uc = new UserControls.Configurator.GenModbus_MessagesUC(ContentPanel()))
+			using (UserControls.MainUC main = JobsModemWiFiTabsTests.OpenModbusTab(UserControls.Configurator.GenericModbusTopTab.MESSAGE))
 			{
-				Load(uc);
+				UserControls.Configurator.GenModbus_MessagesUC uc = main.genMbMessagesUC;
 				Assert.Equal(3m, Find<NumericUpDown>(uc, "numStationAddress").Value);
 				Assert.Equal(2m, Find<NumericUpDown>(uc, "numRegisterCount").Value);
 				Assert.Equal("Message OK", Find<Label>(uc, "lblLastErrorValue").Text);
 
 				Find<NumericUpDown>(uc, "numStationAddress").Value = 9;
-				string err = "";
-				Assert.True(uc.SaveUI(ref err), err);
-				Apply();
+				main.ApplyChanges();
 			}
 			Assert.Equal(9, Reg(image, 5320));
 			Assert.Equal(2, Reg(image, 5368));
@@ -351,31 +336,58 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
-		public void D12_RemoteIOSetup_LoadedThenTheWizardWritesTheEditedApplicationAndStation()
+		public void D12_RemoteIOSetup_LinkStatusReadThenApplyWritesTheApplicationAndAWrongIPIsRefused()
 		{
 			RegisterImage image = Connect("zen16-remio.seed");
-			using (UserControls.Configurator.RemoteIO.RemoteIO_Setup uc = new UserControls.Configurator.RemoteIO.RemoteIO_Setup())
+			Assert.Contains(Tab.PORTS, Solnonix.device.GetZenTabs());
+			System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
+			// ReadWriteStatus CONFIG_READ_WORKBENCH gives the field device fresh plugin data classes too
+			Solnonix.fieldDevice.wifiData = new WifiData(); Solnonix.fieldDevice.modemData = new ModemData();
+			Solnonix.fieldDevice.xppData = new XPortProData(); Solnonix.fieldDevice.ethernetData = new EthernetData();
+			using (UserControls.MainUC main = new UserControls.MainUC())
 			{
-				ContentPanel().Controls.Add(uc);
-				// MainUC.LoadTab runs the tab's LoadUI through BaseTabClassUC
-				Load(uc);
+				typeof(UserControls.MainUC).GetMethod("PerformConnection", any).Invoke(main, new object[] { false });
+				foreach (System.Reflection.FieldInfo f in typeof(UserControls.MainUC).GetFields(any))
+					if (f.FieldType == typeof(Timer)) ((Timer)f.GetValue(main)).Stop();
+				// PORTS tab "Configure link" (Ports_ConfigureLinkClicked) opens the tab before its wizard
+				typeof(UserControls.MainUC).GetMethod("SwitchToRemoteIOTab", any).Invoke(main, null);
+				Assert.Equal(Tab.REMOTEIO, main.currTab);
+				BaseTabClassUC uc = (BaseTabClassUC)typeof(UserControls.MainUC).GetField("remoteIOSetup", any).GetValue(main);
 				Assert.Equal(2, Find<ComboBox>(uc, "cmbApplication").SelectedIndex);
-				Assert.Equal(0, Find<ComboBox>(uc, "cmbConnectionType").SelectedIndex);
-				Assert.Equal(1, Find<ComboBox>(uc, "cmbLocal_Aux").SelectedIndex);
-				Assert.Equal(5, Solnonix.device.remIOData.remoteStationID.value);
+				Assert.Equal("Connected", Find<Label>(uc, "lblStatusDesc").Text);	// 11339 bit 7
 
-				// 4-20mA Bridge: the local RIO relays are no longer driven
+				// the link now times out (bit 4); 4-20mA Bridge chosen: the local RIO relays are no longer driven
+				image.Process(1, new byte[] { 6, 11339 >> 8, 11339 & 0xFF, 0, 0x10 });
 				Find<ComboBox>(uc, "cmbApplication").SelectedIndex = 0;
-				uc.SaveUI();
-				// ConfigureLinkUC's RS485 "Next": the station entered, then the altered remote I/O data written
-				RemIOData altered = Solnonix.deviceAlt.remIOData;
-				altered.remoteStationID.value = 9;
-				Assert.True(altered.WriteDataIfAltered(Solnonix.device.remIOData, Solnonix.device));
+				Assert.True(uc.currentUIaltered);
+				main.ApplyChanges();
+				Assert.StartsWith("Connected failed. Message timeout", Find<Label>(uc, "lblStatusDesc").Text);
 			}
 			Assert.Equal(1, Reg(image, 5159));
 			Assert.Equal(0, Reg(image, 5160));
-			Assert.Equal(9, Reg(image, 11239));
 			Assert.Equal(0, Reg(image, 5123));
+
+			// Configure link, Cloud/LAN: a wrong static address stops at Validate's message, nothing saved or written
+			using (UserControls.Configurator.RemoteIO.ConfigureLink.ConfigureLinkUC link = new UserControls.Configurator.RemoteIO.ConfigureLink.ConfigureLinkUC())
+			{
+				Find<RadioButton>(link, "radStatic_Control").Checked = true;
+				Find<TextBox>(link, "txtIPAdd_Control").Text = "10.44.0";
+				string shown = null;
+				Timer timer = new Timer { Interval = 100 };
+				timer.Tick += (s, e) =>
+				{
+					MyMessageBoxInstance box = Application.OpenForms.OfType<MyMessageBoxInstance>().FirstOrDefault(f => f.Visible);
+					if (box == null) return;
+					timer.Stop();
+					shown = box.Controls.Find("lblMessage1", true)[0].Text;
+					box.Close();
+				};
+				timer.Start();
+				Control settings = Find<Control>(link, "cloudLANSettings");
+				settings.GetType().GetMethod("pnlNext_MouseClick", any).Invoke(settings, new object[] { settings, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0) });
+				Assert.Equal("Invalid IP Address", shown);
+				Assert.Null(Solnonix.deviceAlt.GetPortUsingNum(1).xportData);
+			}
 		}
 
 		[Fact]
@@ -674,15 +686,13 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
-		public void E4_IaqSensors_ScanAndFactoryResetCommandsThenTheFoundSensorListed()
+		public void E4_IaqSensors_ScanAndFactoryResetCommandsThenTheFoundSensorListedAndRenamed()
 		{
 			RegisterImage image = Connect("zen16-iaq.seed");
 			Assert.True(Solnonix.device.isCustomMacroIAQSensor);
-			Assert.Contains(Tab.SENSOR, Solnonix.device.GetZenTabs());
-			using (UserControls.Configurator.SensorSetupUC uc = new UserControls.Configurator.SensorSetupUC())
+			using (UserControls.MainUC main = JobsModemWiFiTabsTests.OpenModbusTab(UserControls.Configurator.GenericModbusTopTab.SENSOR))
 			{
-				ContentPanel().Controls.Add(uc);
-				Load(uc);
+				UserControls.Configurator.SensorSetupUC uc = main.sensorSetupUC;
 				Assert.Equal(1, SensorRows(uc));
 				Assert.Equal(11u, Solnonix.device.listSensorData[0].stationAddress);
 
@@ -699,7 +709,11 @@ namespace WorkBench.Tests
 				Click(uc, "pnlResetClicked");
 				Assert.Equal(0x20, Reg(image, 240));
 				Assert.Equal(1, SensorRows(uc));
+
+				Find<TextBox>(uc, "txtSensorName0").Text = "Lab";
+				main.ApplyChanges();
 			}
+			Assert.Equal("Lab", Text(image, 16566));
 		}
 
 		[Fact]

@@ -82,7 +82,7 @@ namespace WorkBench.Tests
 		}
 
 		// Runs a step; every message box it raises is answered Yes and its text kept
-		private static void AnsweringYes(Action run, List<string> texts)
+		internal static void AnsweringYes(Action run, List<string> texts)
 		{
 			Timer timer = new Timer { Interval = 100 };
 			timer.Tick += (s, e) =>
@@ -111,28 +111,16 @@ namespace WorkBench.Tests
 		public void E1_ModbusTab_MasterWithoutTheApplicationInstallsItFromMiscCustom()
 		{
 			RegisterImage image = ConnectWithoutTheApplication();
+			List<string> boxes = new List<string>();
 			Assert.True(Solnonix.device.customMacroIsEmpty);
 			Assert.Contains(Tab.MODBUS, Solnonix.device.GetZenTabs());
 
-			string db = AppDomain.CurrentDomain.BaseDirectory + "WorkBench.Tests.db";
-			if (!File.Exists(db)) Assert.True(DBMethods.CreateDatabase(db));
-			UserControls.MainUC main = new UserControls.MainUC();
-			foreach (System.Reflection.FieldInfo f in typeof(UserControls.MainUC).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
-				if (f.FieldType == typeof(Timer)) ((Timer)f.GetValue(main)).Stop();
-			Panel content = new Panel();
-			main.Controls.Add(content);
-			List<string> boxes = new List<string>();
-			using (UserControls.Configurator.GenModbus_ConfigPortsUC uc = new UserControls.Configurator.GenModbus_ConfigPortsUC(content))
+			using (UserControls.MainUC main = OpenModbusTab(UserControls.Configurator.GenericModbusTopTab.CONFIG))
 			{
-				// MainUC's connection joins the page's WriteCustom to its own handler
-				uc.WriteCustom += (EventHandler)Delegate.CreateDelegate(typeof(EventHandler), main, "managePlugins_WriteCustom");
+				UserControls.Configurator.GenModbus_ConfigPortsUC uc = main.genMbConfigPortsUC;
+				Assert.True(Find<RadioButton>(uc, "rBtnMbSlave").Checked);
+				Find<RadioButton>(uc, "rBtnMbMaster").Checked = true;
 				string err = "";
-				uc.isLoading = true;
-				Assert.True(uc.LoadUI(ref err), err);
-				uc.isLoading = false;
-				Assert.True(((RadioButton)uc.Controls.Find("rBtnMbSlave", true)[0]).Checked);
-
-				((RadioButton)uc.Controls.Find("rBtnMbMaster", true)[0]).Checked = true;
 				AnsweringYes(() => Assert.True(uc.SaveUI(ref err), err), boxes);
 			}
 			// one question, then the newest RTU_MB_Master file of cmp/Misc. Custom written as the custom macro
@@ -178,9 +166,36 @@ namespace WorkBench.Tests
 			return main;
 		}
 
-		private static object Invoke(object target, string method, params object[] args)
+		internal static object Invoke(object target, string method, params object[] args)
 		{
 			return target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(target, args);
+		}
+
+		// Issue 21, E1-E4: the MODBUS side tab clicked on a MainUC connected as the program connects, then a header of
+		// its top nav (MainUC's handler of GenericModbus_TopNavUC.Tab_Click). A message box (e.g. "An error occurred
+		// loading Modbus.") fails the test.
+		internal static UserControls.MainUC OpenModbusTab(UserControls.Configurator.GenericModbusTopTab subTab)
+		{
+			string db = AppDomain.CurrentDomain.BaseDirectory + "WorkBench.Tests.db";
+			if (!File.Exists(db)) Assert.True(DBMethods.CreateDatabase(db));
+			// ReadWriteStatus CONFIG_READ_WORKBENCH: one fresh instance of each plugin data class for device and field device
+			Solnonix.fieldDevice.wifiData = Solnonix.fieldDeviceAlt.wifiData = Solnonix.device.wifiData = new WifiData();
+			Solnonix.fieldDevice.modemData = Solnonix.fieldDeviceAlt.modemData = Solnonix.device.modemData = new ModemData();
+			Solnonix.fieldDevice.xppData = Solnonix.fieldDeviceAlt.xppData = Solnonix.device.xppData = new XPortProData();
+			Solnonix.fieldDevice.ethernetData = Solnonix.fieldDeviceAlt.ethernetData = Solnonix.device.ethernetData = new EthernetData();
+			UserControls.MainUC main = new UserControls.MainUC();
+			Invoke(main, "PerformConnection", false);
+			foreach (System.Reflection.FieldInfo f in typeof(UserControls.MainUC).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
+				if (f.FieldType == typeof(Timer)) ((Timer)f.GetValue(main)).Stop();
+			List<string> boxes = new List<string>();
+			AnsweringYes(() =>
+			{
+				Invoke(main, "TabClicked_WorkBench", Tab.MODBUS);
+				Invoke(main, "genericModbus_TopNavUC_Tab_Click", main.genericModbus_TopNavUC, new Define.Utilities.EventArgs<UserControls.Configurator.GenericModbusTopTab>(subTab));
+			}, boxes);
+			Assert.Empty(boxes);
+			Assert.Equal(subTab, main.genericModbus_TopNavUC.currTab);
+			return main;
 		}
 
 		// A header of the top nav clicked: MainUC's handler of ModemWiFi_TopNavUC.Tab_Click

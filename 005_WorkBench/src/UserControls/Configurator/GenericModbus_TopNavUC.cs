@@ -189,7 +189,7 @@ namespace WorkBench.UserControls.Configurator
             Helper.InvalidateAndRefreshControl(this);
 
             string args = "";
-            // The page is chosen by currTab; SENSOR has no case, so no page is loaded for it.
+            // The page is chosen by currTab.
             switch (currTab)
             {
                 case GenericModbusTopTab.CONFIG:
@@ -205,6 +205,10 @@ namespace WorkBench.UserControls.Configurator
                 case GenericModbusTopTab.MESSAGE:
                     mainUC.genMbMessagesUC.isLoading = true;
                     mainUC.genMbMessagesUC.isLoading = (mainUC.genMbMessagesUC.LoadUI(ref args) == false);
+                    break;
+                case GenericModbusTopTab.SENSOR:
+                    mainUC.sensorSetupUC.isLoading = true;
+                    mainUC.sensorSetupUC.isLoading = (mainUC.sensorSetupUC.LoadUI(ref args) == false);
                     break;
                 default:
                     break;

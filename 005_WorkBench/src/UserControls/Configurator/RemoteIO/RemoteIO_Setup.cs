@@ -48,6 +48,9 @@ namespace WorkBench.UserControls.Configurator.RemoteIO
                     return false;
             }
 
+            if (!device.remIOData.ReadRemoteIO_LinkStatus())
+                return false;
+
             Solnonix.deviceAlt = new Device(Solnonix.device, false, false);
 
             cmbLocal_Aux.SelectedIndex = (int)device.remIOData.localAux.value;
@@ -89,7 +92,7 @@ namespace WorkBench.UserControls.Configurator.RemoteIO
             return true;
         }
 
-        public void SaveUI()
+        public override bool SaveUI(ref string err)
         {
             MainUC mainWindow = (MainUC)this.Parent.Parent;
             Device d = Solnonix.device;
@@ -142,6 +145,7 @@ namespace WorkBench.UserControls.Configurator.RemoteIO
             dAlt.pluginAltered = true;
 
             currentUIaltered = false;
+            return true;
         }
 
         #region oldUI

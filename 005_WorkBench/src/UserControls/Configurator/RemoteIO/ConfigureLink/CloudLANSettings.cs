@@ -41,7 +41,7 @@ namespace WorkBench.UserControls.Configurator.RemoteIO.ConfigureLink
 		/// Checks only the control-room fields, and only in static mode, stopping at the first bad
 		/// one with a message box; the field unit's address is not checked here.
 		/// </summary>
-		bool Validate ()
+		public new bool Validate ()
 		{
 			if (radStatic_Control.Checked)
 			{

@@ -89,8 +89,8 @@ namespace WorkBench.UserControls.Configurator.RemoteIO.ConfigureLink
 
 		private void CloudLANSettings_NextClicked(object sender, EventArgs e)
 		{
-			// The event is static: only this wizard's own page is handled here.
-			if (sender != cloudLANSettings) return;
+			// The event is static: only this wizard's own page is handled here, once its addresses pass Validate.
+			if (sender != cloudLANSettings || !cloudLANSettings.Validate()) return;
 
 			Port port1 = Solnonix.deviceAlt.GetPortUsingNum(1);
 			if (port1 == null)
