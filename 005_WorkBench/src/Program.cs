@@ -15,6 +15,7 @@ namespace WorkBench
         {
             Define.Logging.SetupLogFile(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "wb.dlog"));
             Define.Logging.loggingEnabled = true;
+            Solnonix.SetCountryFromRegion();
 
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);

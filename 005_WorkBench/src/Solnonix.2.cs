@@ -209,6 +209,15 @@ namespace WorkBench
 
         public static Country country = Country.UNKNOWN;
 
+        /// <summary>
+        /// Sets country, whose daylight saving rule the device is given, from the PC's region once at the program's
+        /// start: AU, NZ, ZA, GB and US in the order of Country, any other region UNKNOWN.
+        /// </summary>
+        public static void SetCountryFromRegion()
+        {
+            country = (Country)(Array.IndexOf(new[] { "AU", "NZ", "ZA", "GB", "US" }, System.Globalization.RegionInfo.CurrentRegion.TwoLetterISORegionName) + 1);
+        }
+
         // Channel counts of the data tables (tbZenOnlineSett: Ch1..Ch19, DI1..DI4 + Tot1..Tot10, Aux1..Aux16)
         public const int MAX_NUM_IM_CHANS = 19;
         public const int MAX_NUM_DI_TOT_CHANS = 14;

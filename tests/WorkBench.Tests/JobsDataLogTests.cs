@@ -86,6 +86,7 @@ namespace WorkBench.Tests
 			Solnonix.device = new Device();
 			Solnonix.devSerial = "";
 			Solnonix.appState = APPSTATE.DISCONNECTED;
+			Solnonix.country = Country.UNKNOWN;
 		}
 
 		// Runs the message loop (timers, the download's completion) until done says so
@@ -493,25 +494,38 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
-		public void C3_SyncClock_WritesThePcTimeToTheDevice()
+		public void C3_DaylightSavingSwitchedOnAtApply_SyncsTheClockWithTheRuleOfThePcsRegion()
 		{
-			using (Panel content = new Panel())
-			using (LoggingUC uc = new LoggingUC(content))
+			// the PC's region the United Kingdom when the program's start reads it
+			System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+			System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-GB");
+			culture.ClearCachedData();
+			Solnonix.SetCountryFromRegion();
+			System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+			culture.ClearCachedData();
+
+			// the LOGGING tab as MainUC opens it once connected (its timers stopped), the switch clicked, then Apply;
+			// the connection's read (ReadWriteStatus CONFIG_READ_WORKBENCH) gives device and field device one XPortProData
+			Solnonix.fieldDevice.xppData = Solnonix.fieldDeviceAlt.xppData = Solnonix.device.xppData = new XPortProData();
+			using (UserControls.MainUC main = new UserControls.MainUC())
 			using (MessageBoxAnswers answers = new MessageBoxAnswers())
 			{
-				string err = "";
-				Assert.True(uc.LoadUI(ref err));
-				Solnonix.deviceAlt = new Device(Solnonix.device, false, false);
-
-				Click(Find<Panel>(uc, "pnlSync"));
+				typeof(UserControls.MainUC).GetMethod("PerformConnection", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { false });
+				foreach (FieldInfo f in typeof(UserControls.MainUC).GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public))
+					if (f.FieldType == typeof(Timer)) ((Timer)f.GetValue(main)).Stop();
+				typeof(UserControls.MainUC).GetMethod("TabClicked_WorkBench", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { Tab.LOGGING });
+				Click(Find<Panel>(main, "pnlDaylightSavingsEnabled"));
+				main.ApplyChanges();
 				Assert.Empty(answers.texts);
 			}
+			// the United Kingdom's rule: last Sunday (5) of March (3) 1:00 to last Sunday of October (10) 2:00, one hour
+			Assert.Equal(new ushort[] { 3, 10, 0, 0, 5, 5, 60 }, Registers(8530, 7));
+			Assert.Equal(new ushort[] { 60, 120 }, Registers(4658, 2));
 			DateTime now = DateTime.Now;
 			ushort[] clock = Registers(8237, 7);   // second, minute, hour, day of week, day, month, year-2000
 			DateTime device = new DateTime(2000 + clock[6], clock[5], clock[4], clock[2], clock[1], clock[0]);
 			Assert.InRange((now - device).TotalSeconds, -5, 5);
 			Assert.Equal((int)now.DayOfWeek, clock[3]);
-			Assert.InRange(Solnonix.device.timeDiff.TotalSeconds, -5, 5);
 		}
 
 		[Fact]
@@ -543,10 +557,10 @@ namespace WorkBench.Tests
 		[Fact]
 		public void C4_ChangingLoggedChannels_DownloadFirst_StoresTheLogThenErasesIt()
 		{
-			using (Form host = new Form())
 			using (DataLogDownload_ContainerUC uc = new DataLogDownload_ContainerUC(Solnonix.devSerial, Solnonix.device.listLogging))
+			using (Form host = new Define.UICommon.FormContainer(uc))   // as ApplyChanges shows it: the control's own buttons only
 			{
-				host.Controls.Add(uc);
+				Assert.Same(uc, Assert.Single(host.Controls));
 				Click(Find<Panel>(uc, "pnlDownload"));
 				PumpUntil(() => uc.Controls.Find("pnlFinish", true).Length == 1, 30);
 

@@ -18,7 +18,7 @@ namespace Define.UICommon
 		private Button btnOK;
 		private Button btnCancel;
 
-		public FormContainer(Control uc) : this(uc, true)
+		public FormContainer(Control uc) : this(uc, false)
 		{
 		}
 
