@@ -8,10 +8,11 @@ namespace DeviceStandIn
 	public static class Program
 	{
 		private const string Usage =
-			"usage: DeviceStandIn.exe --seed FILE [--station ID] [--tcp PORT] [--rtu DEVICE] [--udds PORT --udds-info TEXT [--udds-mac MAC]] [--files DIR]\n" +
+			"usage: DeviceStandIn.exe --seed FILE [--station ID] [--tcp PORT [--bind ADDR]] [--rtu DEVICE] [--udds PORT --udds-info TEXT [--udds-mac MAC]] [--files DIR]\n" +
 			"  --seed FILE    register image (see RegisterImage.cs for the format)\n" +
 			"  --station ID   station id of seed lines without one (default 1)\n" +
 			"  --tcp PORT     Modbus TCP on 127.0.0.1:PORT (0 = a free port; the port is printed)\n" +
+			"  --bind ADDR    the address --tcp listens on instead of 127.0.0.1 (e.g. 127.0.0.2: any 127.x is on loopback)\n" +
 			"  --rtu DEVICE   Modbus RTU on a serial device: one end of a socat pty pair; with port 1 bridged to port 3\n" +
 			"                 through the registers, the text set-up menu of XPortMenu.cs answers there\n" +
 			"  --udds PORT    answer the UDP discovery probe on 127.0.0.1:PORT (0 = a free port; printed)\n" +
@@ -22,7 +23,7 @@ namespace DeviceStandIn
 
 		public static int Main(string[] args)
 		{
-			string seed = null, rtu = null, files = null, uddsInfo = null, uddsMac = "02:00:00:00:00:01";
+			string seed = null, bind = "127.0.0.1", rtu = null, files = null, uddsInfo = null, uddsMac = "02:00:00:00:00:01";
 			int tcp = -1, udds = -1;
 			byte station = 1;
 			try
@@ -35,6 +36,7 @@ namespace DeviceStandIn
 						case "--seed": seed = value; i++; break;
 						case "--station": station = byte.Parse(value); i++; break;
 						case "--tcp": tcp = int.Parse(value); i++; break;
+						case "--bind": bind = value; i++; break;
 						case "--rtu": rtu = value; i++; break;
 						case "--udds": udds = int.Parse(value); i++; break;
 						case "--udds-info": uddsInfo = value; i++; break;
@@ -58,8 +60,8 @@ namespace DeviceStandIn
 			Console.WriteLine("stations " + string.Join(",", image.Stations.Select(s => s.ToString()).ToArray()));
 			if (tcp >= 0)
 			{
-				int port = new TcpSlave(image).Start(tcp);
-				Console.WriteLine("tcp 127.0.0.1:" + port);
+				int port = new TcpSlave(image).Start(tcp, bind);
+				Console.WriteLine("tcp " + bind + ":" + port);
 			}
 			if (rtu != null)
 			{

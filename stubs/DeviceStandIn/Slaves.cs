@@ -21,10 +21,10 @@ namespace DeviceStandIn
 			this.image = image;
 		}
 
-		/// <summary>Starts listening; port 0 takes a free port. Returns the port.</summary>
-		public int Start(int port)
+		/// <summary>Starts listening on address (any 127.x is on loopback); port 0 takes a free port. Returns the port.</summary>
+		public int Start(int port, string address = "127.0.0.1")
 		{
-			listener = new TcpListener(IPAddress.Loopback, port);
+			listener = new TcpListener(IPAddress.Parse(address), port);
 			listener.Start();
 			running = true;
 			new Thread(AcceptLoop) { IsBackground = true, Name = "modbus-tcp" }.Start();

@@ -622,30 +622,37 @@ namespace WorkBench.Tests
 		#endregion
 
 		#region A4/A5 discovery
+		// The scan as Connect_TCP starts it (on the UI thread, the networks from TcpScanNetworks): NetworkScanTool's 25 workers
+		// probe 127.0.0.0-255 on one port. A G3 on station 3 and one on station 1 are listed; a Zen16 (no discovery type string)
+		// is passed over. The workers are pool threads that wait on their probes: a probe that itself needs a pool thread
+		// (as BeginConnect does under Mono) times out while they hold them all.
 		[Fact]
-		public void A4_FindTcpDevice_NamesAG3OnItsStationAndPassesOverAZen16()
+		public void A4_TcpScan_ListsTheG3sOnTwoHostsAndPassesOverAZen16()
 		{
-			int port;
-			TcpSlave g3 = StartTcp(Seed("16564 slot \"Zen IoT G3 LV\""), 3, 0, out port);
+			TcpSlave g3 = new TcpSlave(RegisterImage.Load(Seed("16564 slot \"Zen IoT G3 LV\""), 3));
+			int port = g3.Start(0);
+			TcpSlave second = new TcpSlave(RegisterImage.Load(Seed("16564 slot \"Zen IoT G3 LV\"", "540 0xE241", "16822 slot \"Pump house\""), 1));
+			second.Start(port, "127.0.0.2");
+			TcpSlave zen16 = new TcpSlave(RegisterImage.Load(DataPath("zen16.seed"), 1));
+			zen16.Start(port, "127.0.0.3");
+			DeviceDiscoveryTool scan = new DeviceDiscoveryTool();
 			try
 			{
-				ConnectionDetails found = GenericModbusDevice.FindTcpDevice("127.0.0.1", port);
-				Assert.NotNull(found);
-				Assert.Equal(3, found.slaveId);
-				Assert.Equal("Example Site - Zen IoT G3 LV [123456]", found.Name);
+				bool done = false;
+				scan.SlowScanComplete += (s, e) => done = true;
+				SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+				scan.StartSlowScan(port, (Dictionary<string, string>)typeof(Connect_TCP).GetMethod("GetScanNetworks", BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, null));
+				for (DateTime end = DateTime.Now.AddSeconds(15); !done && DateTime.Now < end; Thread.Sleep(20))
+					Application.DoEvents();
+				Assert.True(done);
+				Assert.Equal(new[] { "127.0.0.1 3 Example Site - Zen IoT G3 LV [123456]", "127.0.0.2 1 Pump house - Zen IoT G3 LV [123457]" },
+					scan.DiscoveredDevices.Select(d => d.Hostname + " " + d.slaveId + " " + d.Name).OrderBy(d => d));
 			}
 			finally
 			{
+				scan.Stop();
 				g3.Stop();
-			}
-
-			TcpSlave zen16 = StartTcp(DataPath("zen16.seed"), 1, 0, out port);
-			try
-			{
-				Assert.Null(GenericModbusDevice.FindTcpDevice("127.0.0.1", port));	// no discovery type string
-			}
-			finally
-			{
+				second.Stop();
 				zen16.Stop();
 			}
 		}

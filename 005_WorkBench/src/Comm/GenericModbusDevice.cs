@@ -193,23 +193,22 @@ namespace WorkBench.Comm
                 {
                     tmpClient.SendTimeout = 1000;
                     tmpClient.ReceiveTimeout = 1000;
-                    IAsyncResult result = tmpClient.BeginConnect(hostname, port, null, null);
-
-                    var handle = result.AsyncWaitHandle;
+                    // a non-blocking connect waited for on the socket itself: under Mono a BeginConnect completes on a pool
+                    // thread, and the scan's workers, each waiting here on one, can hold every pool thread past the 2 s
+                    tmpClient.Client.Blocking = false;
                     try
                     {
-                        if (!result.AsyncWaitHandle.WaitOne(TimeSpan.FromSeconds(2), false))
-                        {
-                            tmpClient.Close();
-                            throw new TimeoutException();
-                        }
-
-                        tmpClient.EndConnect(result);
+                        tmpClient.Client.Connect(System.Net.Dns.GetHostAddresses(hostname)[0], port);
                     }
-                    finally
+                    catch (SocketException ex) when (ex.SocketErrorCode == SocketError.WouldBlock)
                     {
-                        // handle is not closed here: on Mono the connect's completion can still set it afterwards, and a closed
-                        // handle then ends the program (ObjectDisposedException); the socket's own disposal releases it
+                    }
+                    List<Socket> connected = new List<Socket> { tmpClient.Client }, failed = new List<Socket> { tmpClient.Client };
+                    Socket.Select(null, connected, failed, 2000000);   // a refused connect: failed on Windows, writable here
+                    if (connected.Count == 0 || !tmpClient.Client.Connected)
+                    {
+                        tmpClient.Close();
+                        throw new TimeoutException();
                     }
                 }
 
