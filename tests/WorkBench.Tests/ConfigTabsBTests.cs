@@ -88,43 +88,6 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
-		public void ScalingOffset_LiveTwoPointCalibration_GivesTheScaleAndOffsetTheDeviceReadsBack()
-		{
-			IMDataClass im = new IMDataClass();
-			im.displayFormat = new DeviceProperty<byte>((byte)1);   // display X.X
-			im.sensorType = SensorType.mA;                          // raw value has 3 decimal places
-			im.sensorRange = SensorRange.mA_4to20;
-			im.scaleOffsetType = ScaleOffsetType.TWOPOINT_INIT;
-
-			using (ScalingOffsetUC uc = new ScalingOffsetUC())
-			{
-				Assert.True(uc.LoadUI(im));
-				Assert.Equal(3, uc.g_DPinput);
-
-				uc.txtRawVal.Text = "4.000";            // as polling writes the live raw value
-				Click(uc, "btnCapturePt1");
-				Find<TextBox>(uc, "txtZeroOut").Text = "0.0";
-				uc.txtRawVal.Text = "20.000";
-				Click(uc, "btnCapturePt2");
-				Find<TextBox>(uc, "txtSpanOut").Text = "100.0";
-
-				float scalar = 1;
-				int offset = 0;
-				Assert.True(uc.GetScaleOffset(ref scalar, ref offset));
-
-				Assert.Equal(ScaleOffsetType.TWOPOINT_CUSTOM, uc.gScaleOffsetType);
-				Assert.Equal(4000, uc.g_zeroPt1_In);
-				Assert.Equal(20000, uc.g_spanPt2_In);
-				Assert.Equal(0, uc.g_zeroPt1_Out);
-				Assert.Equal(1000, uc.g_spanPt2_Out);
-				Assert.Equal(0.0625f, scalar);
-				Assert.Equal(-250, offset);
-				// 12 mA reads 50.0 %
-				Assert.Equal(500, (int)(12000 * scalar) + offset);
-			}
-		}
-
-		[Fact]
 		public void LinTable_SavedUnderAName_IsReadBackIntoAnotherTable()
 		{
 			string path = AppDomain.CurrentDomain.BaseDirectory + "WorkBench.Tests.db";

@@ -286,6 +286,56 @@ namespace WorkBench.Tests
 			}
 		}
 
+		// The Inputs tab opened in MainUC on input 1, as a click on its side tab does
+		private static InputsUC OpenInputs(UserControls.MainUC main)
+		{
+			InputsUC uc = (InputsUC)typeof(UserControls.MainUC).GetField("inputsUC", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
+			uc.selChannel = "1";                                        // as PerformConnection sets it
+			main.currTab = Tab.CONNECT;
+			typeof(UserControls.MainUC).GetMethod("TabClicked_WorkBench", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { Tab.INPUTS });
+			return uc;
+		}
+
+		// Input 1 in mA, its scaling mode picked, its dialog opened, points typed (or captured from the live raw value), Done, Apply
+		private static void ScaleInput1(UserControls.MainUC main, int mode, string zeroIn, string zeroOut, string spanIn, string spanOut)
+		{
+			InputsUC uc = OpenInputs(main);
+			Find<ComboBox>(uc, "cmbPrimaryInputMode").SelectedIndex = 1;    // mA
+			Find<ComboBox>(uc, "cmbPrimaryScalingOffsetMode").SelectedIndex = mode;
+			Click(uc, "pnlPrimaryEditScaling");
+			ScalingOffsetUC so = uc.scalingOffsetUC;
+			so.txtRawVal.Text = zeroIn;
+			if (mode == uc.twoPointIndexPrimary) Click(so, "btnCapturePt1"); else Find<TextBox>(so, "txtZeroIn").Text = zeroIn;
+			Find<TextBox>(so, "txtZeroOut").Text = zeroOut;
+			so.txtRawVal.Text = spanIn;
+			if (mode == uc.twoPointIndexPrimary) Click(so, "btnCapturePt2"); else Find<TextBox>(so, "txtSpanIn").Text = spanIn;
+			Find<TextBox>(so, "txtSpanOut").Text = spanOut;
+			Click(so, "btnDone");
+			main.ApplyChanges();
+		}
+
+		[Fact]
+		public void B11_Inputs_CustomPointsAndTwoPointCalibration_DoneAndApplied_WriteTheirScaleAndOffset()
+		{
+			Solnonix.appState = APPSTATE.CONNECTED;
+			using (UserControls.MainUC main = InMain(new Panel()).Parent.Parent as UserControls.MainUC)   // InMain's MainUC, its timers stopped
+			{
+				ScaleInput1(main, 1, "4", "0", "20", "250");                  // custom scaling, display 3 decimal places
+				Assert.Equal(15.625f, Define.Utilities.MyConvert.TwoU16s_to_Float(Read(1096, 2)));
+				Assert.Equal(-62500, Define.Utilities.MyConvert.TwoU16s_to_S32(Read(612, 2)));
+				Connect();
+				InputsUC uc = OpenInputs(main);
+				Assert.Equal(1, Find<ComboBox>(uc, "cmbPrimaryScalingOffsetMode").SelectedIndex);
+				Click(uc, "pnlPrimaryEditScaling");
+				Assert.Equal("250.000", Find<TextBox>(uc.scalingOffsetUC, "txtSpanOut").Text);
+
+				ScaleInput1(main, 2, "4.000", "0", "20.000", "100");          // live 2-point calibration
+				Assert.Equal(6.25f, Define.Utilities.MyConvert.TwoU16s_to_Float(Read(1096, 2)));
+				Assert.Equal(-25000, Define.Utilities.MyConvert.TwoU16s_to_S32(Read(612, 2)));
+			}
+			Solnonix.appState = APPSTATE.DISCONNECTED;
+		}
+
 		[Fact]
 		public void B2_LiveDataTable_HasAPanelPerPresentInputAndEveryDigitalInputTotaliserAndAlarm()
 		{

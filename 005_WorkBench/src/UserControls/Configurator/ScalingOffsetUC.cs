@@ -180,10 +180,6 @@ namespace WorkBench.UserControls.Configurator
                         g_zeroPt1_Out = zeroOut;
                         g_spanPt2_Out = spanOut;
 
-                        // Entered points turn the initial choice into a custom span.
-                        if (gScaleOffsetType == ScaleOffsetType.CUSTOM_INIT) gScaleOffsetType = ScaleOffsetType.CUSTOM_SPAN;
-                        if (gScaleOffsetType == ScaleOffsetType.TWOPOINT_INIT) gScaleOffsetType = ScaleOffsetType.TWOPOINT_CUSTOM;
-
                         scalar = (float)((decimal)(spanOut - zeroOut) / (spanIn - zeroIn));
                         offset = (int)Math.Ceiling(spanOut - (spanIn * (decimal)scalar));
                         return true;
@@ -334,6 +330,9 @@ namespace WorkBench.UserControls.Configurator
         private void Gen_ValueChanged(object sender, EventArgs e)
         {
             if (isLoading) return;
+            // Entered points turn the initial choice into a custom span, before the host takes gScaleOffsetType on Done.
+            if (gScaleOffsetType == ScaleOffsetType.CUSTOM_INIT) gScaleOffsetType = ScaleOffsetType.CUSTOM_SPAN;
+            if (gScaleOffsetType == ScaleOffsetType.TWOPOINT_INIT) gScaleOffsetType = ScaleOffsetType.TWOPOINT_CUSTOM;
             if (ValueChanged != null) ValueChanged(this, EventArgs.Empty);
         }
 
