@@ -44,6 +44,7 @@ namespace WorkBench.Tests
 			slave.Stop();
 			Solnonix.device = new Device();
 			Solnonix.deviceAlt = new Device();
+			Solnonix.appState = APPSTATE.DISCONNECTED;
 		}
 
 		// the repository root, from this source file's path
@@ -333,7 +334,6 @@ namespace WorkBench.Tests
 				Assert.Equal(6.25f, Define.Utilities.MyConvert.TwoU16s_to_Float(Read(1096, 2)));
 				Assert.Equal(-25000, Define.Utilities.MyConvert.TwoU16s_to_S32(Read(612, 2)));
 			}
-			Solnonix.appState = APPSTATE.DISCONNECTED;
 		}
 
 		[Fact]
