@@ -341,14 +341,8 @@ namespace WorkBench.Tests
 			RegisterImage image = Connect("zen16-remio.seed");
 			Assert.Contains(Tab.PORTS, Solnonix.device.GetZenTabs());
 			System.Reflection.BindingFlags any = System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public;
-			// ReadWriteStatus CONFIG_READ_WORKBENCH gives the field device fresh plugin data classes too
-			Solnonix.fieldDevice.wifiData = new WifiData(); Solnonix.fieldDevice.modemData = new ModemData();
-			Solnonix.fieldDevice.xppData = new XPortProData(); Solnonix.fieldDevice.ethernetData = new EthernetData();
-			using (UserControls.MainUC main = new UserControls.MainUC())
+			using (UserControls.MainUC main = JobsModemWiFiTabsTests.ConnectedMain())
 			{
-				typeof(UserControls.MainUC).GetMethod("PerformConnection", any).Invoke(main, new object[] { false });
-				foreach (System.Reflection.FieldInfo f in typeof(UserControls.MainUC).GetFields(any))
-					if (f.FieldType == typeof(Timer)) ((Timer)f.GetValue(main)).Stop();
 				// PORTS tab "Configure link" (Ports_ConfigureLinkClicked) opens the tab before its wizard
 				typeof(UserControls.MainUC).GetMethod("SwitchToRemoteIOTab", any).Invoke(main, null);
 				Assert.Equal(Tab.REMOTEIO, main.currTab);

@@ -504,15 +504,10 @@ namespace WorkBench.Tests
 			System.Threading.Thread.CurrentThread.CurrentCulture = culture;
 			culture.ClearCachedData();
 
-			// the LOGGING tab as MainUC opens it once connected (its timers stopped), the switch clicked, then Apply;
-			// the connection's read (ReadWriteStatus CONFIG_READ_WORKBENCH) gives device and field device one XPortProData
-			Solnonix.fieldDevice.xppData = Solnonix.fieldDeviceAlt.xppData = Solnonix.device.xppData = new XPortProData();
-			using (UserControls.MainUC main = new UserControls.MainUC())
+			// the LOGGING tab as MainUC opens it once connected, the switch clicked, then Apply
 			using (MessageBoxAnswers answers = new MessageBoxAnswers())
+			using (UserControls.MainUC main = JobsModemWiFiTabsTests.ConnectedMain())
 			{
-				typeof(UserControls.MainUC).GetMethod("PerformConnection", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { false });
-				foreach (FieldInfo f in typeof(UserControls.MainUC).GetFields(BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Public))
-					if (f.FieldType == typeof(Timer)) ((Timer)f.GetValue(main)).Stop();
 				typeof(UserControls.MainUC).GetMethod("TabClicked_WorkBench", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { Tab.LOGGING });
 				Click(Find<Panel>(main, "pnlDaylightSavingsEnabled"));
 				main.ApplyChanges();

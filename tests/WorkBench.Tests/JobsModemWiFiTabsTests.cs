@@ -151,16 +151,9 @@ namespace WorkBench.Tests
 			Solnonix.device = new Device(stamp);
 			string err = "";
 			Assert.True(Solnonix.device.InitialRead(ref err), err);
-			Solnonix.fieldDevice.wifiData = Solnonix.fieldDeviceAlt.wifiData = Solnonix.device.wifiData = new WifiData();
-			Solnonix.fieldDevice.modemData = Solnonix.fieldDeviceAlt.modemData = Solnonix.device.modemData = new ModemData();
-			Solnonix.fieldDevice.xppData = Solnonix.fieldDeviceAlt.xppData = Solnonix.device.xppData = new XPortProData();
-			Solnonix.fieldDevice.ethernetData = Solnonix.fieldDeviceAlt.ethernetData = Solnonix.device.ethernetData = new EthernetData();
 			Assert.Contains(Tab.XPORT_PRO, Solnonix.device.GetZenTabs());
 
-			UserControls.MainUC main = new UserControls.MainUC();
-			Invoke(main, "PerformConnection", false);
-			foreach (System.Reflection.FieldInfo f in typeof(UserControls.MainUC).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
-				if (f.FieldType == typeof(Timer)) ((Timer)f.GetValue(main)).Stop();
+			UserControls.MainUC main = ConnectedMain();
 			Invoke(main, "TabClicked_WorkBench", Tab.XPORT_PRO);
 			Assert.Equal(Tab.XPORT_PRO, main.currTab);
 			return main;
@@ -171,14 +164,12 @@ namespace WorkBench.Tests
 			return target.GetType().GetMethod(method, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public).Invoke(target, args);
 		}
 
-		// Issue 21, E1-E4: the MODBUS side tab clicked on a MainUC connected as the program connects, then a header of
-		// its top nav (MainUC's handler of GenericModbus_TopNavUC.Tab_Click). A message box (e.g. "An error occurred
-		// loading Modbus.") fails the test.
-		internal static UserControls.MainUC OpenModbusTab(UserControls.Configurator.GenericModbusTopTab subTab)
+		// A MainUC connected as the program connects (ReadWriteStatus CONFIG_READ_WORKBENCH: one fresh instance of each
+		// plugin data class for device and field device), its timers stopped: the tests poll by hand
+		internal static UserControls.MainUC ConnectedMain()
 		{
 			string db = AppDomain.CurrentDomain.BaseDirectory + "WorkBench.Tests.db";
 			if (!File.Exists(db)) Assert.True(DBMethods.CreateDatabase(db));
-			// ReadWriteStatus CONFIG_READ_WORKBENCH: one fresh instance of each plugin data class for device and field device
 			Solnonix.fieldDevice.wifiData = Solnonix.fieldDeviceAlt.wifiData = Solnonix.device.wifiData = new WifiData();
 			Solnonix.fieldDevice.modemData = Solnonix.fieldDeviceAlt.modemData = Solnonix.device.modemData = new ModemData();
 			Solnonix.fieldDevice.xppData = Solnonix.fieldDeviceAlt.xppData = Solnonix.device.xppData = new XPortProData();
@@ -187,6 +178,15 @@ namespace WorkBench.Tests
 			Invoke(main, "PerformConnection", false);
 			foreach (System.Reflection.FieldInfo f in typeof(UserControls.MainUC).GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Public))
 				if (f.FieldType == typeof(Timer)) ((Timer)f.GetValue(main)).Stop();
+			return main;
+		}
+
+		// Issue 21, E1-E4: the MODBUS side tab clicked on a MainUC connected as the program connects, then a header of
+		// its top nav (MainUC's handler of GenericModbus_TopNavUC.Tab_Click). A message box (e.g. "An error occurred
+		// loading Modbus.") fails the test.
+		internal static UserControls.MainUC OpenModbusTab(UserControls.Configurator.GenericModbusTopTab subTab)
+		{
+			UserControls.MainUC main = ConnectedMain();
 			List<string> boxes = new List<string>();
 			AnsweringYes(() =>
 			{
