@@ -287,11 +287,11 @@ namespace WorkBench.Tests
 			}
 		}
 
-		// The Inputs tab opened in MainUC on input 1, as a click on its side tab does
-		private static InputsUC OpenInputs(UserControls.MainUC main)
+		// The Inputs tab opened in MainUC on an input, as a click on its side tab does
+		private static InputsUC OpenInputs(UserControls.MainUC main, string channel = "1")
 		{
 			InputsUC uc = (InputsUC)typeof(UserControls.MainUC).GetField("inputsUC", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
-			uc.selChannel = "1";                                        // as PerformConnection sets it
+			uc.selChannel = channel;                                    // as PerformConnection and the side navigation set it
 			main.currTab = Tab.CONNECT;
 			typeof(UserControls.MainUC).GetMethod("TabClicked_WorkBench", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(main, new object[] { Tab.INPUTS });
 			return uc;
@@ -355,24 +355,101 @@ namespace WorkBench.Tests
 			}
 		}
 
-		[Fact]
-		public void B13_ConductanceModule_CellConstantAndNameApplied_AreReadBack()
+		// Module 3 a conductance, pH or ORP module (8516, 8514 + module), its page opened in MainUC
+		private InputsUC OpenModule3(UserControls.MainUC main, ModuleSource_Zen16 source)
 		{
 			Assert.True(TcpRtuWrap.WriteRegisterBlock(4593, 1, new ushort[] { 0 }));   // module 3 present
-			Assert.True(TcpRtuWrap.WriteRegisterBlock(8516, 1, new ushort[] { 9 }));   // module 3 source: rio_conductance
+			Assert.True(TcpRtuWrap.WriteRegisterBlock(8516, 1, new ushort[] { (ushort)source }));
 			Connect();
-			using (InputsUC uc = Load(InMain(new InputsUC()), "3"))
+			return OpenInputs(main, "3");
+		}
+
+		// The conductance/pH page's live 2-point calibration: each raw value handed on as polling does, captured, its target typed, Done, Apply
+		private static void Calibrate(UserControls.MainUC main, InputsUC uc, string field, string raw1, string out1, string raw2, string out2)
+		{
+			Find<ComboBox>(uc, "cmbCalibrationMode").SelectedIndex = 2;
+			Click(uc, "pnlEditCalibration");
+			ConfigPolling polling = (ConfigPolling)typeof(UserControls.MainUC).GetField("polling", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(main);
+			System.Reflection.MethodInfo completed = typeof(UserControls.MainUC).GetMethod("PollingCompleted_WorkBench", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+			ScalingOffsetUC so = (ScalingOffsetUC)Find<Panel>(uc, "pnlCalibration_Content").Controls[0];
+			polling.stPhProbeTemp = "25.0";                                 // read with the pH module's mV
+			foreach (var point in new[] { new[] { raw1, out1, "btnCapturePt1", "txtZeroOut" }, new[] { raw2, out2, "btnCapturePt2", "txtSpanOut" } })
 			{
-				Find<TextBox>(uc, "txtChName").Text = "Tank EC";
-				Find<NumericUpDown>(uc, "numCellConstant").Value = 0.5m;
-				Save(uc);
+				typeof(ConfigPolling).GetField(field).SetValue(polling, point[0]);
+				completed.Invoke(main, null);
+				Click(so, point[2]);
+				Find<TextBox>(so, point[3]).Text = point[1];
 			}
-			Assert.NotEmpty(Apply());
-			Connect();
-			using (InputsUC uc = Load(InMain(new InputsUC()), "3"))
+			Click(so, "btnDone");
+			main.ApplyChanges();
+		}
+
+		[Fact]
+		public void B13_Conductance_SettingsChangedOnThePage_AndALive2PointCalibration_AreWrittenOnApply()
+		{
+			Solnonix.appState = APPSTATE.CONNECTED;
+			using (UserControls.MainUC main = InMain(new Panel()).Parent.Parent as UserControls.MainUC)
+			using (Form form = new Form { Controls = { main } })
 			{
-				Assert.Equal("Tank EC", Find<TextBox>(uc, "txtChName").Text);
-				Assert.Equal(0.5m, Find<NumericUpDown>(uc, "numCellConstant").Value);
+				form.Show();                                                   // polling hands on the raw value only while the calibration is visible
+				Assert.True(TcpRtuWrap.WriteRegisterBlock(3144, 1, new ushort[] { 1 }));   // range Low, no compensation
+				Assert.True(TcpRtuWrap.WriteRegisterBlock(8515, 1, new ushort[] { (ushort)ModuleSource_Zen16.rio_cond_temp_probe }));   // its probe on module 2
+				InputsUC uc = OpenModule3(main, ModuleSource_Zen16.rio_conductance);
+				Find<ComboBox>(uc, "cmbConductanceRange").SelectedIndex = 2;          // High
+				Find<ComboBox>(uc, "cmbTempCompensation").SelectedIndex = 1;          // Linear
+				Find<NumericUpDown>(uc, "numCellConstant").Value = 0.475m;
+				Find<NumericUpDown>(uc, "numTempCoefficient").Value = 2.15m;
+				Find<NumericUpDown>(uc, "numNormalizedTemp").Value = 20;
+				Find<NumericUpDown>(uc, "numFilterTime").Value = 9;
+				main.ApplyChanges();
+				Assert.Equal(2 | 1 << 3, Read(3144, 1)[0]);                           // range and compensation
+				Assert.Equal(0.475f, Define.Utilities.MyConvert.TwoU16s_to_Float(Read(3208, 2)));
+				Assert.Equal(2.15f, Define.Utilities.MyConvert.TwoU16s_to_Float(Read(3204, 2)));
+				Assert.Equal(20, Read(3149, 1)[0]);
+
+				Connect();
+				uc = OpenInputs(main, "3");
+				Assert.Equal(2, Find<ComboBox>(uc, "cmbConductanceRange").SelectedIndex);
+				Assert.Equal(0.475m, Find<NumericUpDown>(uc, "numCellConstant").Value);
+				Assert.Equal(9, Find<NumericUpDown>(uc, "numFilterTime").Value);
+
+				Solnonix.device.listIMdata[1].currentValue = "21.5";           // the probe's value, as polling keeps it
+				Calibrate(main, uc, "stProcessedData_Ch1", "1234", "1.500", "2900", "3.250");
+				Assert.Equal(1750f / 1666, Define.Utilities.MyConvert.TwoU16s_to_Float(Read(3200, 2)), 4);
+				Assert.Equal(204, Define.Utilities.MyConvert.TwoU16s_to_S32(Read(3202, 2)));
+			}
+		}
+
+		[Fact]
+		public void B13_PhCalibration_ReadsTheRawValueAsShown_AndAnOrpCorrectionAnsweredYes_IsKeptThroughApply()
+		{
+			Solnonix.appState = APPSTATE.CONNECTED;
+			using (UserControls.MainUC main = InMain(new Panel()).Parent.Parent as UserControls.MainUC)
+			using (Form form = new Form { Controls = { main } })
+			{
+				form.Show();
+				int dpRegister = RegMaps.RegMap_Zen16.dp_offset + 3;                    // module 3's display format and decimal places
+				Assert.True(TcpRtuWrap.WriteRegisterBlock(3144, 2, new ushort[] { 3 | 1 << 3, 0 }));   // V 0-1
+				Assert.True(TcpRtuWrap.WriteRegisterBlock(dpRegister, 1, new ushort[] { 2 }));
+				InputsUC uc = OpenModule3(main, ModuleSource_Zen16.rio_cond_ph);
+				Calibrate(main, uc, "stMeasurePhMv", "59", "6.00", "-121", "9.00");
+				Assert.Equal(300f / -180, Define.Utilities.MyConvert.TwoU16s_to_Float(Read(1100, 2)), 4);
+				Assert.Equal(699, Define.Utilities.MyConvert.TwoU16s_to_S32(Read(616, 2)));
+				Assert.Equal(-121, (short)Read(3100, 1)[0]);                          // the measured mV kept with it
+
+				// ORP shown with 1 decimal place: Yes loads the right settings (0 dp), which the page shows and Apply keeps
+				Assert.True(TcpRtuWrap.WriteRegisterBlock(dpRegister, 1, new ushort[] { 1 }));
+				List<string> boxes = new List<string>();
+				JobsModemWiFiTabsTests.AnsweringYes(() =>
+				{
+					uc = OpenModule3(main, ModuleSource_Zen16.rio_cond_orp);
+					Assert.Equal(0, Read(dpRegister, 1)[0]);
+					Assert.Equal(0, Find<ComboBox>(uc, "cmbPrimaryDecimalPoints").SelectedIndex);   // the page shows what Yes wrote
+					Find<TextBox>(uc, "txtPrimaryName").Text = "ORP";
+					main.ApplyChanges();
+				}, boxes);
+				Assert.Single(boxes);
+				Assert.Equal(0, Read(dpRegister, 1)[0]);
 			}
 		}
 

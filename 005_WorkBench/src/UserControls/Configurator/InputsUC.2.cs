@@ -16,7 +16,7 @@ namespace WorkBench.UserControls.Configurator
             string warning;
             IMDataClass currentData_IM;
             SecondaryDataClass currentData_Sec;
-            isLoading = true;
+            isLoading = conductanceInputUC.isLoading = true;
 
             if (currentUIaltered)
             {
@@ -187,6 +187,7 @@ namespace WorkBench.UserControls.Configurator
             }
 
             this.conductanceInputUC.CheckAndSetConductanceConfigs(currentData_IM, selChannel);
+            currentData_IM = DataClassHelper.GetMostRecentIMdata(selChannel, Solnonix.device, Solnonix.deviceAlt);   // as corrected there
 
             // Choose title labels based on whether the input is on module or not
             if (currentData_Sec != null)
@@ -225,6 +226,7 @@ namespace WorkBench.UserControls.Configurator
             {
                 this.conductanceInputUC.LoadChannel(channel);
             }
+            conductanceInputUC.isLoading = false;
 
             UpdateValueText(currentData_IM.currentValue, currentData_Sec?.currentValue);  
 

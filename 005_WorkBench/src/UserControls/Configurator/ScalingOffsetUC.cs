@@ -9,7 +9,7 @@
  *   ONEPOINT_INIT                   one point: the live raw value (txtRawVal_1pt) captured and the
  *                                   display value it should read;
  *   CUSTOM_FLOWCOUNT / _RPM / _FLOWRATE  the K-factor (and the flow-rate output units).
- * Input values are integers scaled by 10^g_DPinput (the sensor range's raw decimal places); display
+ * Input values are the raw integers, shown with g_DPinput implied decimal places; display
  * values by 10^ the channel's decimal places, as IMDataClass and WriteUIValsForScalingAndOffsets
  * keep them. GetScaleOffset turns the points into the scale and offset the device uses, with the
  * formula IMDataClass uses when it reads them back: scale = (spanOut - zeroOut) / (spanIn - zeroIn),
@@ -33,7 +33,10 @@ namespace WorkBench.UserControls.Configurator
         public Measurement Channel = Measurement.Primary;
         public ScaleOffsetType gScaleOffsetType = ScaleOffsetType.NULL;
 
-        public int g_DPinput = 0;
+        // One for every instance: polling formats the live raw value with the inputs tab's, and the
+        // conductance/pH calibration reads it with its own, so both must be the last loaded one.
+        public int g_DPinput { get { return dpInput; } set { dpInput = value; } }
+        private static int dpInput = 0;
         public int g_zeroPt1_In;
         public int g_zeroPt1_Out;
         public int g_spanPt2_In;
@@ -238,7 +241,7 @@ namespace WorkBench.UserControls.Configurator
             decimal slope = 0.198416m * (tempC + 273.15m);      // mV per pH unit
             decimal targetMv = (7m - (targetPh / (decimal)Math.Pow(10, g_DPoutput))) * slope;
 
-            aData.savedMeasuredPhMv = (short)Math.Round(measured / (decimal)Math.Pow(10, g_DPinput));
+            aData.savedMeasuredPhMv = (short)measured;     // the raw integer: whole mV
             aData.savedTargetPhMv = (short)Math.Round(targetMv);
             return true;
         }
