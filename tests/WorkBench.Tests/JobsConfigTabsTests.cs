@@ -392,7 +392,7 @@ namespace WorkBench.Tests
 			using (Form form = new Form { Controls = { main } })
 			{
 				form.Show();                                                   // polling hands on the raw value only while the calibration is visible
-				Assert.True(TcpRtuWrap.WriteRegisterBlock(3144, 1, new ushort[] { 1 }));   // range Low, no compensation
+				Assert.True(TcpRtuWrap.WriteRegisterBlock(3144, 1, new ushort[] { 1 }));   // range Low, no compensation (read as an RTD: filter time scale 1 both ways)
 				Assert.True(TcpRtuWrap.WriteRegisterBlock(8515, 1, new ushort[] { (ushort)ModuleSource_Zen16.rio_cond_temp_probe }));   // its probe on module 2
 				InputsUC uc = OpenModule3(main, ModuleSource_Zen16.rio_conductance);
 				Find<ComboBox>(uc, "cmbConductanceRange").SelectedIndex = 2;          // High

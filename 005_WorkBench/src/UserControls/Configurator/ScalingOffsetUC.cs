@@ -63,7 +63,8 @@ namespace WorkBench.UserControls.Configurator
             if (imData == null) return false;
 
             Channel = Measurement.Primary;
-            int dpIn = IMDataClass.GetDefaultDPFromSensorTypeAndRange(Solnonix.device, imData.sensorType, imData.sensorRange);
+            // A pH module's live raw value is its measured mV, in whole mV.
+            int dpIn = imData.imType == IMtype.COND_PH ? 0 : IMDataClass.GetDefaultDPFromSensorTypeAndRange(Solnonix.device, imData.sensorType, imData.sensorRange);
             LoadValues(imData.scaleOffsetType, dpIn, imData.decimalPlaces, imData.scalar,
                 imData.zeroPt1_In, imData.zeroPt1_Out, imData.spanPt2_In, imData.spanPt2_Out,
                 imData.flowCountRate_Kfactor_RPM, imData.flowRate_outputUnits, imData.sensorType, imData.sensorRange);
@@ -241,7 +242,7 @@ namespace WorkBench.UserControls.Configurator
             decimal slope = 0.198416m * (tempC + 273.15m);      // mV per pH unit
             decimal targetMv = (7m - (targetPh / (decimal)Math.Pow(10, g_DPoutput))) * slope;
 
-            aData.savedMeasuredPhMv = (short)measured;     // the raw integer: whole mV
+            aData.savedMeasuredPhMv = (short)Math.Round(measured / (decimal)Math.Pow(10, g_DPinput));
             aData.savedTargetPhMv = (short)Math.Round(targetMv);
             return true;
         }
