@@ -242,7 +242,7 @@ namespace WorkBench.UserControls.Configurator
             decimal slope = 0.198416m * (tempC + 273.15m);      // mV per pH unit
             decimal targetMv = (7m - (targetPh / (decimal)Math.Pow(10, g_DPoutput))) * slope;
 
-            aData.savedMeasuredPhMv = (short)Math.Round(measured / (decimal)Math.Pow(10, g_DPinput));
+            aData.savedMeasuredPhMv = (short)measured;      // a pH module's raw value is in whole mV (LoadUI)
             aData.savedTargetPhMv = (short)Math.Round(targetMv);
             return true;
         }
