@@ -365,7 +365,7 @@ namespace WorkBench.Tests
 		}
 
 		// The conductance/pH page's live 2-point calibration: each raw value handed on as polling does, captured, its target typed, Done, Apply
-		private static void Calibrate(UserControls.MainUC main, InputsUC uc, string field, string raw1, string out1, string raw2, string out2)
+		private static ScalingOffsetUC Calibrate(UserControls.MainUC main, InputsUC uc, string field, string raw1, string out1, string raw2, string out2)
 		{
 			Find<ComboBox>(uc, "cmbCalibrationMode").SelectedIndex = 2;
 			Click(uc, "pnlEditCalibration");
@@ -382,6 +382,7 @@ namespace WorkBench.Tests
 			}
 			Click(so, "btnDone");
 			main.ApplyChanges();
+			return so;
 		}
 
 		[Fact]
@@ -392,7 +393,7 @@ namespace WorkBench.Tests
 			using (Form form = new Form { Controls = { main } })
 			{
 				form.Show();                                                   // polling hands on the raw value only while the calibration is visible
-				Assert.True(TcpRtuWrap.WriteRegisterBlock(3144, 1, new ushort[] { 1 }));   // range Low, no compensation (read as an RTD: filter time scale 1 both ways)
+				Assert.True(TcpRtuWrap.WriteRegisterBlock(3144, 1, new ushort[] { 1 }));   // range Low, no compensation
 				Assert.True(TcpRtuWrap.WriteRegisterBlock(8515, 1, new ushort[] { (ushort)ModuleSource_Zen16.rio_cond_temp_probe }));   // its probe on module 2
 				InputsUC uc = OpenModule3(main, ModuleSource_Zen16.rio_conductance);
 				Find<ComboBox>(uc, "cmbConductanceRange").SelectedIndex = 2;          // High
@@ -407,14 +408,25 @@ namespace WorkBench.Tests
 				Assert.Equal(2.15f, Define.Utilities.MyConvert.TwoU16s_to_Float(Read(3204, 2)));
 				Assert.Equal(20, Read(3149, 1)[0]);
 
+				Assert.True(TcpRtuWrap.WriteRegisterBlock(RegMaps.RegMap_Zen16.dp_offset + 3, 1, new ushort[] { 2 }));   // the channel's decimal places
 				Connect();
 				uc = OpenInputs(main, "3");
 				Assert.Equal(2, Find<ComboBox>(uc, "cmbConductanceRange").SelectedIndex);
 				Assert.Equal(0.475m, Find<NumericUpDown>(uc, "numCellConstant").Value);
 				Assert.Equal(9, Find<NumericUpDown>(uc, "numFilterTime").Value);
 
+				// opened on range High, whose setup is no sensor set-up: the filter is written and read as entered
+				Find<NumericUpDown>(uc, "numFilterTime").Value = 8;
+				main.ApplyChanges();
+				Assert.Equal(8, Read(3147, 1)[0]);
+				Connect();
+				uc = OpenInputs(main, "3");
+				Assert.Equal(8, Find<NumericUpDown>(uc, "numFilterTime").Value);
+
+				// and the live raw value is shown with the channel's decimal places
 				Solnonix.device.listIMdata[1].currentValue = "21.5";           // the probe's value, as polling keeps it
-				Calibrate(main, uc, "stProcessedData_Ch1", "1234", "1.500", "2900", "3.250");
+				ScalingOffsetUC so = Calibrate(main, uc, "stProcessedData_Ch1", "1234", "15.00", "2900", "32.50");
+				Assert.Equal("12.34", Find<TextBox>(so, "txtZeroIn").Text);
 				Assert.Equal(1750f / 1666, Define.Utilities.MyConvert.TwoU16s_to_Float(Read(3200, 2)), 4);
 				Assert.Equal(204, Define.Utilities.MyConvert.TwoU16s_to_S32(Read(3202, 2)));
 			}

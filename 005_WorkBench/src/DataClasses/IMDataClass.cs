@@ -947,6 +947,7 @@ namespace WorkBench.DataClasses
         {
             sensorType = SensorType.NULL;
             sensorRange = SensorRange.UNSUPPORTED;
+            if (imType == IMtype.CONDUCTANCE) return;   // its setup holds the conductance range and compensation (ReadConductanceInput)
 
             SensorRange cr = (SensorRange)(setup[1] & 0x7F); // CustomerRange 
             ushort dr = (ushort)((setup[0] & 0x07) / 0x01);  // DeviceRange
