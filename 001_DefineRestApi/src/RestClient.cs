@@ -53,7 +53,7 @@ namespace Define.RestApi
                 if ((restRequest.method == Method.POST || restRequest.method ==  Method.PUT) && restRequest.parameters != null && restRequest.parameters.Count > 0) {
                     System.Text.UTF8Encoding encoding = new System.Text.UTF8Encoding();
                     string postData = restRequest.GetPostData();
-                    byte[] data = System.Text.Encoding.GetEncoding("iso-8859-1").GetBytes(postData);
+                    byte[] data = encoding.GetBytes(postData);
                     httpWebRequest.ContentLength = data.Length;
                     using (Stream stream = httpWebRequest.GetRequestStream())
                     {
