@@ -77,7 +77,12 @@ namespace Define.RestApi
             string parameters = "?"; 
             for (int i = 0; i < this.parameters.Count; i++)
             {
-                parameters += this.parameters[i].key + "=" + this.parameters[i].value.Replace("\"", "");
+                string value = this.parameters[i].value;
+                if (value.StartsWith("\""))
+                {
+                    value = JsonConvert.DeserializeObject<string>(value);
+                }
+                parameters += this.parameters[i].key + "=" + Uri.EscapeDataString(value);
                 if (i < this.parameters.Count - 1)
                 {
                     parameters += "&";
