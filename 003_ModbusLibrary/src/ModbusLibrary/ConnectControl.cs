@@ -27,6 +27,7 @@ namespace ModbusLibrary
                 comPortBox.Enabled = !value;
                 connectButton.Text = value ? "Disconnect" : "Connect";
                 connected = value;
+                updateIpAddr();
             }
         }
 
@@ -123,7 +124,7 @@ namespace ModbusLibrary
                     }
                 }
 
-                connectButton.Enabled = false;
+                connectButton.Enabled = connected;
             }
             else
             {
