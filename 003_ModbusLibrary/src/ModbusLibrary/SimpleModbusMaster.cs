@@ -922,7 +922,18 @@ namespace ModbusLibrary
 					tcpClient.Client.Receive(buf, walk, SocketFlags.None);
 				}
 				tcpClient.Client.Send(frameToSend.ToArray());
-				receiveFrameLen = tcpClient.Client.Receive(receiveFrame, receiveFrameMaxLen, SocketFlags.None);
+				while (receiveFrameLen < receiveFrameMaxLen)
+				{
+					int received = tcpClient.Client.Receive(receiveFrame, receiveFrameLen, receiveFrameMaxLen - receiveFrameLen, SocketFlags.None);
+					if (received == 0) break;
+					receiveFrameLen += received;
+
+					// Modbus exception, the reply is shorter.
+					if (receiveFrameLen >= 8 && (receiveFrame[7] & 0x80) != 0)
+					{
+						receiveFrameMaxLen = 9;
+					}
+				}
 
 				// Get rid of the TCP header
 				receiveFrame = receiveFrame.Skip(6).ToArray();
