@@ -167,9 +167,10 @@ namespace Nim3DeviceUtilities
             SerialPort sp = new SerialPort(COM, 115200);
             sp.Open();
             string strcmd = "\xFF\x55\xAA\x00";
+            byte[] cmd = strcmd.Select(c => (byte)c).ToArray();
             for (int i = 0; i < 30; i++)
                 {
-                sp.WriteLine(strcmd);
+                sp.Write(cmd, 0, cmd.Length);
                 while (sp.BytesToWrite > 0)
                     { }
                 Thread.Sleep(20);
@@ -294,10 +295,13 @@ namespace Nim3DeviceUtilities
                 throw new ApplicationException("Incompatible Modbus File transfer protocol version.");
 
             String OperationName = "Obtain Exclusive access to file system";
+            ushort FsLockHandle = 0;
+            bool fsLocked = false;
             try
                 {
                 DateTime start = DateTime.Now;
-                ushort FsLockHandle = mfs.ObtainFsLock(this.FileSystemLockTime);
+                FsLockHandle = mfs.ObtainFsLock(this.FileSystemLockTime);
+                fsLocked = true;
 
                 string _updtRep = "/spiflash/_updt/?+1/";
 
@@ -446,6 +450,7 @@ namespace Nim3DeviceUtilities
                 /// Release FileSystem
                 ///
                 mfs.ReleaseFsLock(FsLockHandle);
+                fsLocked = false;
 
                 if (ErrCode.Length > 0)
                     {
@@ -463,6 +468,11 @@ namespace Nim3DeviceUtilities
                 }
             catch (Exception ex)
                 {
+                if (fsLocked)
+                    {
+                    try { mfs.ReleaseFsLock(FsLockHandle); }
+                    catch { }
+                    }
                 throw new ApplicationException("Update Installation failed. Current operation: " + OperationName + ". Error: " + ex.Message, ex);
                 }
             }
@@ -474,12 +484,25 @@ namespace Nim3DeviceUtilities
             ushort fsHandle = nft.ObtainFsLock(this.FileSystemLockTime);
             /// for measuring read performance
             Stopwatch sw = new Stopwatch();
-            handle = nft.OpenFile(fsHandle, path, false, true, false, 0);
-            sw.Start();
-            byte[] contents = nft.ReadFile(fsHandle, handle, 0);
-            sw.Stop();
-            nft.CloseFile(fsHandle, handle, 0);
-            nft.ReleaseFsLock(fsHandle);
+            byte[] contents;
+            try
+                {
+                handle = nft.OpenFile(fsHandle, path, false, true, false, 0);
+                try
+                    {
+                    sw.Start();
+                    contents = nft.ReadFile(fsHandle, handle, 0);
+                    sw.Stop();
+                    }
+                finally
+                    {
+                    nft.CloseFile(fsHandle, handle, 0);
+                    }
+                }
+            finally
+                {
+                nft.ReleaseFsLock(fsHandle);
+                }
             double sec = sw.ElapsedMilliseconds / 1000.0;
             double kbPerSec = ((double) contents.Length / 1024.0) / sec;
             Console.WriteLine( "File: " + path + " read in " + sec + "sec, at " + kbPerSec + "KB/s." );
@@ -535,8 +558,8 @@ namespace Nim3DeviceUtilities
             string files = ReadFile_asString(_updtRep + "files.txt");
             File.WriteAllText(Path.Combine(destFolder, "files.txt"), files);
 
-            string appdesc = ReadFile_asString(_updtRep + "app_desc.bin");
-            File.WriteAllText(Path.Combine(destFolder, "app_desc.bin"), appdesc);
+            byte[] appdesc = ReadFile(_updtRep + "app_desc.bin");
+            File.WriteAllBytes(Path.Combine(destFolder, "app_desc.bin"), appdesc);
 
             string destRoot = Path.GetFullPath(string.IsNullOrEmpty(destFolder) ? "." : destFolder);
             if (!destRoot.EndsWith(Path.DirectorySeparatorChar.ToString()))
