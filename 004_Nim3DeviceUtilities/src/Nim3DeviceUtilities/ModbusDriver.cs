@@ -112,7 +112,7 @@ namespace Nim3DeviceUtilities
                 resultRegs.Add(BitConverter.ToUInt16(resultBytesA, i * 2));
             }
 
-            this.wrCB(slaveId, writeRegister, resultRegs.ToArray(), userArg, timeout_ms, retries);
+            this.WriteU16(writeRegister, resultRegs.ToArray(), timeout_ms, slaveId);
         }
 
         public uint[] ReadU32(ushort readRegister, ushort readCount, int timeout_ms = 0, int slaveId = AUTO_SLAVE_ID)
