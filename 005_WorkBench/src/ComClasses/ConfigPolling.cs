@@ -193,6 +193,8 @@ namespace WorkBench.ComClasses
         private void bwPollCurVals_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             Console.WriteLine((DateTime.Now - pollStart).TotalMilliseconds.ToString() + " mS");
+            if (e.Error != null)
+                success = false;
             if (Completed != null)
                 Completed(this, new Define.Utilities.EventArgs<bool>(e.Cancelled));
         }
@@ -857,7 +859,8 @@ namespace WorkBench.ComClasses
 
         private bool ReadTemperatureControl()
         {
-            Config_ReadWrites.ReadCurrentDisplayForAllIM(ref Solnonix.device.listIMdata);
+            if (!Config_ReadWrites.ReadCurrentDisplayForAllIM(ref Solnonix.device.listIMdata))
+                return false;
             return Config_ReadWrites.ReadCurrentStateForAllTC(ref Solnonix.device.listTCData);
         }
 
@@ -928,7 +931,7 @@ namespace WorkBench.ComClasses
 
             //firmware 1.0.6 or greater needed below this line
             if (!Solnonix.device.isFwAtLeast_1_0_6)
-                return false;
+                return true;
 
             return pluginBase.ReadPluginStatus();
         }
