@@ -1486,7 +1486,8 @@ namespace WorkBench.ComClasses
                 return true;
             }
 
-            SecondaryDataClass secDataAlt = Solnonix.deviceAlt.listSecData[0];
+            SecondaryDataClass secDataAlt = Solnonix.deviceAlt.listSecData.Find(s => s.channelAsInt == secChannel)
+                                            ?? Solnonix.deviceAlt.listSecData[0];
 
             // combining io module's scale/offset type and secondary's scale/offset type together
             IMDataClass imDataAlt = DataClassHelper.GetMostRecentIMdata(secDataAlt.channel, Solnonix.device, Solnonix.deviceAlt);
@@ -1758,7 +1759,10 @@ namespace WorkBench.ComClasses
             }
 
             DateTime utcTime = DateTime.UtcNow;               
-            WriteTime_UTC(utcTime);
+            if (WriteTime_UTC(utcTime) == false)
+            {
+                return false;
+            }
 
             retStr += "Time written to device (UTC): " + utcTime.ToString();
 
@@ -2542,7 +2546,10 @@ namespace WorkBench.ComClasses
                     }
                 }
 
-                WriteUIValsForScalingAndOffsets(secDataAlt.channelAsInt);
+                if (WriteUIValsForScalingAndOffsets(secDataAlt.channelAsInt) == false)
+                {
+                    return false;
+                }
             }
             return true;
         }
