@@ -46,10 +46,12 @@ namespace WorkBench.ComClasses
         {
             // Blocks until the form closes; an empty error string then means success.
             switchingPlugins.ShowDialog();
+            string error = switchingPlugins.error;
+            switchingPlugins.Dispose();
 
-            if (switchingPlugins.error != "")
+            if (error != "")
             {
-                MyMessageBox.Show(switchingPlugins.error, MyMessageBox.Icons.CROSS);
+                MyMessageBox.Show(error, MyMessageBox.Icons.CROSS);
                 return false;
             }
             else
