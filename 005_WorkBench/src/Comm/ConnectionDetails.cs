@@ -15,7 +15,7 @@ namespace WorkBench.Comm
                 switch (transport)
                 {
                     case ModbusTransport.TCP: return string.Format("{0}:{1}", Hostname, TcpPort);
-                    case ModbusTransport.RTU: return ComPort ?? "";
+                    case ModbusTransport.RTU: case ModbusTransport.ASCII: return ComPort ?? "";
                     default: throw new System.ApplicationException("Invalid connection details. Unable to convert to string.");
                 }
             }
