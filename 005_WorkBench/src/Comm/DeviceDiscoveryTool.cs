@@ -85,6 +85,7 @@ namespace WorkBench.Comm
             scanTool.DeviceDiscovered += ScanTool_DeviceDiscovered;
             scanTool.ScanFinished += ScanTool_ScanFinished;
             scanTool.ScanProgressUpdate += ScanTool_ScanProgressUpdate;
+            timer.Elapsed += Timer_Elapsed;
         }
 
         /// <summary>
