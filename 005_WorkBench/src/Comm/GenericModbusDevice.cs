@@ -242,6 +242,10 @@ namespace WorkBench.Comm
             catch
             {
             }
+            finally
+            {
+                mbs.Disconnect();
+            }
 
             return opt;
         }
@@ -640,13 +644,13 @@ namespace WorkBench.Comm
                             bitVal = true;
                         }
                         ulong bitmask = (((ulong)1ul) << bitUsed);
-                        var tokens = underlyingType.Split(new char[] { '_' }, StringSplitOptions.RemoveEmptyEntries);
+                        var tokens = (underlyingType ?? "").Split(new char[] { '_' }, StringSplitOptions.RemoveEmptyEntries);
 
-                        if (underlyingType.StartsWith("S_") || underlyingType.StartsWith("U_"))
+                        if (underlyingType != null && (underlyingType.StartsWith("S_") || underlyingType.StartsWith("U_")))
                         {
-                            if (spl.Length > 1)
+                            if (tokens.Length > 1)
                             {
-                                bitUsed = int.Parse(spl[1]);
+                                bitUsed = int.Parse(tokens[1]);
                             }
                         }
                         else
@@ -691,6 +695,8 @@ namespace WorkBench.Comm
                             {
                                 toWrite = toWrite.Substring(2);
                             }
+                            if (toWrite.Length % 2 != 0)
+                                throw new ApplicationException("Hex strings must contain an even number of digits.");
                             //2 hex digits at a time
                             while (toWrite.Length > 0)
                             {
