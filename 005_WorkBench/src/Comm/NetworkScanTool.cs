@@ -113,7 +113,7 @@ namespace WorkBench.Comm
         /// <param name="port">Modbus TCP port to scan on each host</param>
         public void RunScan(int port = 502, Dictionary<string, string> networks = null)
         {
-            if (SlowScanBusy) return;
+            if (scanList.Count > 0) return;
 
             if (networks == null)
             {
@@ -159,8 +159,10 @@ namespace WorkBench.Comm
 
         public void CancelScan()
         {
-            slowScanWorkers.Clear();
-            scanList.Clear();
+            lock (slowListLock)
+            {
+                scanList.Clear();
+            }
         }
 
         /// <summary>
@@ -177,7 +179,10 @@ namespace WorkBench.Comm
 
             if (discovered != null)
             {
-                Devices.Add(discovered);
+                lock (Devices)
+                {
+                    Devices.Add(discovered);
+                }
                 DeviceDiscovered?.Invoke(this, new DeviceDiscoveryEventArgs() { ConnectionDetails = discovered });
             }
 
@@ -192,7 +197,7 @@ namespace WorkBench.Comm
             var bgw = sender as BackgroundWorker;
             scanCompleteCount++;
             RunWorker(bgw);
-            if (slowScanWorkers.Count == 1)
+            if (slowScanWorkers.Count == 0)
             {
                 ScanProgressUpdate?.Invoke(this, new System.ComponentModel.ProgressChangedEventArgs(100, "Completed"));
                 ScanFinished?.Invoke(this, new EventArgs());
