@@ -49,7 +49,7 @@ public class ConfigCert
 
                 for (int i = 0; i < s.Length; i++)
                 {
-                    line += "\"" + s[i] + "\"";
+                    line += "\"" + (s[i] ?? "").Replace("\"", "\"\"") + "\"";
                     if (i < s.Length - 1)
                         line += ",";
                 }
@@ -144,7 +144,7 @@ public class ConfigCert
         IntroAndCertDets();
 
         // Check whether or not it is a ZEN, if not, include sales details
-        if (!Solnonix.device.isZen)
+        if (!Solnonix.device.isZen && certDets != null)
             SalesDetails(certDets);
 
         // Print Zen relevant inputs here - addresses
@@ -220,14 +220,14 @@ public class ConfigCert
             }
         }
 
-        if (Solnonix.device.deviceType == Define.ProductInfo.DeviceType.MERLIN_SENTRY_2XX)
+        if (Solnonix.device.deviceType == Define.ProductInfo.DeviceType.MERLIN_SENTRY_2XX && wiringTypes != null)
         {
             IMDataClass imData = Solnonix.device.listIMdata[0];
             WiringTypes wiring = wiringTypes[0];
             Wiring_Merlin(imData, wiring, Solnonix.device.merlinSentryHardware);
         }
 
-        if (Solnonix.device.deviceType == Define.ProductInfo.DeviceType.SENTRY_TTY)
+        if (Solnonix.device.deviceType == Define.ProductInfo.DeviceType.SENTRY_TTY && wiringTypes != null)
         {
             IMDataClass imData = Solnonix.device.listIMdata[0];
             WiringTypes wiring = wiringTypes[0];
@@ -329,7 +329,7 @@ public class ConfigCert
 
             AddInputToTable(imData, true, ref table);
 
-            if ((Solnonix.device.isTransmitter) || (Solnonix.device.isZigbeeInput))
+            if (wiringTypes != null && ((Solnonix.device.isTransmitter) || (Solnonix.device.isZigbeeInput)))
             {
                 WiringTypes wiring = wiringTypes[i];
 
@@ -474,6 +474,7 @@ public class ConfigCert
         if (!Solnonix.device.isZen)
             return;
 
+        OpenDiv(true);
         SectionTitle("Auxiliary", true);
 
         // cycle through
@@ -519,6 +520,7 @@ public class ConfigCert
         if (!Solnonix.device.isZen)
             return;
 
+        OpenDiv(true);
         SectionTitle("Secondary", true);
 
         // cycle through
@@ -1062,9 +1064,9 @@ public class ConfigCert
                     inputDPString = Solnonix.device.listIMdata[channelIndex].decimalPlaces.ToString();
                     unitsString = Solnonix.device.listIMdata[channelIndex].engUnits.value;
                 }
-                else
+                else if (correspondingInputSourceType >= 19)
                 {
-                    int channelIndex = correspondingInputSourceType - Solnonix.device.listIMdata.Count - 1;
+                    int channelIndex = correspondingInputSourceType - 19;
                     inputDPString = Solnonix.device.listDIdata[channelIndex].decimalPlaces.ToString();
                     unitsString = Solnonix.device.listDIdata[channelIndex].engUnits.value;
                 }
@@ -1594,7 +1596,7 @@ public class ConfigCert
 
         List<string> lines = new List<string>();
 
-        TableTitle("Wiring", false);
+        lines.AddRange(HTMLComponents.TableTitle("Wiring"));
 
         lines.Add("<tr>");
         lines.Add("<td colspan=\"2\" class=\"nopadding\">");
