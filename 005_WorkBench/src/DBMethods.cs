@@ -232,7 +232,7 @@ namespace WorkBench
             if (closeConn && connection.State == ConnectionState.Open)
                connection.Close();
 
-            command.Dispose();
+            command?.Dispose();
          }
       }
 
@@ -314,19 +314,19 @@ namespace WorkBench
       }
       public static int GetNumRowsInTableFromDate(string tblName, double dubFrom)
       {
-         var sqlQuery = "SELECT Count(*) FROM '" + tblName.ToString() + "' WHERE TimeStamp >= '" + dubFrom.ToString() + "'";
+         var sqlQuery = "SELECT Count(*) FROM '" + tblName.ToString() + "' WHERE TimeStamp >= '" + StringFormatting.ToString_WithDecDot(dubFrom) + "'";
          DataTable dt = ExecuteQuery(sqlQuery, true);
          return Convert.ToInt32(dt.Rows[0][0].ToString());
       }
       public static int GetNumRowsInTableToDate(string tblName, double dubTo)
       {
-         var sqlQuery = "SELECT Count(*) FROM '" + tblName.ToString() + "' WHERE TimeStamp <= '" + dubTo.ToString() + "'";
+         var sqlQuery = "SELECT Count(*) FROM '" + tblName.ToString() + "' WHERE TimeStamp <= '" + StringFormatting.ToString_WithDecDot(dubTo) + "'";
          DataTable dt = ExecuteQuery(sqlQuery, true);
          return Convert.ToInt32(dt.Rows[0][0].ToString());
       }
       public static int GetNumRowsInTable(string tblName, double start, double endT)
       {
-         var sqlQuery = "SELECT Count(*) FROM '" + tblName.ToString() + "' WHERE TimeStamp >= '" + start.ToString() + "' AND TimeStamp <= '" + endT.ToString() + "'";
+         var sqlQuery = "SELECT Count(*) FROM '" + tblName.ToString() + "' WHERE TimeStamp >= '" + StringFormatting.ToString_WithDecDot(start) + "' AND TimeStamp <= '" + StringFormatting.ToString_WithDecDot(endT) + "'";
          DataTable dt = ExecuteQuery(sqlQuery, true);
          return Convert.ToInt32(dt.Rows[0][0].ToString());
       }
@@ -420,12 +420,15 @@ namespace WorkBench
       public static bool RemoveDuplicatesFromTable(string tblName)
       {
          string tmpTable = "tempTable";
+         string oldTable = "oldTable";
 
          if (!DoesTableExist(tblName))
             return false;
 
          if (DoesTableExist(tmpTable))
             DropTable(tmpTable);
+         if (DoesTableExist(oldTable))
+            DropTable(oldTable);
 
          int numDistinctTimeStamps = int.Parse(ExecuteQuery("select count(distinct TimeStamp) from " + tblName, true).Rows[0][0].ToString());
          int numFullTimeStamps = int.Parse(ExecuteQuery("select count(TimeStamp) from " + tblName, true).Rows[0][0].ToString());
@@ -442,7 +445,7 @@ namespace WorkBench
 
             ClearTable(tmpTable);
             string stGroupBy = "TimeStamp";
-            for (int i = 1; i <= 16; i++)
+            for (int i = 1; i <= Solnonix.MAX_NUM_IM_CHANS; i++)
             {
                stGroupBy += " ,ch" + i.ToString();
             }
@@ -466,17 +469,20 @@ namespace WorkBench
                return false;
             }
 
-            DropTable(tblName);
+            RenameTable(tblName, oldTable);
 
             CreateNewDeviceDataTable(tblName);
 
             sqlStatement = "INSERT INTO " + tblName + " (" + stGroupBy + ") select " + stGroupBy + " from " + tmpTable;
             if (!ExecuteNonQuery(sqlStatement, true))
             {
+               DropTable(tblName);
+               RenameTable(oldTable, tblName);
                DropTable(tmpTable);
                return false;
             }
 
+            DropTable(oldTable);
             DropTable(tmpTable);
          }
 
@@ -1214,20 +1220,20 @@ namespace WorkBench
       {
          for(int i = 0; i < Solnonix.MAX_NUM_IM_CHANS; ++i)
          {
-            chanNames[i] = chanNames[i] == null ? "''" : chanNames[i].Replace("'", "''");
-            chanUnits[i] = chanUnits[i] == null ? "''" : chanUnits[i].Replace("'", "''");
+            chanNames[i] = chanNames[i] == null ? "" : chanNames[i].Replace("'", "''");
+            chanUnits[i] = chanUnits[i] == null ? "" : chanUnits[i].Replace("'", "''");
          }
 
          for (int i = 0; i < Solnonix.MAX_NUM_DI_TOT_CHANS; ++i)
          {
-            diTotNames[i] = diTotNames[i] == null ? "''" : diTotNames[i].Replace("'", "''");
-            diTotUnits[i] = diTotUnits[i] == null ? "''" : diTotUnits[i].Replace("'", "''");
+            diTotNames[i] = diTotNames[i] == null ? "" : diTotNames[i].Replace("'", "''");
+            diTotUnits[i] = diTotUnits[i] == null ? "" : diTotUnits[i].Replace("'", "''");
          }
 
          for (int i = 0; i < Solnonix.MAX_NUM_AUX_CHANS; ++i)
          {
-            auxNames[i] = auxNames[i] == null ? "''" : auxNames[i].Replace("'", "''");
-            auxUnits[i] = auxUnits[i] == null ? "''" : auxUnits[i].Replace("'", "''");
+            auxNames[i] = auxNames[i] == null ? "" : auxNames[i].Replace("'", "''");
+            auxUnits[i] = auxUnits[i] == null ? "" : auxUnits[i].Replace("'", "''");
          }
 
          var sqlInsert = "INSERT INTO tbZenOnlineSett (SerialNumber, LastReadRP, isViewPrev, viewPrevVal, viewPrevInd, ";
@@ -1578,7 +1584,7 @@ namespace WorkBench
             var sqlQuery = "SELECT * FROM tbZenOnlineSett WHERE SerialNumber = '" + EscapeSql(serialNumber) + "'";
             DataTable dtNames = ExecuteQuery(sqlQuery, true);
             for (int i = 0; i < Solnonix.MAX_NUM_IM_CHANS; i++)
-               names[i] = dtNames.Rows[0][i + 4].ToString();
+               names[i] = dtNames.Rows[0][i + 7].ToString();
          }
          catch (Exception)
          {
@@ -1597,7 +1603,7 @@ namespace WorkBench
             var sqlQuery = "SELECT * FROM tbZenOnlineSett WHERE SerialNumber = '" + EscapeSql(serialNumber) + "'";
             DataTable dtNames = ExecuteQuery(sqlQuery, true);
             for (int i = 0; i < Solnonix.MAX_NUM_IM_CHANS; i++)
-               units[i] = dtNames.Rows[0][i + 20].ToString();
+               units[i] = dtNames.Rows[0][i + 7 + Solnonix.MAX_NUM_IM_CHANS].ToString();
          }
          catch (Exception)
          {
@@ -1612,18 +1618,18 @@ namespace WorkBench
       {
          for(int i = 0; i < chanNames.Length; ++i)
          {
-            chanNames[i] = chanNames[i] == null ? "''" : chanNames[i].Replace("'", "''");
-            chanUnits[i] = chanUnits[i] == null ? "''" : chanUnits[i].Replace("'", "''");
+            chanNames[i] = chanNames[i] == null ? "" : chanNames[i].Replace("'", "''");
+            chanUnits[i] = chanUnits[i] == null ? "" : chanUnits[i].Replace("'", "''");
          }
          for (int i = 0; i < Solnonix.MAX_NUM_DI_TOT_CHANS; ++i)
          {
-            diTotNames[i] = diTotNames[i] == null ? "''" : diTotNames[i].Replace("'", "''");
-            diTotUnits[i] = diTotUnits[i] == null ? "''" : diTotUnits[i].Replace("'", "''");
+            diTotNames[i] = diTotNames[i] == null ? "" : diTotNames[i].Replace("'", "''");
+            diTotUnits[i] = diTotUnits[i] == null ? "" : diTotUnits[i].Replace("'", "''");
          }
          for (int i = 0; i < Solnonix.MAX_NUM_AUX_CHANS; ++i)
          {
-            auxNames[i] = auxNames[i] == null ? "''" : auxNames[i].Replace("'", "''");
-            auxUnits[i] = auxUnits[i] == null ? "''" : auxUnits[i].Replace("'", "''");
+            auxNames[i] = auxNames[i] == null ? "" : auxNames[i].Replace("'", "''");
+            auxUnits[i] = auxUnits[i] == null ? "" : auxUnits[i].Replace("'", "''");
          }
 
          var sqlUpdate = "UPDATE tbZenOnlineSett SET ";
@@ -1693,7 +1699,11 @@ namespace WorkBench
          {
             for (var j = 0; j < Solnonix.MAX_NUM_IM_CHANS; ++j)
             {
-               chMain[j] = chSub[j] = auxMain[j] = auxSub[j] = true;
+               chMain[j] = chSub[j] = true;
+               if (j < Solnonix.MAX_NUM_AUX_CHANS)
+               {
+                  auxMain[j] = auxSub[j] = true;
+               }
                if (j < Solnonix.MAX_NUM_DI_TOT_CHANS)
                {
                   diTotSub[j] = diTotMain[j] = true;
@@ -2035,12 +2045,12 @@ namespace WorkBench
          for (int i = 1; i < Solnonix.MAX_NUM_IM_CHANS; ++i)
             sqlStatement += "V" + i.ToString() + ",";
 
-         sqlStatement += "V16) SELECT TimeStamp,Trigger,";
+         sqlStatement += "V" + Solnonix.MAX_NUM_IM_CHANS.ToString() + ") SELECT TimeStamp,Trigger,";
 
          for (int i = 1; i < Solnonix.MAX_NUM_IM_CHANS; ++i)
             sqlStatement += "V" + i.ToString() + ",";
 
-         sqlStatement += "V16 FROM '" + sourceTbl + "' ORDER BY TimeStamp ASC;";
+         sqlStatement += "V" + Solnonix.MAX_NUM_IM_CHANS.ToString() + " FROM '" + sourceTbl + "' ORDER BY TimeStamp ASC;";
 
          return GenericNonQuery(sqlStatement);
       }
@@ -2384,7 +2394,7 @@ namespace WorkBench
             }
             encResult = Crypto.PasswordDecryptString(encResult, "define");
 
-            var splitResult = encResult.Split(new char[] { '-' });
+            var splitResult = encResult.Split(new char[] { '-' }, 2);
 
             isViewMode = (splitResult[0] == "1");
             if(splitResult.Length > 1)
