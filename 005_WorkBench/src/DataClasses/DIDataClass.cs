@@ -96,20 +96,20 @@ namespace WorkBench.DataClasses
 
 			hasBeenRead = cloneSource.hasBeenRead;
 
-			aveSamples = cloneSource.aveSamples;
-			aveWindow = cloneSource.aveWindow;
-			counterMode = cloneSource.counterMode;
+			aveSamples.value = cloneSource.aveSamples.value;
+			aveWindow.value = cloneSource.aveWindow.value;
+			counterMode.value = cloneSource.counterMode.value;
 			decimalPlaces = cloneSource.decimalPlaces;
 			sensorTypeDI = cloneSource.sensorTypeDI;
 			scaleOffsetType = cloneSource.scaleOffsetType;
-			scalar = cloneSource.scalar;
-			offset = cloneSource.offset;
-			zeroIn = cloneSource.zeroIn;
-			zeroOut = cloneSource.zeroOut;
-			spanIn = cloneSource.spanIn;
-			spanOut = cloneSource.spanOut;
-			flowRateKfactorRPM = cloneSource.flowRateKfactorRPM;
-			flowRateOutput = cloneSource.flowRateOutput;
+			scalar.value = cloneSource.scalar.value;
+			offset.value = cloneSource.offset.value;
+			zeroIn.value = cloneSource.zeroIn.value;
+			zeroOut.value = cloneSource.zeroOut.value;
+			spanIn.value = cloneSource.spanIn.value;
+			spanOut.value = cloneSource.spanOut.value;
+			flowRateKfactorRPM.value = cloneSource.flowRateKfactorRPM.value;
+			flowRateOutput.value = cloneSource.flowRateOutput.value;
 			cloudStatus = cloneSource.cloudStatus;
 		}
 
@@ -212,7 +212,8 @@ namespace WorkBench.DataClasses
 			{
 				case ScaleOffsetType.CUSTOM_SPAN:
 				{
-					allProperties.AddRange(new IDeviceProperty[] {zeroIn, zeroOut, spanIn, spanOut});
+					if (!allProperties.Contains(zeroIn))
+						allProperties.AddRange(new IDeviceProperty[] {zeroIn, zeroOut, spanIn, spanOut});
 					zeroIn.ReadValue();
 					zeroOut.ReadValue();
 					spanIn.ReadValue();
@@ -222,14 +223,17 @@ namespace WorkBench.DataClasses
 				case ScaleOffsetType.CUSTOM_FLOWCOUNT:
 				case ScaleOffsetType.CUSTOM_RPM:
 				{
-					allProperties.Add(flowRateKfactorRPM);
+					if (!allProperties.Contains(flowRateKfactorRPM))
+						allProperties.Add(flowRateKfactorRPM);
 					flowRateKfactorRPM.ReadValue();
 					break;
 				}
 				case ScaleOffsetType.CUSTOM_FLOWRATE:
 				{
-					allProperties.Add(flowRateKfactorRPM);
-					allProperties.Add(flowRateOutput);
+					if (!allProperties.Contains(flowRateKfactorRPM))
+						allProperties.Add(flowRateKfactorRPM);
+					if (!allProperties.Contains(flowRateOutput))
+						allProperties.Add(flowRateOutput);
 					flowRateKfactorRPM.ReadValue();
 					flowRateOutput.ReadValue();
 					break;
