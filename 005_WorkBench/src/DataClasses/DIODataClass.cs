@@ -59,13 +59,13 @@ namespace WorkBench.DataClasses
         {
             CopyConfigData(cloneSource.allProperties);
             hasBeenRead = cloneSource.hasBeenRead; //even though this won't be read after paste
-            outputScheme = cloneSource.outputScheme;
-            firmware = cloneSource.firmware;
-            inputStatus = cloneSource.inputStatus;
-            inputModuleToDCS = cloneSource.inputModuleToDCS;
-            outputStatus = cloneSource.outputStatus;
-            outputModuleToDCS = cloneSource.outputModuleToDCS;
-            outputBitImage = cloneSource.outputBitImage;
+            outputScheme.value = cloneSource.outputScheme.value;
+            firmware.value = cloneSource.firmware.value;
+            inputStatus.value = cloneSource.inputStatus.value;
+            if (inputModuleToDCS != null) inputModuleToDCS.value = cloneSource.inputModuleToDCS.value;
+            outputStatus.value = cloneSource.outputStatus.value;
+            if (outputModuleToDCS != null) outputModuleToDCS.value = cloneSource.outputModuleToDCS.value;
+            outputBitImage.value = cloneSource.outputBitImage.value;
         }
 
 
