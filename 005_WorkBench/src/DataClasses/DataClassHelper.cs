@@ -289,7 +289,7 @@ namespace WorkBench.DataClasses
 				return;
 
 			destination.featureEnabledMask1 = source.featureEnabledMask1;
-			destination.featureDisabledMask2 = source.featureDisabledMask1;
+			destination.featureDisabledMask1 = source.featureDisabledMask1;
 			destination.featureLockedMask1 = source.featureLockedMask1;
 			destination.featureLockedConfirm1 = source.featureLockedConfirm1;
 			destination.hasBeenRead = source.hasBeenRead;
