@@ -3858,7 +3858,7 @@ namespace WorkBench.DataClasses
 
             foreach (SensorDataClass sData in newConfig.listSensorData)
             {
-                int ind = GetAuxDataIndexUsingChanNum(sData.channel);
+                int ind = GeSensorDataIndexUsingChanNum(sData.channel);
                 if (ind != -1)
                 {
                     listSensorData[ind] = new SensorDataClass(sData, this);
