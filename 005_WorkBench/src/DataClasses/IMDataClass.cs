@@ -264,8 +264,8 @@ namespace WorkBench.DataClasses
             ushort[] writeBuf = { lowBytes, highBytes };
 
             if (TcpRtuWrap.WriteRegisterBlock(540, 2, writeBuf) == true)
-            { return false; }
-            else return true;
+            { return true; }
+            else return false;
         }
 
         bool ReadInputModule_Nimbus()
@@ -697,7 +697,7 @@ namespace WorkBench.DataClasses
             if (isNimbusBridge)
             {
                 flScale = MyConvert.TwoU16s_to_Float(readBuf);
-                intOffset = readBuf2[0];
+                intOffset = MyConvert.U16_to_S16(readBuf2[0]);
                 return true;
             }
 
@@ -1298,7 +1298,7 @@ namespace WorkBench.DataClasses
         public static bool ReadChannelDP(int chNum, ref int dp)
         {
             int numberOfOnBdInputs = (Solnonix.device.isNimbusFwAtLeast_1_4_0) ? Solnonix.device.numberOfOnboardInputs : 0;
-            int Reg_Address = (Solnonix.device.isNimbusFwAtLeast_1_4_0 && chNum <= Solnonix.device.numberOfOnboardInputs) ? 8556 + chNum : 8319 + chNum - numberOfOnBdInputs;
+            int Reg_Address = (Solnonix.device.isNimbusFwAtLeast_1_4_0 && chNum <= Solnonix.device.numberOfOnboardInputs) ? ((chNum == 3) ? 8556 : 8556 + chNum) : 8319 + chNum - numberOfOnBdInputs;
 
             ushort[] readBuf = null;
 
