@@ -209,7 +209,7 @@ namespace WorkBench.DataClasses
 
         public bool ReadNetworkStatus()
         {
-            if (!Solnonix.device.isZenIotG3)
+            if (!Solnonix.device.isZenIotG3 || this.regMapVersion == 0)
                 return true;
 
             if (!this.network.ReadValue())
