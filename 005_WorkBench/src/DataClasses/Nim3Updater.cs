@@ -134,7 +134,7 @@ namespace WorkBench.DataClasses
             }
             if (Completed != null)
             {
-                Completed(this, new EventArgs<bool>(true));
+                Completed(this, new EventArgs<bool>(e.Error == null));
             }
         }
 
