@@ -306,7 +306,8 @@ namespace WorkBench.DataClasses
             // Combine DDNS user/password into the auth string
             string authString = this.dynDNSUserName + ":" + this.dynDNSPassword;
 
-            this.dynDNSAuthString.value = Convert.ToBase64String(UTF8Encoding.UTF8.GetBytes(authString));
+            if (this.dynDNSAuthString.value != "****" || !string.IsNullOrEmpty(this.dynDNSUserName) || !string.IsNullOrEmpty(this.dynDNSPassword))
+                this.dynDNSAuthString.value = Convert.ToBase64String(UTF8Encoding.UTF8.GetBytes(authString));
 
             bool flagDyndnsSettingsChanged = false;
             for (int i = 0; i < this.allProperties.Count; i++)
