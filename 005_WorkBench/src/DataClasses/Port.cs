@@ -204,7 +204,7 @@ namespace WorkBench.DataClasses
         {
             int int_Baud = (int)(baud == Baud.UNKNOWN ? Baud._115200 : baud);
             int int_DataBits = dataBits == DataBits.UNKNOWN ? 0 : ((int)dataBits << 3);
-            int int_Parity = parity == Parity.UNKNOWN ? 2 : ((int)parity << 4);
+            int int_Parity = parity == Parity.UNKNOWN ? (2 << 4) : ((int)parity << 4);
             int int_TxDelay = ((int)txDelay << 6);
             int int_Combined = (int_Baud | int_DataBits | int_Parity | int_TxDelay);
 
@@ -365,7 +365,7 @@ namespace WorkBench.DataClasses
             if (!TcpRtuWrap.WriteRegisterBlock(regAddress, 1, data))
                 return false;
 
-            this.baud = baud;
+            AssignSettingsFromReadByte((byte)baud);
             return true;
         }
 
