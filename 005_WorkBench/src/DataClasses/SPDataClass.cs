@@ -78,6 +78,7 @@ namespace WorkBench.DataClasses
             manualReset = cloneSource.manualReset;
             startupInhibit = cloneSource.startupInhibit;
             isOutside = cloneSource.isOutside;
+            isAbove_HeatCool = cloneSource.isAbove_HeatCool;
             isBetween = cloneSource.isBetween;
             failState = cloneSource.failState;
             resetDestination = cloneSource.resetDestination;
@@ -280,6 +281,8 @@ namespace WorkBench.DataClasses
         {
             //reset the alternation bool on read
             alternation = false;
+            isOutside = false;
+            isBetween = false;
             latchRelayOn = false;
             latchRelayOff = false;
 
