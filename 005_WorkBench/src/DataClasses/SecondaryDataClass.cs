@@ -214,9 +214,9 @@ namespace WorkBench.DataClasses
 
             if (IMtype.QUAD_MA == this.type)
             {
-                this._sensorRange = cloneSource._sensorRange;   // Only in NimQuadMa
-                this._offsetTrim = cloneSource._offsetTrim;     // Only in NimQuadMa
-                this._filterTime = cloneSource._filterTime;     // Only in Nim QUAD MA
+                this._sensorRange.value = cloneSource._sensorRange.value;   // Only in NimQuadMa
+                this._offsetTrim.value = cloneSource._offsetTrim.value;     // Only in NimQuadMa
+                this._filterTime.value = cloneSource._filterTime.value;     // Only in Nim QUAD MA
             }
         }
 
@@ -294,6 +294,8 @@ namespace WorkBench.DataClasses
             {
                 return false;
             }
+
+            this.isSensorRangeFlow = (this.sensorRange == SensorRange.FlowRate || this.sensorRange == SensorRange.mA_0to20_flowRate || this.sensorRange == SensorRange.mA_4to20_flowRate || this.sensorRange == SensorRange.V_0to10_flowRate);
 
             switch (this.type)
             {
