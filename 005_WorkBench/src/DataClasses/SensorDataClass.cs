@@ -499,8 +499,8 @@ namespace WorkBench.DataClasses
         {
             this.sensorStatus = "";
 
-            //If one of the three most recent bits is set, the status is treated as a Modbus status.
-            if (Helper.IsBitSet(0, modbusStatus) || Helper.IsBitSet(1, modbusStatus) || Helper.IsBitSet(2, modbusStatus))
+            //If one of the four lowest bits is set, the status is treated as a Modbus status.
+            if (Helper.IsBitSet(0, modbusStatus) || Helper.IsBitSet(1, modbusStatus) || Helper.IsBitSet(2, modbusStatus) || Helper.IsBitSet(3, modbusStatus))
             {
                 // Modbus doesn't have bit statuses. All of its statuses are 1 to (Hex)0xFF, so we must use a switch statement.
                 switch (modbusStatus)
@@ -540,6 +540,9 @@ namespace WorkBench.DataClasses
         public void SetSensorStatusFromStatusregisterAndGeneralError(byte status, ushort generalError)
         {
             this.sensorStatus = "";
+            this.rhStatus = SensorStatus.OK;
+            this.temperatureStatus = SensorStatus.OK;
+            this.vocStatus = SensorStatus.OK;
             if (Helper.IsBitSet(0, status))
             {
                 this.sensorStatus = "VOC sensor error";
