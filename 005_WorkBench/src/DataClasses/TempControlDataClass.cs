@@ -47,10 +47,10 @@ namespace WorkBench.DataClasses
             this.CopyConfigData(cloneSource.allProperties);
             this.hasBeenRead = cloneSource.hasBeenRead;
             this.mode = cloneSource.mode;
-            this.setpoint = cloneSource.setpoint;
-            this.coolDifference = cloneSource.coolDifference;
-            this.heatDifference = cloneSource.heatDifference;
-            this.deadband = cloneSource.deadband;
+            this.setpoint.value = cloneSource.setpoint.value;
+            this.coolDifference.value = cloneSource.coolDifference.value;
+            this.heatDifference.value = cloneSource.heatDifference.value;
+            this.deadband.value = cloneSource.deadband.value;
             this.coolOutputOn = cloneSource.coolOutputOn;
             this.heatOutputOn = cloneSource.heatOutputOn;
             this.manualOverride = cloneSource.manualOverride;
@@ -108,14 +108,14 @@ namespace WorkBench.DataClasses
         public void SetOutputState(TempControlDataClass tcData)
         {
             int tcIndex = tcData.channelAsInt - 1;
-            this.coolOutputOn = Helper.IsBitSet(tcIndex, (uint)coolOutputState.value);
-            this.heatOutputOn = Helper.IsBitSet(tcIndex, (uint)heatOutputState.value);
+            tcData.coolOutputOn = Helper.IsBitSet(tcIndex, (uint)coolOutputState.value);
+            tcData.heatOutputOn = Helper.IsBitSet(tcIndex, (uint)heatOutputState.value);
             // if they are both on, then set channelState to ALARM indicating there's an error
-            if (this.coolOutputOn && this.heatOutputOn)
+            if (tcData.coolOutputOn && tcData.heatOutputOn)
                 tcData.currentState = channelState.ALARM;
-            else if (!this.coolOutputOn && this.heatOutputOn)
+            else if (!tcData.coolOutputOn && tcData.heatOutputOn)
                 tcData.currentState = channelState.HEAT;
-            else if (this.coolOutputOn && !this.heatOutputOn)
+            else if (tcData.coolOutputOn && !tcData.heatOutputOn)
                 tcData.currentState = channelState.COOL;
             else
                 tcData.currentState = channelState.IN_RANGE;
