@@ -28,6 +28,7 @@ namespace WorkBench.DataClasses
 
         public UserMemoryDataClass(int channel)
         {
+            this.channel = channel;
             this.userMemoryStartRegister = 0x1400 + (channel * 64);
         }
 
@@ -42,7 +43,7 @@ namespace WorkBench.DataClasses
 
             this.hasBeenRead = cloneSource.hasBeenRead;
             this.userMemoryStartRegister = cloneSource.userMemoryStartRegister;
-            this.arrayUserMemory = cloneSource.arrayUserMemory;
+            this.arrayUserMemory = cloneSource.arrayUserMemory == null ? null : (ushort[])cloneSource.arrayUserMemory.Clone();
         }
 
         #endregion Constructors
