@@ -461,7 +461,7 @@ namespace WorkBench.DataClasses
                 //NIM3 specific code
                 if (gui == staModeEnable)
                 { 
-                    if (deviceType == DeviceType.NIM3 && (!allProperties_Reference[i].GetValue().Equals(staModeEnable.value)))
+                    if (Solnonix.device.isZenIotG3 && (!allProperties_Reference[i].GetValue().Equals(staModeEnable.value)))
                     {
                         staModeEnable.forceWrite = true;
                         wifiConnectionMode.forceWrite = true;
@@ -469,7 +469,7 @@ namespace WorkBench.DataClasses
                 }
                 if (gui == apModeEnable)
                 {
-                    if (deviceType == DeviceType.NIM3 && (!allProperties_Reference[i].GetValue().Equals(apModeEnable.value)))
+                    if (Solnonix.device.isZenIotG3 && (!allProperties_Reference[i].GetValue().Equals(apModeEnable.value)))
                     {
                         apModeEnable.forceWrite = true;
                         wifiConnectionMode.forceWrite = true;
@@ -613,6 +613,7 @@ namespace WorkBench.DataClasses
             {
                 scanningWiFi = false;
                 wifiSignals.Clear();
+                scanResultCount.ReadValue();
 
                 for (int i = 0; i < scanResultCount.value; i++)
                 {
