@@ -32,6 +32,7 @@ namespace WorkBench.DataClasses
             ipAdd = xportData.ipAdd;
             defaultGateway = xportData.defaultGateway;
             subnetmask = xportData.subnetmask;
+            mac = xportData.mac;
             isMaster = xportData.isMaster;
             slaveIP = xportData.slaveIP;
         }
