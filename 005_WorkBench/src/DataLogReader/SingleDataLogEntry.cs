@@ -27,7 +27,7 @@ namespace WorkBench.DataLogReader
         {
             double timestampAsDouble;
             //Change timestamp to be X-Axis usable
-            timestampAsDouble = (double)new XDate(System.DateTime.Parse(timestamp.ToString()));
+            timestampAsDouble = (double)new XDate(timestamp);
             return timestampAsDouble;
         }
     }
@@ -93,13 +93,13 @@ namespace WorkBench.DataLogReader
                     }
                     break;
                 case DataLogType.DI:
-                    if(Solnonix.device.listDIdata != null && Solnonix.device.listDIdata.Count > chNumber - 1)
+                    if(chNumber > 0 && Solnonix.device.listDIdata != null && Solnonix.device.listDIdata.Count > chNumber - 1)
                     {
                         returnStr = Solnonix.device.listDIdata[chNumber - 1].channel;
                     }
                     break;
                 case DataLogType.TOT:
-                    if (Solnonix.device.listTotData != null && Solnonix.device.listTotData.Count > chNumber - 1)
+                    if (chNumber > 0 && Solnonix.device.listTotData != null && Solnonix.device.listTotData.Count > chNumber - 1)
                     {
                         returnStr = Solnonix.device.listTotData[chNumber - 1].channel;
                     }
