@@ -247,6 +247,14 @@ namespace WorkBench
 			return imgFilename;
 		}
 		
+		private void DisposeIfUnused(Image img, int i)
+		{
+			if (img == null) return;
+			if (img == this.masterGraphUC.arrPnlChanRef_Hidden[i].BackgroundImage || img == this.masterGraphUC.arrPnlChanRef_Shown[i].BackgroundImage
+				|| img == this.tiledGraphsUC.arrPnlChanRef[i].BackgroundImage || img == this.distGraphUC.arrPnlChanRef[i].BackgroundImage) return;
+			img.Dispose();
+		}
+		
 		public void InitButtonsAndGraphsFromActive()
 		{
 			this.masterGraphUC.pnlHideAll_Hidden.Enabled = this.masterGraphUC.pnlShowAll_Hidden.Enabled = this.masterGraphUC.pnlHideAll_Shown.Enabled = this.masterGraphUC.pnlShowAll_Shown.Enabled = this.tiledGraphsUC.pnlHideAll.Enabled = this.tiledGraphsUC.pnlShowAll.Enabled = true;
@@ -256,6 +264,10 @@ namespace WorkBench
 				for (int i = 0; i < this.numChannels; i++)
 				{
 					string text = this.GetBtnImgPrefix(i + 1);
+					Image oldHidden = this.masterGraphUC.arrPnlChanRef_Hidden[i].BackgroundImage;
+					Image oldShown = this.masterGraphUC.arrPnlChanRef_Shown[i].BackgroundImage;
+					Image oldTiled = this.tiledGraphsUC.arrPnlChanRef[i].BackgroundImage;
+					Image oldDist = this.distGraphUC.arrPnlChanRef[i].BackgroundImage;
 					string text2;
 					if (this.sectionType != DVSectionType.CHANNELS || Solnonix.channelIsPresent[i])
 					{
@@ -298,14 +310,19 @@ namespace WorkBench
 						Image image;
 						this.tiledGraphsUC.arrPnlChanRef[i].BackgroundImage = (image = (this.masterGraphUC.arrPnlChanRef_Shown[i].BackgroundImage = (this.masterGraphUC.arrPnlChanRef_Hidden[i].BackgroundImage = (this.distGraphUC.arrPnlChanRef[i].BackgroundImage = Image.FromFile(filepath2 + text + "_Inactive.png")))));
 					}
+					this.DisposeIfUnused(oldHidden, i);
+					this.DisposeIfUnused(oldShown, i);
+					this.DisposeIfUnused(oldTiled, i);
+					this.DisposeIfUnused(oldDist, i);
 					Define.Utilities.Helper.InvalidateAndRefreshControl(this.masterGraphUC.arrPnlChanRef_Hidden[i]);
 					Define.Utilities.Helper.InvalidateAndRefreshControl(this.masterGraphUC.arrPnlChanRef_Shown[i]);
 					Define.Utilities.Helper.InvalidateAndRefreshControl(this.tiledGraphsUC.arrPnlChanRef[i]);
 					Define.Utilities.Helper.InvalidateAndRefreshControl(this.distGraphUC.arrPnlChanRef[i]);
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				Define.Logging.LogToFile("Error in InitButtonsAndGraphsFromActive: " + Define.Logging.GetExceptionAsLogString(ex));
 			}
 		}
 		
@@ -315,7 +332,9 @@ namespace WorkBench
 			
 			string str = this.GetBtnImgPrefix(this.distGraphUC.selectedChannel) + ".png";
 			
+			Image oldImg = panel.BackgroundImage;
 			panel.BackgroundImage = Image.FromFile(Solnonix.filePath_Dataviewer + str);
+			this.DisposeIfUnused(oldImg, this.distGraphUC.selectedChannel - 1);
 			panel.Enabled = true;
 			
 			// Convert clicked Panel's "tag" to int and redefine selectedCh with it
@@ -325,7 +344,9 @@ namespace WorkBench
 			// Toggle "tag" of clicked button (selected ch) and apply its image
 			string str2 = this.GetBtnImgPrefix(selCH) + "_Selected.png";
 			
+			Image oldClicked = clickedPnl.BackgroundImage;
 			clickedPnl.BackgroundImage = Image.FromFile(Solnonix.filePath_Dataviewer + str2);
+			this.DisposeIfUnused(oldClicked, selCH - 1);
 			clickedPnl.Enabled = false;
 		}
 		
@@ -473,7 +494,7 @@ namespace WorkBench
 
 				if (numSourceRows > this.displaySampleLimit)
 				{
-					int num6 = (int)Math.Floor((decimal)numSourceRows / (decimal)this.displaySampleLimit);
+					int num6 = (int)Math.Ceiling((decimal)numSourceRows / (decimal)this.displaySampleLimit);
 					selectSql = selectSql + " WHERE ID % " + num6.ToString() + " = 0 OR ID = 1 OR ID = " + numSourceRows.ToString();
 				}
 
@@ -509,8 +530,9 @@ namespace WorkBench
 					Define.Utilities.Helper.InvalidateAndRefreshControl(sender);
 				}
 			}
-			catch (Exception)
+			catch (Exception ex)
 			{
+				Define.Logging.LogToFile("Error in DisplayRange_DownSampleIfNeeded: " + Define.Logging.GetExceptionAsLogString(ex));
 			}
 		}
 		
