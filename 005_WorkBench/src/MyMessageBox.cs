@@ -137,6 +137,7 @@ namespace WorkBench
         {
             // bring new form into focus
             this.TopMost = true;
+            this.KeyPreview = true;
 
             // find button the user needs from 'btns'
             Panel[] buttonPanels = { this.pnlOkay, this.pnlYes, this.pnlNo, this.pnlRetry, this.pnlSkip, this.pnlContinue, this.pnlAbort, this.pnlEndTest };
@@ -378,10 +379,12 @@ namespace WorkBench
             {
                 if(MyMessageBox.Buttons.OK == this.thisButtons || MyMessageBox.Buttons.CONTINUE == this.thisButtons)
                 {
+                    e.Handled = true;
                     this.Close(DialogResult.OK);
                 }
                 else if(MyMessageBox.Buttons.ABORT == this.thisButtons)
                 {
+                    e.Handled = true;
                     this.Close(DialogResult.Abort);
                 }
             }
@@ -664,11 +667,12 @@ namespace WorkBench
             string            message,
             bool showSupportLink = false)
         {
-            MyMessageBoxInstance messageBox = new MyMessageBoxInstance(
+            using(MyMessageBoxInstance messageBox = new MyMessageBoxInstance(
                 message,
-                showSupportLink);
-
-            return messageBox.ShowDialog();
+                showSupportLink))
+            {
+                return messageBox.ShowDialog();
+            }
         }
 
         public static DialogResult Show(
@@ -676,12 +680,13 @@ namespace WorkBench
             MyMessageBox.Icons iconSel,
             bool               showSupportLink = false)
         {
-            MyMessageBoxInstance messageBox = new MyMessageBoxInstance(
+            using(MyMessageBoxInstance messageBox = new MyMessageBoxInstance(
                 message,
                 iconSel,
-                showSupportLink);
-
-            return messageBox.ShowDialog();
+                showSupportLink))
+            {
+                return messageBox.ShowDialog();
+            }
         }
 
         public static DialogResult Show(
@@ -690,13 +695,14 @@ namespace WorkBench
             MyMessageBox.Buttons btns,
             bool               showSupportLink = false)
         {
-            MyMessageBoxInstance messageBox = new MyMessageBoxInstance(
+            using(MyMessageBoxInstance messageBox = new MyMessageBoxInstance(
                 message,
                 iconSel,
                 btns,
-                showSupportLink);
-
-            return messageBox.ShowDialog();
+                showSupportLink))
+            {
+                return messageBox.ShowDialog();
+            }
         }
 
         /// <summary>
@@ -708,13 +714,14 @@ namespace WorkBench
             MyMessageBox.Buttons btns,
             bool               showSupportLink = false)
         {
-            MyMessageBoxInstance messageBox = new MyMessageBoxInstance(
+            using(MyMessageBoxInstance messageBox = new MyMessageBoxInstance(
                 messages,
                 iconSel,
                 btns,
-                showSupportLink);
-
-            return messageBox.ShowDialog();
+                showSupportLink))
+            {
+                return messageBox.ShowDialog();
+            }
         }
     } // class myMessageBox
 } // namespace
