@@ -65,6 +65,8 @@ namespace WorkBench.Net
             }
             catch (Exception)
             {
+                running = false;
+                throw;
             }
         }
 
@@ -85,14 +87,22 @@ namespace WorkBench.Net
 
             StateObject so = (StateObject)ar.AsyncState;
             Socket udpSocket = so.workSocket;
-            int numBytes = udpSocket.EndReceiveFrom(ar, ref remoteEp);
+            int numBytes;
+            try
+            {
+                numBytes = udpSocket.EndReceiveFrom(ar, ref remoteEp);
+            }
+            catch (SocketException)
+            {
+                numBytes = 0;
+            }
+
+            string message = Encoding.ASCII.GetString(so.buffer, 0, numBytes);
 
             if (running)
             {
                 udpSocket.BeginReceiveFrom(so.buffer, 0, so.BufferSize, SocketFlags.None, ref remoteEp, new AsyncCallback(ReceiveCallback), so);
             }
-
-            string message = Encoding.ASCII.GetString(so.buffer);
 
             ProductInfo.DeviceType deviceType = ProductInfo.DeviceType.UNKNOWN_DEVICE;
             string matchString = "";
