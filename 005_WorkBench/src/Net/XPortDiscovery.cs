@@ -25,12 +25,14 @@ namespace WorkBench.Net
                 scanner.ScanCompleted += new EventHandler(interfaceScanner_ScanCompleted);
 
                 bool found = false;
+                XPortInterfaceScanner existing = null;
 
                 foreach (XPortInterfaceScanner intf in listInterfaceScanners)
                 {
                     if (intf.ipArgument.Equals(scanner.ipArgument))
                     {
                         found = true;
+                        existing = intf;
                         break;
                     }
                 }
@@ -38,6 +40,11 @@ namespace WorkBench.Net
                 if (!found)
                 {
                     listInterfaceScanners.Add(scanner);
+                }
+                else
+                {
+                    existing.DeviceDiscovered -= new EventHandler<EventArgs<string, string>>(interfaceScanner_DeviceDiscovered);
+                    listInterfaceScanners[listInterfaceScanners.IndexOf(existing)] = scanner;
                 }
 
                 scanner.Start();
