@@ -79,14 +79,21 @@ namespace WorkBench.Net
                     reader.Close();
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Trace.TraceError("XPort interface scan failed: " + ex.Message);
+                throw;
             }
         }
 
         private void bgw_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             running = false;
+
+            if (e.Error != null)
+            {
+                return;
+            }
 
             if (ScanCompleted != null)
             {
