@@ -274,7 +274,7 @@ namespace WorkBench
         {
             try
             {
-                if (testBaudIndex < TcpRtuWrap.arrBauds.Length)
+                if (testBaudIndex <= TcpRtuWrap.arrBauds.Length)
                 {
                     if (RTUfunctions.CheckBaud(testBaud, testReg, isWorkBench, false))
                     {
@@ -288,7 +288,8 @@ namespace WorkBench
                 Logging.LogToFile("FindBaudRate, Exception: " + ex.Message);
             }
 
-            testBaud = TcpRtuWrap.arrBauds[testBaudIndex];
+            if (testBaudIndex < TcpRtuWrap.arrBauds.Length)
+                testBaud = TcpRtuWrap.arrBauds[testBaudIndex];
             testBaudIndex++;
         }
 
@@ -341,10 +342,20 @@ namespace WorkBench
         {
             switch (this.conTask)
             {
-                // A bare connection test ends here. The link and the form are closed, and success
-                // and err stay as the connection step left them.
+                // A bare connection test keeps stepping until the connection step has run or the
+                // search is used up. Then the link and the form are closed, and success and err
+                // stay as the connection step left them.
                 case ConTask.NULL:
                 case ConTask.TEST_CON:
+                    if ((commsReady && !foundDevice && this.err == "")
+                        || (!commsReady && (TcpRtuWrap.conType == ConType.OVER_RTU || TcpRtuWrap.conType == ConType.OVER_TCP)
+                            && testBaudIndex <= TcpRtuWrap.arrBauds.Length))
+                    {
+                        this.bwOpenConn_WorkBench.RunWorkerAsync();
+                        return;
+                    }
+                    if (!commsReady)
+                        this.err = "Unable to connect to device on ";
                     TcpRtuWrap.CloseConnections();//don't need to reading any more, close connections
                     this.Close();
                     return;
@@ -359,7 +370,7 @@ namespace WorkBench
                     }
 
                     else if (TcpRtuWrap.conType == ConType.OVER_ETHERNET || TcpRtuWrap.conType == ConType.OVER_USB
-                                            || testBaudIndex >= TcpRtuWrap.arrBauds.Length)
+                                            || testBaudIndex > TcpRtuWrap.arrBauds.Length)
                     {
                         // Gives up when the link has no baud search to retry, or when every index
                         // in arrBauds has been used.
@@ -370,8 +381,8 @@ namespace WorkBench
                     else
                     {
                         // Otherwise this worker is restarted for the next step. The label shows
-                        // the arrBauds entry at the current index.
-                        int baud = TcpRtuWrap.arrBauds[testBaudIndex];
+                        // the rate tried on the next step.
+                        int baud = testBaud;
                         this.lblConnecting.Text = "Checking " + baud.ToString() + " baud";
                         Define.Utilities.Helper.InvalidateAndRefreshControl(this.lblConnecting);
                         this.bwOpenConn_WorkBench.RunWorkerAsync();
@@ -1050,8 +1061,13 @@ namespace WorkBench
 
         private void bwGeneric_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            // Closes the form whatever the outcome. The caller reads success and err, and e is not
-            // examined.
+            // Closes the form whatever the outcome. The caller reads success and err, and an error
+            // raised by the worker marks the run as failed.
+            if (e.Error != null)
+            {
+                success = false;
+                this.err = e.Error.Message;
+            }
             Close();
         }
 
@@ -1069,6 +1085,8 @@ namespace WorkBench
             if (disposing && (components != null)) {
                 components.Dispose();
             }
+            if (disposing && pnlActionImage != null && pnlActionImage.BackgroundImage != null)
+                pnlActionImage.BackgroundImage.Dispose();
             base.Dispose(disposing);
         }
 
