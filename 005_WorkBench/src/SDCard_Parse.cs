@@ -50,7 +50,7 @@ namespace WorkBench
         {
             try
                 {
-                    using (FileStream fs = File.Open(fileName, FileMode.Open))
+                    using (FileStream fs = File.Open(fileName, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                     {
                         Byte[] line = new byte[512];
                         fs.Read(line, 0, 512);
@@ -205,8 +205,9 @@ namespace WorkBench
                 catch (Exception ex)
                 {
                     // Any exception, from opening, reading or the WP division, lands here as a
-                    // failed import and leaves err unchanged.
+                    // failed import and records its message in err.
                     successfulImport = false;
+                    err = ex.Message;
                     return;
                 }
             successfulImport = true;

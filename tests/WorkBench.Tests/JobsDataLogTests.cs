@@ -415,7 +415,7 @@ namespace WorkBench.Tests
 					dv.DisplayDataSourceSettings(-1);
 					import.Invoke(dv, new object[] { empty });
 					PumpUntil(() => btnImport.Enabled, 30);
-					Assert.Equal(new[] { "The file could not be imported." }, answers.texts.ToArray());
+					Assert.Equal(new[] { new DivideByZeroException().Message }, answers.texts.ToArray());
 					Assert.Equal(count, sources.Items.Count);
 				}
 			}
