@@ -109,7 +109,11 @@ namespace WorkBench
         {
             // chIndex is 0-based. An index past the panel count throws, and Image.FromFile throws
             // if the file is missing.
-            arrPnlCh[chIndex].BackgroundImage = Image.FromFile(imagePath);
+            Image newImage = Image.FromFile(imagePath);
+            Image oldImage = arrPnlCh[chIndex].BackgroundImage;
+            arrPnlCh[chIndex].BackgroundImage = newImage;
+            if (oldImage != null)
+                oldImage.Dispose();
         }
 
 
