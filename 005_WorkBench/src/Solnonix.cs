@@ -89,6 +89,17 @@ namespace WorkBench
             Width = 600;
             Height = 25;
         }
+        protected override void Dispose(bool disposing)
+        {
+            base.Dispose(disposing);
+            if (disposing)
+            {
+                imgSwitchOn.Dispose();
+                imgSwitchOff.Dispose();
+                imgLockOn.Dispose();
+                imgLockOff.Dispose();
+            }
+        }
         public void enableSwitchClick(Object sender, EventArgs eventArgs)
         {
             Switch.BackgroundImage = Switch.BackgroundImage == imgSwitchOn ?
@@ -598,6 +609,7 @@ namespace WorkBench
 
             for (int doIndex = 0; doIndex < 2; doIndex++)
             {
+                dioData = null;
                 if (doIndex < Solnonix.device.listDIOData.Count)
                 {
                     dioData = Solnonix.device.listDIOData[doIndex];
@@ -607,6 +619,7 @@ namespace WorkBench
 
                 for (int bitIndex = 0; bitIndex < 16; bitIndex++)
                 {
+                    value = "";
                     if (dioData != null)
                     {
                         DeviceProperty<string> prop = dioData.listOutputLabels[bitIndex];
