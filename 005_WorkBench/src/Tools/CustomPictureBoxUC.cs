@@ -85,8 +85,9 @@ namespace WorkBench.Tools
 
             // Allocates against the control's current size, so it must run again whenever Size
             // changes, as OnResize does.
-            bufferGraphics = backBufferContext.Allocate(CreateGraphics(),
-                                                        new Rectangle(0, 0, Size.Width + 1, Size.Height + 1));
+            using (Graphics targetGraphics = CreateGraphics())
+                bufferGraphics = backBufferContext.Allocate(targetGraphics,
+                                                            new Rectangle(0, 0, Size.Width + 1, Size.Height + 1));
             Invalidate();
         }
 
@@ -198,14 +199,15 @@ namespace WorkBench.Tools
             for (int i = imageList.Count - 1; i > -1; i--)
             {
                 // Simple hit test
-                if (x > imageList[i].x && x < (imageList[i].x + imageList[i].width))
+                if (x > imageList[i].x && x < (imageList[i].x + imageList[i].width) &&
+                    y > imageList[i].y && y < (imageList[i].y + imageList[i].height))
                 {
                     return i;        // Return first image found
                 }
             }
 
             // No Image found
-            return 0;
+            return -1;
         }
 
 
