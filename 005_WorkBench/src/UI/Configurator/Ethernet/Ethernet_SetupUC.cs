@@ -131,7 +131,9 @@ namespace WorkBench.UI.Configurator.Ethernet
             if (linkSpeed == "0") return;
 
             lblStatusValue.Text = linkSpeed + "Mb/s Link ";
-            lblStatusValue.Text += " DHCP client (" + ip + ") ";
+            if (ethernetData.dhcpMode.value == DHCP.SERVER) lblStatusValue.Text += " DHCP server (" + ip + ") ";
+            else if (ethernetData.dhcpMode.value == DHCP.DISABLED) lblStatusValue.Text += " Static IP (" + ip + ") ";
+            else lblStatusValue.Text += " DHCP client (" + ip + ") ";
             lblStatusValue.Text += " Connection Count: " + connections;
         }
 
