@@ -101,6 +101,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
             CollapsableTabHeader tab = null;
 
             //determine tab
+            currTab = ModemWiFiXPortTab.NONE;
             if (macro == BaseMacro.MODEM)
             {
                 currTab = ModemWiFiXPortTab.MODEM;
