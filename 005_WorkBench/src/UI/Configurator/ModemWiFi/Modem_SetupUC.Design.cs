@@ -150,7 +150,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
             }
             else
             {
-                if (Solnonix.device.isZenIotG3 && !Define.Utilities.Helper.IsBitSet((uint)ModemData.statusBitField.Connecting, modemData.status.value))
+                if (Solnonix.device.isZenIotG3 && !Define.Utilities.Helper.IsBitSet((uint)ModemData.statusBitField.Connected, modemData.status.value))
                 {
                     applicationBox.Visible = false;
                     signalStrength.Visible = false;
@@ -241,7 +241,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
             if (showError)
             {
                 lblMqttError.Text = pluginBase.mqttErrorMessage;
-                lblMqttError.Size = new Size(lblMqttError.Width, (lblMqttError.Location.Y + lblMqttError.Height) + 6);
+                pnlMqttError.Size = new Size(pnlMqttError.Width, (lblMqttError.Location.Y + lblMqttError.Height) + 6);
             }
             showMqttError = showError;
             lblMqttError.Visible = showError;
@@ -466,7 +466,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
         #region Mouse Clicks
         private void apnAndTechPh_ServiceProvicers_Click(object sender, EventArgs e)
         {
-            this.ScrollToDivAndSelect(id_mobileCountry);
+            this.ScrollToDivAndSelect(id_mobileServProv);
         }
         private void apnAndTechPh_CountryChanged(object sender, EventArgs e)
         {
