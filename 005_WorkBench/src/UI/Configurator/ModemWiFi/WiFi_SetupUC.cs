@@ -73,6 +73,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
         bool ssidAlteredAP              = false;
         bool passwordAlteredAP          = false;
         bool showMqttError              = false;
+        bool ipValueInvalid             = false;
 
         public WiFi_SetupUC( Panel contentPanel )
         {
@@ -456,9 +457,9 @@ namespace WorkBench.UI.Configurator.ModemWiFi
 
             if( Solnonix.device.baseMacroSubGroup == BaseMacroSubGroup.CUSTOM_CLOUD )
             {
+               if( !mapApplications.SelectedItemIsNull ) wifiData.app.value = mapApplications.selectedItem;
                if( wifiData.app.value == ModemWiFiApp.CUSTOM )
                {
-                  wifiData.app.value = mapApplications.selectedItem;
                   applicationBox.GetCustomAppSettings( ref wifiData.customApp );
                }
             }
@@ -581,6 +582,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
 
                wifiData.sta_Password.value = txtPass_STA.Text;
                wifiData.ap_Password.value  = ( Solnonix.device.isBaseMacroAtLeast_5_0 ? txtPass_AP.Text : txtPass_STA.Text );
+               ipValueInvalid = false;
 
                if( Solnonix.device.isG3 )
                {
@@ -622,6 +624,12 @@ namespace WorkBench.UI.Configurator.ModemWiFi
 
                   wifiData.primaryDNS.forceWrite = true;
                   wifiData.secondaryDNS.forceWrite = true;
+               }
+
+               if( ipValueInvalid )
+               {
+                  err = "Valid IP settings required.";
+                  return false;
                }
 
                 if( Solnonix.device.baseMacroSubGroup == BaseMacroSubGroup.CUSTOM_CLOUD )
@@ -899,7 +907,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
                if( radAccessPointMode.Checked )
                {
                   wifiData.wifiMode = Wifi_Mode.ACCESS_POINT;
-                  txtSSID_STA.Text = wifiData.ap_SSID.value;
+                  txtSSID_AP.Text = wifiData.ap_SSID.value;
                }
                else
                {
@@ -939,6 +947,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
                 if( u16IpArr == null )
                 {
                     MyMessageBox.Show( "Invalid " + type, MyMessageBox.Icons.EXCLAMATION, MyMessageBox.Buttons.OK, false );
+                    ipValueInvalid = true;
                     return 0;
                 }
 
@@ -947,6 +956,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
             catch ( Exception )
             {
                 MyMessageBox.Show( "Invalid " + type, MyMessageBox.Icons.EXCLAMATION, MyMessageBox.Buttons.OK, false );
+                ipValueInvalid = true;
                 return 0;
             }
         }
@@ -1170,6 +1180,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
          Rectangle symLoc                  = new Rectangle( e.Bounds.Right - (bg.Width + 5), e.Bounds.Top, bg.Width, bg.Height);
          Rectangle textLoc                 = new Rectangle( e.Bounds.Left, e.Bounds.Top, e.Bounds.Right - ( bg.Width + 5 ), bg.Height );
 
+         bg.Dispose();
          bg                                = imgSignal_3;
          bg = wifiData.wifiSignals[e.Index].signal < 80 ? imgSignal_2 : bg;
          bg = wifiData.wifiSignals[e.Index].signal < 40 ? imgSignal_1 : bg;
@@ -1187,7 +1198,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
       private void cmbSSID_STA_SelectedIndexChanged( object sender, EventArgs e )
       {
          ComboBox cb    = ( ComboBox )sender;
-         txtSSID_STA.Text  = cb.SelectedText; // Only dealing with the station ssid as of now, will need to extend if this brings AP into the config.
+         txtSSID_STA.Text  = Convert.ToString( cb.SelectedItem ); // Only dealing with the station ssid as of now, will need to extend if this brings AP into the config.
          if ( isLoading ) return;
          ValueChanged();
       }
