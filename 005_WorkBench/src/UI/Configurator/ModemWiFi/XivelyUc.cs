@@ -224,9 +224,9 @@ namespace WorkBench.UI.Configurator.ModemWiFi
             // verticalContainerList: This list must contain all the controls that will be placed in the window.
             //      The order of the list is how the controls will be positioned from the top of the window.
             var verticalContainerList = new List<Control>();
+            verticalContainerList.Add( pnlContainer_XivelyTitle );
             verticalContainerList.Add( pnlContainer_UpdateInterval );
             verticalContainerList.Add( mqttStatusUC );
-            verticalContainerList.Add( pnlContainer_XivelyTitle );
 
             int startingX = 0;
             int startingY = 0;
