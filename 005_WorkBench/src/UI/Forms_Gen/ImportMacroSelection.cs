@@ -34,6 +34,7 @@ namespace WorkBench.UI.Forms_Gen {
             customMacroExpFileNameCopy = importingConfig.customMacroExpFileName;
 
             SetupMacroSelection();
+            EnableOrDisableRadioButtons();
         }
 
         void SetupMacroSelection() {
