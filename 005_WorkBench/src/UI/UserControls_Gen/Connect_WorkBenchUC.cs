@@ -195,6 +195,7 @@ namespace WorkBench.UI.UserControls_Gen {
             Image tabs = Image.FromFile(Solnonix.filePath_WorkBench + "bg_Connect_Tabs.png");
             custPB_TopNavTabs.Size = tabs.Size;
             custPB_TopNavTabs.AddImage(new Bitmap(tabs), 0, 0, tabs.Width, tabs.Height, 0);
+            tabs.Dispose();
 
             int nextTabLocX = 10;
             // Draws ConType values 0, 1 and 2 in order, marking as selected the one whose integer
@@ -248,6 +249,7 @@ namespace WorkBench.UI.UserControls_Gen {
             // Advances past the tab plus a 10-pixel gap: starting at 10 with a 100-pixel tab, the
             // tab covers x 10 to 110 and the next one starts at 120.
             nextTabLocX += newTabImage.Width + 10;
+            newTabImage.Dispose();
         }
 
         /// <summary>
