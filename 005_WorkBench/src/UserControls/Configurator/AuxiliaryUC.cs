@@ -138,7 +138,7 @@ namespace WorkBench.UserControls.Configurator
                         default: cmbEngUnits_Unit.SelectedIndex = -1; break;
                     }
 
-                    switch (units[1])
+                    switch (units.Length > 1 ? units[1] : "")
                     {
                         case "sec": cmbEngUnits_Rate.SelectedIndex = 0; break;
                         case "min": cmbEngUnits_Rate.SelectedIndex = 1; break;
@@ -160,7 +160,9 @@ namespace WorkBench.UserControls.Configurator
         {
             pbAuxNum.Visible = true;
             string title_png = "title_" + selChannel + ".png";
+            Image oldImage = pbAuxNum.BackgroundImage;
             pbAuxNum.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + title_png);
+            if (oldImage != null) oldImage.Dispose();
             lblCurrentValue.Text = auxData.currentValue;
             auxData.name.SetupTextBoxValueAndMaxLength(txtName);
             cmbDecimalPoints.SelectedIndex = auxData.decimalPlaces;
