@@ -330,9 +330,9 @@ namespace WorkBench.UserControls.Configurator
             {
                 ChannelProperties chProp = listChanProperties_Sources[cmbTempCompensation.SelectedIndex - 1];
 
-                if (Config_ReadWrites.IsIMChannelDegF(cmbTempCompensation.SelectedIndex - 1))
+                int ind = Solnonix.device.GetIMdataIndexUsingChanNum(chProp.channel);
+                if (Config_ReadWrites.IsIMChannelDegF(ind))
                 {
-                    int ind = Solnonix.device.GetIMdataIndexUsingChanNum(chProp.channel);
                     if (Solnonix.device.listIMdata[ind].imType == WorkBench.DataClasses.IMtype.COND_TEMP_PROBE)
                     {
                         aData.phInputSource = (ushort)((short.Parse(chProp.channel) * 2) + 675);
@@ -340,8 +340,8 @@ namespace WorkBench.UserControls.Configurator
                     else
                         ConfigHelper.GetDataSourceRegFromChannelInfo(chProp.channel, chProp.type, ref aData.phInputSource);
 
-                    if (Solnonix.device.listIMdata[cmbTempCompensation.SelectedIndex-1].imType != IMtype.COND_TEMP_PROBE &&
-                        Solnonix.device.listIMdata[cmbTempCompensation.SelectedIndex - 1].imType != IMtype.IN_ISO)
+                    if (Solnonix.device.listIMdata[ind].imType != IMtype.COND_TEMP_PROBE &&
+                        Solnonix.device.listIMdata[ind].imType != IMtype.IN_ISO)
                     {
                         MyMessageBox.Show("Input channel must be setup to display temperature as X.X degF",
                         MyMessageBox.Icons.EXCLAMATION, MyMessageBox.Buttons.OK, false);
@@ -460,15 +460,19 @@ namespace WorkBench.UserControls.Configurator
                 rt = MyMessageBox.Show(msg, MyMessageBox.Icons.EXCLAMATION,
                 MyMessageBox.Buttons.YES_NO, false);
 
-                aData.sensorType = SensorType.RTD;
-                aData.sensorRange = SensorRange.PT1000_1dp;
+                if (rt == DialogResult.Yes)
+                {
+                  aData.sensorType = SensorType.RTD;
+                  aData.sensorRange = SensorRange.PT1000_1dp;
+                }
               }
             }
             else if (imData.imType == IMtype.COND_PH)
             {
               // Checking sensor type
               if (imData.sensorType == SensorType.V 
-                  && (imData.sensorRange == SensorRange.V_0to1 || imData.sensorRange == SensorRange.mV_0to200)
+                  && (imData.sensorRange == SensorRange.V_0to1 || imData.sensorRange == SensorRange.mV_0to200
+                      || (imData.sensorRange == SensorRange.V_0to2 && Solnonix.device.deviceType == DeviceType.H37))
                   && imData.decimalPlaces == 2)
               {
                 // good does nothing
@@ -478,9 +482,12 @@ namespace WorkBench.UserControls.Configurator
                 rt = MyMessageBox.Show(msg, MyMessageBox.Icons.EXCLAMATION,
                 MyMessageBox.Buttons.YES_NO, false);
 
-                aData.sensorType = SensorType.V;
-                aData.sensorRange = (Solnonix.device.deviceType == DeviceType.H37) ? SensorRange.V_0to2 : SensorRange.V_0to1;
-                aData.decimalPlaces = 2;
+                if (rt == DialogResult.Yes)
+                {
+                  aData.sensorType = SensorType.V;
+                  aData.sensorRange = (Solnonix.device.deviceType == DeviceType.H37) ? SensorRange.V_0to2 : SensorRange.V_0to1;
+                  aData.decimalPlaces = 2;
+                }
               }
 
             }
@@ -492,9 +499,12 @@ namespace WorkBench.UserControls.Configurator
                 rt = MyMessageBox.Show(msg, MyMessageBox.Icons.EXCLAMATION,
                 MyMessageBox.Buttons.YES_NO, false);
 
-                aData.sensorType = SensorType.V;
-                aData.sensorRange = SensorRange.mV_0to200;
-                aData.decimalPlaces = 0;
+                if (rt == DialogResult.Yes)
+                {
+                  aData.sensorType = SensorType.V;
+                  aData.sensorRange = SensorRange.mV_0to200;
+                  aData.decimalPlaces = 0;
+                }
               }
             }
 
@@ -635,7 +645,9 @@ namespace WorkBench.UserControls.Configurator
             // pnlCalibrate
             pnlCalibration_Content.Location = new Point(pnlCalibration_Content.Location.X,
               pnlCalibrate.Location.Y + pnlEditCalibration.Location.Y + 22);
+            Image oldImage = pnlEditCalibration.BackgroundImage;
             pnlEditCalibration.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "btn23_Edit_Dwn.png");
+            if (oldImage != null) oldImage.Dispose();
             Helper.InvalidateAndRefreshControl(pnlEditCalibration);
           }
         }
@@ -700,7 +712,9 @@ namespace WorkBench.UserControls.Configurator
           }
 
           pnlCalibration_Content.Visible = false;
+          Image oldImage = pnlEditCalibration.BackgroundImage;
           pnlEditCalibration.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "btn23_Edit.png");
+          if (oldImage != null) oldImage.Dispose();
           Helper.InvalidateAndRefreshControl(pnlEditCalibration);
 
           EnableOrDisableControls(false);
@@ -735,7 +749,9 @@ namespace WorkBench.UserControls.Configurator
 
         private void HideCalibrationContents()
         {
+          Image oldImage = pnlEditCalibration.BackgroundImage;
           pnlEditCalibration.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "btn23_Edit.png");
+          if (oldImage != null) oldImage.Dispose();
           pnlCalibration_Content.Visible = false;
         }
 
