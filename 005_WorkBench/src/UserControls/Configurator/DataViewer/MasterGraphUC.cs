@@ -179,7 +179,9 @@ namespace WorkBench.UserControls.Configurator.DataViewer
 
             // The image is read from disk on every toggle. Image.FromFile throws if the file is
             // missing from that folder.
+            Image oldImage = pnlShowHide.BackgroundImage;
             pnlShowHide.BackgroundImage = Image.FromFile(Solnonix.filePath_Dataviewer + filePathTile);
+            if (oldImage != null) { oldImage.Dispose(); }
 
         }
 
