@@ -489,7 +489,8 @@ namespace WorkBench.UserControls.Configurator.DataViewer
             // brings one row style and one column style with the equal shares worked out above.
             for (int xx = 0; xx < this.numChannels; xx++)
             {
-                if (this.prefTiledChannels[xx])
+                if (this.prefTiledChannels[xx] &&
+                    (this.dvSectionType != DVSectionType.CHANNELS || Solnonix.channelIsPresent[xx]))
                 {
                     this.tableLayoutPanelSubs.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, colPerc));
                     this.tableLayoutPanelSubs.RowStyles.Add(new RowStyle(SizeType.Percent, rowPerc));
