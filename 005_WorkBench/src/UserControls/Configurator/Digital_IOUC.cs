@@ -93,7 +93,7 @@ namespace WorkBench.UserControls.Configurator
             {
                 int indexModule = (int)lbl.Tag / 16;
                 int indexIO = (int)lbl.Tag % 16;
-                if (Solnonix.device.listDIOData.Count < indexModule)
+                if (Solnonix.device.listDIOData.Count <= indexModule)
                     continue;
                 DIODataClass dioData = Solnonix.device.listDIOData[indexModule];
                 lbl.BackColor = Helper.IsBitSet(indexIO, dioData.inputStatus.value) ? Color.LimeGreen : Color.White;
@@ -136,6 +136,10 @@ namespace WorkBench.UserControls.Configurator
             int colSpace = 26;
             int rowSpace = 26;
             int inputIndex = 0;
+            while (pnlStatusInputs.Controls.Count > 0)
+                pnlStatusInputs.Controls[0].Dispose();
+            foreach (Label oldLbl in inputStatusIndicatorList)
+                oldLbl.Font.Dispose();
             pnlStatusInputs.Controls.Clear();
             pnlStatusInputs.Height = Solnonix.device.listDIOData.Count * 105;
             inputStatusIndicatorList.Clear();
@@ -190,6 +194,12 @@ namespace WorkBench.UserControls.Configurator
 
             int colSpace = 26;
             int rowSpace = 26;
+            lblOutputScheme.Parent = pnlOutputScheme;
+            cmbOutputScheme.Parent = pnlOutputScheme;
+            while (pnlStatusOutputs.Controls.Count > 0)
+                pnlStatusOutputs.Controls[0].Dispose();
+            foreach (Label oldLbl in outputStatusIndicatorList)
+                oldLbl.Font.Dispose();
             pnlStatusOutputs.Controls.Clear();
             int modules = Solnonix.device.listDIOData.Count;
             pnlStatusOutputs.Height = modules * 105;
@@ -330,6 +340,7 @@ namespace WorkBench.UserControls.Configurator
             LinearGradientBrush gBrush = new LinearGradientBrush(
                 lbl.ClientRectangle, startGradientColor, endGradientColor, LinearGradientMode.Vertical);
             g.FillRectangle(gBrush, lbl.ClientRectangle);
+            gBrush.Dispose();
             if (lbl.Image != null)
                 g.DrawImage(lbl.Image, gradientRectangle);
             TextRenderer.DrawText(g, lbl.Text, lbl.Font, lbl.ClientRectangle, lbl.ForeColor);
@@ -359,7 +370,7 @@ namespace WorkBench.UserControls.Configurator
             }
             else
             {   // right click for label editing
-                bool dcsFlag = Helper.IsBitSet(indexIO, dioData.outputModuleToDCS.value | dioData.outputStatus.value);
+                bool dcsFlag = Helper.IsBitSet(indexIO, dioData.outputModuleToDCS.value);
                 string labelText = dioData.listOutputLabels[indexIO].value;
                 ChangeLabelDialog lblDlg = new ChangeLabelDialog(labelText, dcsFlag);
                 lblDlg.StartPosition = FormStartPosition.CenterParent;
