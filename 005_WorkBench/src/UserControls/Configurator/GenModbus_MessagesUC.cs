@@ -405,7 +405,7 @@ namespace WorkBench.UserControls.Configurator
                     case IMtype.PULSE:
                     case IMtype.MODBUS:
                         if (!secAtBworB.hasBeenRead)
-                            if (!secAtBworB.ReadSecondary()) return;
+                            if (!secAtBworB.ReadSecondary()) break;
                         break;
                     default:
                         maxFreeChannels--;
@@ -434,7 +434,7 @@ namespace WorkBench.UserControls.Configurator
             /* Determine the number of registers taken up by slots */
             mbData[0].numberOfHoldingInputRegistersUptoThisSlot = 0;
             mbData[0].numberOfCoilStatusRegistersUptothisSlot = 0;
-            for (int i = 1; i < 15; i++)
+            for (int i = 1; i < 16; i++)
             {
                 mbData[i].numberOfCoilStatusRegistersUptothisSlot = mbData[i - 1].numberOfCoilStatusRegistersUptothisSlot;
                 mbData[i].numberOfHoldingInputRegistersUptoThisSlot = mbData[i - 1].numberOfHoldingInputRegistersUptoThisSlot;
@@ -567,12 +567,12 @@ namespace WorkBench.UserControls.Configurator
                     {
                         case coilRegister:
                             numRegStartAddress.Minimum = 1;
-                            numRegStartAddress.Maximum = 65536;
+                            numRegStartAddress.Maximum = 65535;
                             numRegStartAddress.Value = startAddressValue;
                             break;
                         case statusRegister:
                             numRegStartAddress.Minimum = 100001;
-                            numRegStartAddress.Maximum = 165536;
+                            numRegStartAddress.Maximum = 165535;
                             numRegStartAddress.Value = startAddressValue + 100000;
                             break;
                         case inputRegister:
@@ -610,10 +610,10 @@ namespace WorkBench.UserControls.Configurator
                     cmbPort.SelectedIndex = 0;
                     break;
                 case modbusPort3:
-                    cmbPort.SelectedIndex = 1;
+                    cmbPort.SelectedIndex = cmbPort.Items.Count > 1 ? 1 : -1;
                     break;
                 case modbusTCP:
-                    cmbPort.SelectedIndex = 2;
+                    cmbPort.SelectedIndex = cmbPort.Items.Count > 2 ? 2 : -1;
                     break;
             }
             switch (altMbData.Mode)
@@ -737,7 +737,7 @@ namespace WorkBench.UserControls.Configurator
                         }
                         else
                         {
-                            SecondaryDataClass secData = DataClassHelper.GetMostRecentSecondaryData((1 + i + offset).ToString(), Solnonix.device, Solnonix.deviceAlt);
+                            SecondaryDataClass secData = DataClassHelper.GetMostRecentSecondaryData((offsetHolding - 15 + i + offset).ToString(), Solnonix.device, Solnonix.deviceAlt);
 
                             if (!secData.hasBeenRead)
                             {
@@ -782,6 +782,8 @@ namespace WorkBench.UserControls.Configurator
         private void BuildModbusMessageTable(List<ModbusMessage> modbusMessageList)
         {
             int yLoc = 0;
+            for (int c = modbusMessagesPanel.Controls.Count - 1; c >= 0; c--)
+                modbusMessagesPanel.Controls[c].Dispose();
             modbusMessagesPanel.Controls.Clear();
 
             for (int i = 0; i < modbusMessageList.Count; i++)
@@ -841,11 +843,11 @@ namespace WorkBench.UserControls.Configurator
                     break;
                 }
             }
-            if (regsUpToThisSlot <= maxFreeChannels)
+            if (startChannel < 16 || regsUpToThisSlot <= maxFreeChannels)
             {
-                for (int i = startChannel; i < 16; i++)
+                for (int i = startChannel + 1; i < 16; i++)
                 {
-                    int index = Solnonix.device.GetAltIndexOfMb_AddIfItDoesntExist((i + 1).ToString(), Solnonix.device);
+                    int index = Solnonix.deviceAlt.GetAltIndexOfMb_AddIfItDoesntExist((i + 1).ToString(), Solnonix.device);
                     GenericMbDataClass data = Solnonix.deviceAlt.listMBData[index];
                     data.registerCount.value = 0;
                 }
