@@ -160,6 +160,7 @@ namespace WorkBench.UserControls.Configurator
 
                 #region Setup
                 #region Linearization
+                pnlPrimaryLinearizationEnabled.BackgroundImage?.Dispose();
                 pnlPrimaryLinearizationEnabled.BackgroundImage = (imData.primaryLinearizationEnabled == true) ? Image.FromFile(Solnonix.filePath_Gen + "switch_On.png") : Image.FromFile(Solnonix.filePath_Gen + "switch_Off.png");
                 pnlPrimaryLinearizationEnabled.Tag = imData.primaryLinearizationEnabled;
                 #endregion
@@ -510,8 +511,9 @@ namespace WorkBench.UserControls.Configurator
                 #endregion
                 #endregion
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MyMessageBox.Show("Some settings could not be loaded: " + ex.Message, MyMessageBox.Icons.EXCLAMATION, false);
             }
         }
     }
