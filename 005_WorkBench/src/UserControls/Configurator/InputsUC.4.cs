@@ -33,7 +33,7 @@ namespace WorkBench.UserControls.Configurator {
             // Set up panels for Secondary Unit module
             List<Panel> allSecondaryPanels = new List<Panel> { pnlSecondaryTitle, pnlSecondaryName, pnlSecondaryInputMode, pnlSecondaryEngUnits_IM, pnlSecondaryEngUnits_Current,
                 pnlSecondaryEngUnits_FlowRate, pnlSecondaryDecimalPlaces, pnlSecondaryCurrentValue, pnlSecondarySensorError,
-                 pnlSecondarySensorType, pnlSecondaryInputType
+                 pnlSecondarySensorType, pnlSecondaryInputType, pnlSecondaryFlowRateInput, pnlSecondaryOffsetTrim, pnlSecondaryFilterTime, pnlSecondaryLinearization
             };
             // Set up panels for the Primary Scaling and Offset control
             List<Panel> allPrimaryScalingOffsetPanels = new List<Panel> { pnlPrimaryScalingOffset, pnlScalingOffset_PrimaryContent };
