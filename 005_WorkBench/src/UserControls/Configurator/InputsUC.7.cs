@@ -61,8 +61,12 @@ namespace WorkBench.UserControls.Configurator
             string inputButtonImage = (selectInput) ? "btn_LiveTrace_Input_Selected.png" : "btn_LiveTrace_Input.png";
             string outputButtonImage = (selectInput) ? "btn_LiveTrace_Output.png" : "btn_LiveTrace_Output_Selected.png";
 
+            Image oldInputImage = this.pnlInputGraphButton.BackgroundImage;
+            Image oldOutputImage = this.pnlOutputGraphButton.BackgroundImage;
             this.pnlInputGraphButton.BackgroundImage = Image.FromFile(WorkBench.Solnonix.filePath_ToolBox + inputButtonImage);
             this.pnlOutputGraphButton.BackgroundImage = Image.FromFile(WorkBench.Solnonix.filePath_ToolBox + outputButtonImage);
+            if (oldInputImage != null) oldInputImage.Dispose();
+            if (oldOutputImage != null) oldOutputImage.Dispose();
         }
         #endregion //end eventHandlers
 
@@ -273,7 +277,7 @@ namespace WorkBench.UserControls.Configurator
                 case SensorType.RTD:
                     {
                         this.lblSecondaryInputRange.Text = "Sensor Type";
-                        this.AddRTDTypesToComboBox();
+                        this.AddRTDTypesToSecondaryComboBox();
                         break;
                     }
                 case SensorType.NTC:
@@ -377,6 +381,33 @@ namespace WorkBench.UserControls.Configurator
             }
 
             this.mapPrimaryInputRange.AddItemsToCombobox();
+        }
+        private void AddRTDTypesToSecondaryComboBox()
+        {
+            IMDataClass im = DataClassHelper.GetMostRecentIMdata(selChannel, WorkBench.Solnonix.device, WorkBench.Solnonix.deviceAlt);
+            if (WorkBench.Solnonix.device.isMerlinSentry)
+            {
+                this.mapSecondaryInputRange.AddItem("Pt100 - 0.1 resolution", SensorRange.PT100_1dp);
+                this.mapSecondaryInputRange.AddItem("Pt1000 - 0.1 resolution", SensorRange.PT1000_1dp);
+            }
+            else if (WorkBench.Solnonix.device.isTransmitter)
+            {
+                this.mapSecondaryInputRange.AddItem("Pt100 DIN", SensorRange.PT100_1dp_DIN);
+                this.mapSecondaryInputRange.AddItem("Pt100 JIS", SensorRange.PT100_1dp_JIS);
+                this.mapSecondaryInputRange.AddItem("CU10", SensorRange.PT100_1dp_CN10);
+                this.mapSecondaryInputRange.AddItem("Pt1000 DIN", SensorRange.PT1000_1dp_DIN);
+                this.mapSecondaryInputRange.AddItem("Pt1000 JIS", SensorRange.PT1000_1dp_JIS);
+            }
+            else if (WorkBench.Solnonix.device.isZenOrZigBeeInputOrTransmitter)
+            {
+                if (im.imType == IMtype.IN_ISO)
+                {
+                    this.mapSecondaryInputRange.AddItem("Pt100 - 0.1 resolution", SensorRange.PT100_1dp);
+                    this.mapSecondaryInputRange.AddItem("Pt1000 - 0.1 resolution", SensorRange.PT1000_1dp);
+                }
+                this.mapSecondaryInputRange.AddItem("Pt100 - 0.01 resolution", SensorRange.PT100_2dp);
+                this.mapSecondaryInputRange.AddItem("Pt1000 - 0.01 resolution", SensorRange.PT1000_2dp);
+            }
         }
         private void SetupFailStateCombo(AOMode aoMode, bool isFailHigh)
         {
@@ -561,7 +592,9 @@ namespace WorkBench.UserControls.Configurator
 
             string arrowImage = (showControls) ? "icon_Arrow_Collapse.png" : "icon_Arrow_Expand.png";
 
+            Image oldArrowImage = this.pbShowHideClamping.Image;
             this.pbShowHideClamping.Image = Image.FromFile(WorkBench.Solnonix.filePath_Gen + arrowImage);
+            if (oldArrowImage != null) oldArrowImage.Dispose();
 
 
         }
