@@ -192,7 +192,7 @@ namespace WorkBench.UserControls.Configurator
             scalingOffsetUC.Location = new Point(0, 0);
             pnlScalingOffset_PrimaryContent.BringToFront();
             pnlScalingOffset_PrimaryContent.Location = new Point(pnlPrimaryScalingOffsetControls.Location.X, (pnlPrimaryScalingOffsetControls.Location.Y + pnlPrimaryScalingOffset.Location.Y + pnlPrimaryEditScaling.Location.Y) + 22);
-            pnlPrimaryEditScaling.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "btn23_Edit_Dwn.png");
+            ReplaceBackgroundImage(pnlPrimaryEditScaling, Solnonix.filePath_Gen + "btn23_Edit_Dwn.png");
             this.pnlPrimaryEditScaling.Invalidate();
             this.pnlPrimaryEditScaling.Refresh();
         }
@@ -224,7 +224,7 @@ namespace WorkBench.UserControls.Configurator
             pnlScalingOffset_SecondaryContent.BringToFront();
 
             pnlScalingOffset_SecondaryContent.Location = new Point(pnlSecondaryScalingOffsetControls.Location.X, pnlSecondaryScalingOffsetControls.Location.Y - pnlScalingOffset_SecondaryContent.Height);
-            pnlSecondaryEditScaling.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "btn23_Edit_Dwn.png");
+            ReplaceBackgroundImage(pnlSecondaryEditScaling, Solnonix.filePath_Gen + "btn23_Edit_Dwn.png");
             this.pnlSecondaryEditScaling.Invalidate();
             this.pnlSecondaryEditScaling.Refresh();
         }
@@ -279,7 +279,7 @@ namespace WorkBench.UserControls.Configurator
             }
             pnlScalingOffset_PrimaryContent.Visible = false;
 
-            pnlPrimaryEditScaling.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "btn23_Edit.png");
+            ReplaceBackgroundImage(pnlPrimaryEditScaling, Solnonix.filePath_Gen + "btn23_Edit.png");
             this.pnlPrimaryEditScaling.Invalidate();
             this.pnlPrimaryEditScaling.Refresh();
         }
@@ -320,7 +320,7 @@ namespace WorkBench.UserControls.Configurator
             }
             pnlScalingOffset_SecondaryContent.Visible = false;
 
-            pnlSecondaryEditScaling.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "btn23_Edit.png");
+            ReplaceBackgroundImage(pnlSecondaryEditScaling, Solnonix.filePath_Gen + "btn23_Edit.png");
             this.pnlSecondaryEditScaling.Invalidate();
             this.pnlSecondaryEditScaling.Refresh();
         }
@@ -371,6 +371,7 @@ namespace WorkBench.UserControls.Configurator
                 conductanceInputUC.linTableEdited();
                 ValueChanged();
             }
+            lt.Dispose();
 
             if (!isConductanceOrPh)
             {
@@ -601,32 +602,44 @@ namespace WorkBench.UserControls.Configurator
             isLoading = false;
             ValueChanged();
         }
+        private static void ReplaceBackgroundImage(Control ctrl, string path)
+        {
+            Image oldImage = ctrl.BackgroundImage;
+            ctrl.BackgroundImage = Image.FromFile(path);
+            if (oldImage != null) oldImage.Dispose();
+        }
+        private static void ReplaceImage(PictureBox pb, string path)
+        {
+            Image oldImage = pb.Image;
+            pb.Image = Image.FromFile(path);
+            if (oldImage != null) oldImage.Dispose();
+        }
         private void DPChanged_MerlinSentry(int newDP)
         {
             try
             {
                 pbDP.Tag = newDP;
-                pbDP.Image = Image.FromFile(Solnonix.filePath_ToolBox + "disp_Decimal_" + newDP + ".png");
+                ReplaceImage(pbDP, Solnonix.filePath_ToolBox + "disp_Decimal_" + newDP + ".png");
 
                 if (newDP == 3)
                 {
-                    pbDPup.Image = Image.FromFile(Solnonix.filePath_ToolBox + "disp_Decimal_Right_Inactive.png");
+                    ReplaceImage(pbDPup, Solnonix.filePath_ToolBox + "disp_Decimal_Right_Inactive.png");
                     pbDPup.Enabled = false;
                 }
                 else
                 {
-                    pbDPup.Image = Image.FromFile(Solnonix.filePath_ToolBox + "disp_Decimal_Right.png");
+                    ReplaceImage(pbDPup, Solnonix.filePath_ToolBox + "disp_Decimal_Right.png");
                     pbDPup.Enabled = true;
                 }
 
                 if (newDP == 0)
                 {
-                    pbDPdown.Image = Image.FromFile(Solnonix.filePath_ToolBox + "disp_Decimal_Left_Inactive.png");
+                    ReplaceImage(pbDPdown, Solnonix.filePath_ToolBox + "disp_Decimal_Left_Inactive.png");
                     pbDPdown.Enabled = false;
                 }
                 else
                 {
-                    pbDPdown.Image = Image.FromFile(Solnonix.filePath_ToolBox + "disp_Decimal_Left.png");
+                    ReplaceImage(pbDPdown, Solnonix.filePath_ToolBox + "disp_Decimal_Left.png");
                     pbDPdown.Enabled = true;
                 }
             }

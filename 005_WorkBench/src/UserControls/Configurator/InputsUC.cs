@@ -118,7 +118,8 @@ namespace WorkBench.UserControls.Configurator
 			zgcInput.Visible = zgcOutput.Visible = false;
 
             pnlLiveTraceControlsContainer.BackColor = pnlOutputGraph.BackColor = Color.FromArgb(245, 245, 245);
-            pnlPrimaryEditScaling.BackgroundImage = pnlSecondaryEditScaling.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "btn23_Edit.png");
+            pnlPrimaryEditScaling.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "btn23_Edit.png");
+            pnlSecondaryEditScaling.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "btn23_Edit.png");
 		}
 
 		public void SetValueFont(Font font, Color color)
