@@ -114,7 +114,11 @@ namespace WorkBench.UserControls.Configurator
             Panel panel = (Panel)sender;
             
             if (panel != null)
+            {
+                Image oldImage = panel.BackgroundImage;
                 panel.BackgroundImage = ((bool)panel.Tag ? Image.FromFile(Solnonix.filePath_Gen + "switch_Off.png") : Image.FromFile(Solnonix.filePath_Gen + "switch_On.png"));
+                if (oldImage != null) oldImage.Dispose();
+            }
             
             // Tag is flipped only after the image has been chosen from its old value.
             panel.Tag = !(bool)panel.Tag;
@@ -294,7 +298,9 @@ namespace WorkBench.UserControls.Configurator
             ValueChanged();
 
             // button has been clicked, need to swap image
+            Image oldSwitchImage = pnlSwitch.BackgroundImage;
             pnlSwitch.BackgroundImage = (pnlSwitch.Tag.ToString() == "1" ? Image.FromFile(Solnonix.filePath_Gen + "switch_Off.png") : Image.FromFile(Solnonix.filePath_Gen + "switch_On.png"));
+            if (oldSwitchImage != null) oldSwitchImage.Dispose();
             // update tag
             pnlSwitch.Tag = (pnlSwitch.Tag.ToString() == "1" ? "0" : "1");
         }
