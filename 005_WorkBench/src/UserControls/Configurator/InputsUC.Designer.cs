@@ -545,7 +545,7 @@ namespace WorkBench.UserControls.Configurator
 			// 
 			this.numInFull_Output.Location = new Point(90, 3);
 			this.numInFull_Output.Maximum = new decimal(new int[] {
-            21,
+            100,
             0,
             0,
             0});
