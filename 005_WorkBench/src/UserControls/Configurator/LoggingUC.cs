@@ -266,7 +266,7 @@ namespace WorkBench.UserControls.Configurator {
                 // shown as 1 h 0 min 5 s.
                 decimal logRateSeconds = (decimal)(device.logInterval.value / 10);
                 TimeSpan ts = TimeSpan.FromSeconds((double)logRateSeconds);
-                numHours.Value = ts.Hours;
+                numHours.Value = (int)ts.TotalHours;
                 numMinutes.Value = ts.Minutes;
                 numSeconds.Value = ts.Seconds;
 
@@ -306,6 +306,7 @@ namespace WorkBench.UserControls.Configurator {
                     // example, 90 shows as 01:30.
                     DateTime nowTime = DateTime.Now;
                     DateTime midnightYesterday = new DateTime(nowTime.Year, nowTime.Month, nowTime.Day);
+                    dtpUpdateTime.MaxDate = DateTimePicker.MaximumDateTime;
                     dtpUpdateTime.MinDate = midnightYesterday;
                     dtpUpdateTime.MaxDate = midnightYesterday + new TimeSpan(23, 59, 59);
                     ushort[] buffer = new ushort[1];
@@ -633,6 +634,8 @@ namespace WorkBench.UserControls.Configurator {
             listLogged_InfoWithGroupFlagAndPnlRef.Clear();
             listUnlogged_InfoWithGroupFlagAndPnlRef.Clear();
 
+            DisposeRows(pnlLoggedChannels);
+            DisposeRows(pnlUnloggedChannels);
             pnlLoggedChannels.Controls.Clear();
             pnlUnloggedChannels.Controls.Clear();
 
@@ -658,6 +661,17 @@ namespace WorkBench.UserControls.Configurator {
             LoadListIntoMasterPanel(true, listLogged, ref pnlLoggedChannels);
             LoadListIntoMasterPanel(false, listUnlogged, ref pnlUnloggedChannels);
             UpdateLogCounts();
+        }
+
+        /// <summary>
+        /// Disposes every row panel in the container, along with fonts set on its own labels.
+        /// </summary>
+        private void DisposeRows(Panel pnlContainer) {
+            foreach (Control row in pnlContainer.Controls.Cast<Control>().ToList()) {
+                List<Font> fonts = row.Controls.Cast<Control>().Select(c => c.Font).Where(f => !ReferenceEquals(f, row.Font)).ToList();
+                row.Dispose();
+                fonts.ForEach(f => f.Dispose());
+            }
         }
 
         /// <summary>
@@ -805,7 +819,13 @@ namespace WorkBench.UserControls.Configurator {
                 img += "_Inactive";
             img += ".png";
 
-            pnl.BackgroundImage = Image.FromFile(Solnonix.filePath_WorkBench + img);
+            Image oldImage = pnl.BackgroundImage;
+            using (Image fileImage = Image.FromFile(Solnonix.filePath_WorkBench + img)) {
+                pnl.BackgroundImage = new Bitmap(fileImage);
+            }
+            if (oldImage != null) {
+                oldImage.Dispose();
+            }
             pnl.Enabled = enable;
         }
 
@@ -1321,6 +1341,10 @@ namespace WorkBench.UserControls.Configurator {
         protected override void Dispose(bool disposing) {
             if (disposing && (components != null)) {
                 components.Dispose();
+            }
+            if (disposing) {
+                timerTimeUpdate.Stop();
+                timerTimeUpdate.Dispose();
             }
             base.Dispose(disposing);
         }
