@@ -233,6 +233,7 @@ namespace WorkBench.UserControls.Configurator
             {
                 txtCustomMacro.Text = ofd.FileName;
             }
+            ofd.Dispose();
             applyCustomVisible = true;
 
             ScrollToDiv_CustomMacro.Invoke(this, new EventArgs());
