@@ -186,7 +186,9 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
                     arrpnlSP[i].Tag = "0"; //Store state of SP button
                 }
                 filename += ".png";
+                var oldImage = arrpnlSP[i].BackgroundImage;
                 arrpnlSP[i].BackgroundImage = Image.FromFile(Solnonix.filePath_ModemWiFiGen + filename);
+                oldImage?.Dispose();
             }
         }
 
@@ -264,7 +266,9 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
                         filename += "_Selected";
                     }
                     filename += ".png";
+                    var oldImage = arrpnlSP[i].BackgroundImage;
                     arrpnlSP[i].BackgroundImage = Image.FromFile(Solnonix.filePath_ModemWiFiGen + filename);
+                    oldImage?.Dispose();
                     break;
                 }
             }
