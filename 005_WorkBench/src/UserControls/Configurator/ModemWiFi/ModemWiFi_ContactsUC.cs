@@ -163,12 +163,12 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
 
                     if (Helper.IsBitSet(i, Solnonix.device.modemData.smsEnabledFlags.value))
                     {
-                        arrRef_ActiveSMS[i].BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "switch_On.png");
+                        SetSwitchImage(arrRef_ActiveSMS[i], "switch_On.png");
                         arrRef_ActiveSMS[i].Tag = "1";
                     }
                     else
                     {
-                        arrRef_ActiveSMS[i].BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "switch_Off.png");
+                        SetSwitchImage(arrRef_ActiveSMS[i], "switch_Off.png");
                         arrRef_ActiveSMS[i].Tag = "0";
                     }
                 }
@@ -194,12 +194,12 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
 
                     if (Helper.IsBitSet(i, plugin.emailEnabledFlags.value))
                     {
-                        arrRef_ActiveEmail[i].BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "switch_On.png");
+                        SetSwitchImage(arrRef_ActiveEmail[i], "switch_On.png");
                         arrRef_ActiveEmail[i].Tag = "1";
                     }
                     else
                     {
-                        arrRef_ActiveEmail[i].BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "switch_Off.png");
+                        SetSwitchImage(arrRef_ActiveEmail[i], "switch_Off.png");
                         arrRef_ActiveEmail[i].Tag = "0";
                     }
                 }
@@ -296,15 +296,25 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
 
             if (pnl.Tag.ToString() == "1")
             {
-                pnl.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "switch_Off.png");
+                SetSwitchImage(pnl, "switch_Off.png");
                 pnl.Tag = "0";
             }
             else
             {
-                pnl.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "switch_On.png");
+                SetSwitchImage(pnl, "switch_On.png");
                 pnl.Tag = "1";
             }
             ValueChanged();
+        }
+
+
+
+        private void SetSwitchImage(Panel pnl, string fileName)
+        {
+            Image old = pnl.BackgroundImage;
+            pnl.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + fileName);
+            if (old != null)
+                old.Dispose();
         }
 
 
