@@ -29,6 +29,7 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
                 return false;
             if (!Solnonix.isSimMode && !deviceConfig.hasBeenRead && !deviceConfig.ReadAllProperties()) return false;   // not read yet (also after an Apply): read from the device
 
+            Image oldSwitchImage = pnlEnableDynDNS.BackgroundImage;
             if (deviceConfig.dynDNSEnabled)
             {
                 pnlEnableDynDNS.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "switch_On.png");
@@ -39,6 +40,9 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
                 pnlEnableDynDNS.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "switch_Off.png");
                 pnlEnableDynDNS.Tag = "0";
             }
+
+            if (oldSwitchImage != null)
+                oldSwitchImage.Dispose();
 
             if (deviceConfig.dynDNSServiceProv.value == dynMatchDomain || deviceConfig.dynDNSServiceProv.value == dynMatchIP)
                 cmbDynDNS_ServiceProv.SelectedIndex = 0;
@@ -83,6 +87,7 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
 
         private void pnlEnableDynDNS_MouseClick(object sender, MouseEventArgs e)
         {
+            Image oldSwitchImage = pnlEnableDynDNS.BackgroundImage;
             if (pnlEnableDynDNS.Tag.ToString() == "1")
             {
                 pnlEnableDynDNS.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "switch_Off.png");
@@ -93,6 +98,8 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
                 pnlEnableDynDNS.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "switch_On.png");
                 pnlEnableDynDNS.Tag = "1";
             }
+            if (oldSwitchImage != null)
+                oldSwitchImage.Dispose();
             this.ValueChanged();
         }
 
