@@ -122,8 +122,9 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
                 TimeSpan timeSpan = new TimeSpan(0, pb.serverUpdateTime.value, 0);
                 DateTime dt = DateTime.Now;
                 DateTime day = new DateTime(dt.Year, dt.Month, dt.Day);
-                dtpUpdateTime.MinDate = day;
+                dtpUpdateTime.MinDate = DateTimePicker.MinimumDateTime;
                 dtpUpdateTime.MaxDate = day + new TimeSpan(23, 59, 59);
+                dtpUpdateTime.MinDate = day;
                 dtpUpdateTime.Value = day + timeSpan;
 
                 cmbSecurity.SelectedIndex = (int)pb.security.value;
@@ -141,9 +142,10 @@ namespace WorkBench.UserControls.Configurator.ModemWiFi
 
                 SetupPanels();
             }
-            catch (Exception)
+            catch (Exception ex)
             {
-
+                err = ex.Message;
+                return false;
             }
             return true;
         }
