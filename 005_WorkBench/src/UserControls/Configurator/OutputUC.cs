@@ -93,7 +93,11 @@ namespace WorkBench.UserControls.Configurator
                     // Input 1 (chan 0) reads register 8320, and input 16 (chan 15) reads 8335.
                     int Reg_ = (Chan_) + 8319;   //for Input 1, RR address = 8320, etc
                     ushort[] iPacket = null;
-                    if (!Define.ModbusMaster.TcpRtuWrap.ReadRegisterBlock(ref iPacket, Reg_, 1)) return false;
+                    if (!Define.ModbusMaster.TcpRtuWrap.ReadRegisterBlock(ref iPacket, Reg_, 1))
+                    {
+                        Solnonix.device.UndoBridge(was485);
+                        return false;
+                    }
                     // Only the low byte of the register is kept as the decimal-place count.
                     fieldDP[chan] = (int)(iPacket[0] & 0x00FF);
                 }
@@ -124,7 +128,15 @@ namespace WorkBench.UserControls.Configurator
 
             // Get UI
             decimal deScalar = 0, deOffset = 0;
-            GetScalingOffset(ref deScalar, ref deOffset);
+            try
+            {
+                GetScalingOffset(ref deScalar, ref deOffset);
+            }
+            catch (DivideByZeroException)
+            {
+                err = "The 4 mA and 20 mA input values must be different.";
+                return false;
+            }
             chData.scalar = (float)deScalar;
             // The cast truncates any fraction, though GetScalingOffset already rounds the offset
             // up.
