@@ -189,7 +189,10 @@ namespace WorkBench.UserControls.Configurator
 			// own size.
 			Image imgStatusIcon = Image.FromFile(Solnonix.filePath_WorkBench + img);
 			pnlStatusIcon.Size = imgStatusIcon.Size;
+			Image oldStatusIcon = pnlStatusIcon.BackgroundImage;
 			pnlStatusIcon.BackgroundImage = imgStatusIcon;
+			if (oldStatusIcon != null)
+				oldStatusIcon.Dispose();
 
 			if (dev.errorStatus > 0)
 			{
@@ -524,7 +527,10 @@ namespace WorkBench.UserControls.Configurator
 			string imgFile = isLocked ? imgUnlockBtn : imgLockBtn;
 			Image imgLock = Image.FromFile(Solnonix.filePath_WorkBench + imgFile);
 			pnlLockUnlock.Size = imgLock.Size;
+			Image oldLockImage = pnlLockUnlock.BackgroundImage;
 			pnlLockUnlock.BackgroundImage = imgLock;
+			if (oldLockImage != null)
+				oldLockImage.Dispose();
 
 			// Lock/Unlock action buttons
 			pnlEditPass.Visible = isLocked;
@@ -604,7 +610,9 @@ namespace WorkBench.UserControls.Configurator
 				if (Solnonix.device.baseMacroRawString != importDev.baseMacroRawString || (importDev.customMacroExpFileName != "" && !importDev.customMacroExpFileName.Contains(Solnonix.device.customMacroRawString)))
 				{
 					ImportMacroSelection importMacSel = new ImportMacroSelection(importDev);
-					if (importMacSel.ShowDialog() != DialogResult.OK)
+					DialogResult importResult = importMacSel.ShowDialog();
+					importMacSel.Dispose();
+					if (importResult != DialogResult.OK)
 						return;
 				}
 				else
@@ -722,7 +730,7 @@ namespace WorkBench.UserControls.Configurator
 						$"If you click 'Yes' then you will need to re-install your custom macro and any associated configuration";
 			}
 
-			if (msg != "" && DialogResult.Yes == MyMessageBox.Show(msg + 
+			if (DialogResult.Yes == MyMessageBox.Show(msg + 
 				"\nAre you sure you wish to continue?", MyMessageBox.Icons.EXCLAMATION, MyMessageBox.Buttons.YES_NO, true))
 			{
 				Solnonix.isUpdateOnly = true;
@@ -738,6 +746,7 @@ namespace WorkBench.UserControls.Configurator
 		{
 			ErrorLogs errLogs = new ErrorLogs(Solnonix.device.deviceErrors);
 			errLogs.ShowDialog();
+			errLogs.Dispose();
 		}
 
 		private void btnErrorRecover_Click(object sender, EventArgs e)
@@ -758,6 +767,7 @@ namespace WorkBench.UserControls.Configurator
 			{
 				TimeZoneForm timeZoneForm = new TimeZoneForm((MainUC)this.Parent.Parent);
 				timeZoneForm.ShowDialog();
+				timeZoneForm.Dispose();
 			}
 			Solnonix.device.CheckDeviceErrors();			
 			Solnonix.deviceAlt = new Device(Solnonix.device, false, false);			
