@@ -118,13 +118,13 @@ namespace WorkBench.UserControls.Configurator
 
 				this.Cursor = Cursors.WaitCursor;
 				string[] arrAllLines = File.ReadAllLines(fileName);
-				// A fresh list replaces the previous one before parsing, so registers from an
-				// older file never mix in.
-				listRegInfo = new List<DataClasses.RegInfo>();
+				// A fresh list is parsed and replaces the previous one only once its registers are
+				// read, so registers from an older file never mix in.
+				List<DataClasses.RegInfo> newRegInfo = new List<DataClasses.RegInfo>();
 				if (fileType == FileType.A51)
-					ProcessFile_A51(arrAllLines, ref listRegInfo);
+					ProcessFile_A51(arrAllLines, ref newRegInfo);
 				else
-					ProcessFile_Txt(arrAllLines, ref listRegInfo);
+					ProcessFile_Txt(arrAllLines, ref newRegInfo);
 
 				// Comms are paused before PopulateDataTable issues one Modbus read per register.
 				ToggleCommunication(false);
@@ -133,8 +133,9 @@ namespace WorkBench.UserControls.Configurator
 
 				DataTable dtMain = null;
 				// On a failed read the existing tabs and grid are left as they were.
-				if (PopulateDataTable(listRegInfo, ref dtMain))
+				if (PopulateDataTable(newRegInfo, ref dtMain))
 				{
+					listRegInfo = newRegInfo;
 					// The designer page is replaced by a single page that holds dgvPopMain, filled
 					// to its size.
 					tabCtrlPopulate.TabPages.Clear();
@@ -142,6 +143,8 @@ namespace WorkBench.UserControls.Configurator
 					tabCtrlPopulate.TabPages[0].Controls.Add(dgvPopMain);
 					dgvPopMain.Dock = DockStyle.Fill;
 					dgvPopMain.DataSource = dtMain;
+					foreach (DataGridViewColumn col in dgvPopMain.Columns)
+						col.SortMode = DataGridViewColumnSortMode.NotSortable;
 				}
 				else
 				{
@@ -469,8 +472,8 @@ namespace WorkBench.UserControls.Configurator
 				return;
 			}
 
-			// The header row has index -1 and has no register behind it.
-			if (rowIndex < 0)
+			// The header row (index -1) and the new-row placeholder have no register behind them.
+			if (rowIndex < 0 || rowIndex >= listRegInfo.Count)
 				return;
 
 			RegInfo regInfo_Clone = listRegInfo[rowIndex];
@@ -518,7 +521,7 @@ namespace WorkBench.UserControls.Configurator
 					modbusBlock = MyConvert.Float_to_TwoU16s(Convert.ToSingle(value));
 					break;
 			}
-			if (TcpRtuWrap.WriteRegisterBlock(regInfo_Clone.regAddress, modbusBlock.Length, modbusBlock) == false)
+			if (modbusBlock == null || TcpRtuWrap.WriteRegisterBlock(regInfo_Clone.regAddress, modbusBlock.Length, modbusBlock) == false)
 			{
 				MyMessageBox.Show("Error writing value", MyMessageBox.Icons.CROSS);
 			}
