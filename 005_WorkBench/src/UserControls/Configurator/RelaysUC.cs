@@ -152,13 +152,14 @@ namespace WorkBench.UserControls.Configurator
                 }
                 else if (relayData.RelaySourceMappedToSetpointMask())
                 {
-                    // The offset from relaySource_SP_ORs_Start picks the mask word in
-                    // Solnonix.device; bit i of that word marks setpoint i+1, matching the
-                    // Helper.SetBit call in SaveUI.
+                    // The offset from relaySource_SP_ORs_Start picks the mask word in the
+                    // copy that holds relayData; bit i of that word marks setpoint i+1, matching
+                    // the Helper.SetBit call in SaveUI.
                     int orState = relayData.dataSource.value - RegMap_Zen16.relaySource_SP_ORs_Start;
+                    var maskSource = Solnonix.deviceAlt.listRelayData.Contains(relayData) ? Solnonix.deviceAlt : Solnonix.device;
                     for (int i = 0; i < 16; i++) 
                     { 
-                        selSPs[i] = Helper.IsBitSet(i, Solnonix.device.arrusSetpointLogicalORs[orState]); 
+                        selSPs[i] = Helper.IsBitSet(i, maskSource.arrusSetpointLogicalORs[orState]); 
                     }
                 }
                 UpdateRelaySetpointImages(selSPs);
@@ -285,10 +286,8 @@ namespace WorkBench.UserControls.Configurator
                     if (relayData.RelaySourceMappedToSetpointMask())
                     {
                         // A relay already mapped to a mask keeps the register recorded in
-                        // Solnonix.device rather than taking another free one.
-                        int currentRelayDataIndex = Solnonix.device.GetRelayDataIndexUsingChannelString(this.selChannel);
-                        WorkBench.DataClasses.RelayDataClass rDataClass_Current = Solnonix.device.listRelayData[currentRelayDataIndex];
-                        setpointRegisterUsed = rDataClass_Current.dataSource.value;
+                        // its edited copy rather than taking another free one.
+                        setpointRegisterUsed = relayData.dataSource.value;
                     }
                     else { setpointRegisterUsed = Solnonix.device.GetTheFirstFreeSetpointMaskRegister(); }
 
