@@ -314,15 +314,20 @@ namespace WorkBench.UserControls.Configurator.RemoteIO
             }
 
             statusPic = statusPic + ".png";
+            System.Drawing.Image oldLinkStatusImage = pnlLinkStatus.BackgroundImage;
 
             pnlLinkStatus.BackgroundImage = System.Drawing.Image.FromFile(Solnonix.filePath_RemoteIO + statusPic);            
 
             if (statusIcon != "")
             {
+                System.Drawing.Image oldStatusIcon = pnlStatusIcon.BackgroundImage;
                 pnlStatusIcon.BackgroundImage = System.Drawing.Image.FromFile(Solnonix.filePath_WorkBench + statusIcon);
+                if (oldStatusIcon != null) oldStatusIcon.Dispose();
                 lblStatusDesc.Text = statusDesc;
                 pnlStatusDesc.Size = new System.Drawing.Size(pnlStatusDesc.Width, lblStatusDesc.Height + 14);
             }
+
+            if (oldLinkStatusImage != null) oldLinkStatusImage.Dispose();
 
             SetupStatusAndConfigureLinkButtonPositions();
         }
