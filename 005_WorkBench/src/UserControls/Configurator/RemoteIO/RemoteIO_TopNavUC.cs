@@ -42,6 +42,8 @@ namespace WorkBench.UserControls.Configurator.RemoteIO
         {
 			// Both panels are reloaded from image files on every call, so exactly one shows its
 			// selected image; any other RemoteIOTab value leaves both unchanged.
+			Image oldSetup = pnl_IOSetup.BackgroundImage;
+			Image oldStatus = pnl_IOStatus.BackgroundImage;
 			if (tab == RemoteIOTab.SETUP)
 			{
 				pnl_IOSetup.BackgroundImage = Image.FromFile(Solnonix.filePath_RemoteIO + "subTab_RemIO_IOSet_Selected.png");
@@ -52,6 +54,10 @@ namespace WorkBench.UserControls.Configurator.RemoteIO
 				pnl_IOSetup.BackgroundImage = Image.FromFile(Solnonix.filePath_RemoteIO + "subTab_RemIO_IOSet.png");
                 pnl_IOStatus.BackgroundImage = Image.FromFile(Solnonix.filePath_RemoteIO + "subTab_RemIO_IOStat_Selected.png");
             }
+			if (oldSetup != null && oldSetup != pnl_IOSetup.BackgroundImage)
+				oldSetup.Dispose();
+			if (oldStatus != null && oldStatus != pnl_IOStatus.BackgroundImage)
+				oldStatus.Dispose();
         }
 	}
 }
