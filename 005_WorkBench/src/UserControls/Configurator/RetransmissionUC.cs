@@ -288,7 +288,10 @@ namespace WorkBench.UserControls.Configurator
             string pic = "title_" + selChannel + ".png";
             // The picture is loaded from a file named after the channel, for example "title_A.png"
             // for channel A. Image.FromFile throws if that file is missing.
+            Image oldImage = pbChannel.BackgroundImage;
             pbChannel.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + pic);
+            if (oldImage != null)
+                oldImage.Dispose();
 
             
             lblCurrentOutput.Text = "";
@@ -456,6 +459,7 @@ namespace WorkBench.UserControls.Configurator
         void SetupPanelsAO()
         {
             AODataClass aoData = DataClassHelper.GetMostRecentAOData(selChannel, Solnonix.device, Solnonix.deviceAlt);
+            bool aoIsModule = aoData != null && aoData.isModule;
 
             // yPos starts at 20 and is advanced by AddPanelToUI_Vertical as each panel is placed.
             // panelWidth and x are passed straight through to it.
@@ -484,7 +488,7 @@ namespace WorkBench.UserControls.Configurator
             List<Panel> listVisiblePanels = new List<Panel>();
 
             // Global
-            if (!aoData.isModule)
+            if (!aoIsModule)
             {
                 // The global mode panel and the multiplexer warning appear only for onboard
                 // outputs, because module outputs skip the shared mode.
@@ -503,12 +507,12 @@ namespace WorkBench.UserControls.Configurator
 
             // Module outputs always show the source picker, while onboard outputs show it only in
             // fixed-input mode. Only onboard SCADA mode shows the register panel.
-            if (aoData.isModule || cmbAOmode.SelectedIndex == itemInd_FixedInput)
+            if (aoIsModule || cmbAOmode.SelectedIndex == itemInd_FixedInput)
             {
                 listVisiblePanels.Add(pnlInputSource);
             }
 
-            if (!aoData.isModule && cmbAOmode.SelectedIndex == itemInd_SCADA)
+            if (!aoIsModule && cmbAOmode.SelectedIndex == itemInd_SCADA)
             {
                 listVisiblePanels.Add(pnlSCADAsource);
             }
