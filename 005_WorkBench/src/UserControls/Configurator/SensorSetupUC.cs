@@ -282,6 +282,7 @@ namespace WorkBench.UserControls.Configurator
                 {
                     string failureMessage = isReseting ? "Error writing reset register. Please try again." : "Error scaning Modbus network. Please try again.";
                     MyMessageBox.Show(failureMessage, MyMessageBox.Icons.CROSS, MyMessageBox.Buttons.OK, false);
+                    sensorsConfigs = oldSensorsConfigs;
                     pBarScan.Value = 0;
                     Cursor.Current = Cursors.Default;
 
@@ -294,6 +295,7 @@ namespace WorkBench.UserControls.Configurator
 
                 if (!ScanProgress())
                 {
+                    sensorsConfigs = oldSensorsConfigs;
                     pBarScan.Value = 0;
                     Cursor.Current = Cursors.Default;
 
@@ -320,6 +322,10 @@ namespace WorkBench.UserControls.Configurator
                     if (!sdc.ReadSensor())
                     {
                         sdc.hasBeenRead = false;
+                        sensorsConfigs = oldSensorsConfigs;
+                        pBarScan.Value = 0;
+                        Cursor.Current = Cursors.Default;
+                        SetupPanels();
                         return false;
                     }
                 }
@@ -484,6 +490,7 @@ namespace WorkBench.UserControls.Configurator
             int NoOfSensors = sensorsConfigs.Count;
             pnlConfig.Size = new Size(panelWidth, initialPannelHeight + (NoOfSensors - 1) * 25);
             tblPnlConfig.Size = new Size(panelWidth - 12, initialPannelHeight + (NoOfSensors - 1) * 25 - 38);
+            DisposeControls(tblPnlConfig.Controls);
             tblPnlConfig.Controls.Clear();
             tblPnlConfig.RowStyles.Clear();
             tblPnlConfig.ColumnStyles.Clear();
@@ -530,6 +537,21 @@ namespace WorkBench.UserControls.Configurator
                 ((ComboBox)tblPnlConfig.Controls[cmbTblOptionString + i.ToString()]).SelectedIndexChanged += new System.EventHandler(CmbOption_Changed);
                 ((ComboBox)tblPnlConfig.Controls[cmbTblOptionString + i.ToString()]).Click += new System.EventHandler(CmbOption_Clicked);
             } //For (rows)
+        }
+
+        private void DisposeControls(Control.ControlCollection controls)
+        {
+            for (int i = controls.Count - 1; i >= 0; i--)
+            {
+                Control control = controls[i];
+                DisposeControls(control.Controls);
+                Image image = control.BackgroundImage;
+                control.Dispose();
+                if (image != null)
+                {
+                    image.Dispose();
+                }
+            }
         }
 
         private Label CreateLabel(string text, string name)
