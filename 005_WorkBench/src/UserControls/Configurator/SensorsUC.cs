@@ -111,7 +111,7 @@ namespace WorkBench.UserControls.Configurator
             var correctData = true;
             foreach (var dataClass in Solnonix.device.listSensorData)
             {
-                correctData = dataClass.hasBeenRead;
+                correctData = correctData && dataClass.hasBeenRead;
                 if (!dataClass.hasBeenRead)
                 {
                     if (Solnonix.isSimMode) dataClass.AssignSimulationValues();
@@ -152,7 +152,9 @@ namespace WorkBench.UserControls.Configurator
             //Title Displaying
             pbSensorNum.Visible = true;
             var num = "title_" + selChannel + ".png";
+            var oldSensorNumImage = pbSensorNum.BackgroundImage;
             pbSensorNum.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + num);
+            if (oldSensorNumImage != null) oldSensorNumImage.Dispose();
 
             //Name Section
             txtName_Sensor.Text = data.name.value;
@@ -165,7 +167,7 @@ namespace WorkBench.UserControls.Configurator
             cmbTempScale.SelectedIndex = (int) data.temperatureScale;
 
             //VOC Update Rate
-            cmbVocUpdateRate.SelectedIndex = data.vocUpdateRate >= 4 ? -1 : data.vocUpdateRate;
+            cmbVocUpdateRate.SelectedIndex = data.vocUpdateRate >= cmbVocUpdateRate.Items.Count ? -1 : data.vocUpdateRate;
 
 
             txtName_Temp.Text = data.GetName_AuxAndSecondary(data.temperatureSource);
@@ -306,7 +308,8 @@ namespace WorkBench.UserControls.Configurator
             SensorDataClass.SetAltUnitAndDp_AuxAndSecondary(altSensor.temperatureScale == TemperatureScale.degC ? "degC" : "degF", 1, altSensor.temperatureSource);
 
             
-            altSensor.vocUpdateRate = (ushort) cmbVocUpdateRate.SelectedIndex;
+            if (cmbVocUpdateRate.SelectedIndex >= 0)
+                altSensor.vocUpdateRate = (ushort) cmbVocUpdateRate.SelectedIndex;
             altSensor.name.value = txtName_Sensor.Text;
             SensorDataClass.SetAltName_AuxAndSecondary(txtName_Temp.Text, altSensor.temperatureSource);
             SensorDataClass.SetAltName_AuxAndSecondary(txtNameRelativeHumidity.Text, altSensor.humiditySource);
