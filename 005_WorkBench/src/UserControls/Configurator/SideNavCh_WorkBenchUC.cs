@@ -323,9 +323,9 @@ namespace WorkBench.UserControls.Configurator
                 // The state panel is sized to the icon it will show: the mode icon for TEMP,
                 // otherwise the active LED image.
                 if (tab == Tab.TEMP)
-                    snc.pnlState.Size = Image.FromFile(Solnonix.filePath_WorkBench + GetModeIcon(Solnonix.device.listTCData[x].mode)).Size;
+                    using (Image sizeImg = Image.FromFile(Solnonix.filePath_WorkBench + GetModeIcon(Solnonix.device.listTCData[x].mode))) snc.pnlState.Size = sizeImg.Size;
                 else
-                    snc.pnlState.Size = Image.FromFile(Solnonix.filePath_WorkBench + GetStatefulImage(true)).Size;
+                    using (Image sizeImg = Image.FromFile(Solnonix.filePath_WorkBench + GetStatefulImage(true))) snc.pnlState.Size = sizeImg.Size;
 
                 snc.pnlBg.BackgroundImageLayout = ImageLayout.Center;
                 snc.pnlBg.BackgroundImage = Image.FromFile(Solnonix.filePath_WorkBench + bgImg);
@@ -499,8 +499,8 @@ namespace WorkBench.UserControls.Configurator
 
         /// <summary>
         /// Outside MODBUS every channel is clickable. For MODBUS, with channel numbers starting at
-        /// 1, a channel with registers is active. An empty channel is active only when the channel
-        /// before it has registers and the running total is not 30, which is the add-new slot. With
+        /// 1, a channel with registers is active. An empty channel is active only when it is channel 1
+        /// or the channel before it has registers, and the running total is not 30: the add-new slot. With
         /// counts 4, 10, 0, 0, channel 3 is active and channel 4 is not.
         /// </summary>
         private bool IsBtnActive(string channel)
@@ -511,7 +511,7 @@ namespace WorkBench.UserControls.Configurator
 
                 if (Solnonix.device.listMBData[ch - 1].registerCount.value == 0)
                 {
-                    if (ch - 1 - 1 >= 0 && Solnonix.device.listMBData[ch - 1 - 1].registerCount.value != 0)
+                    if (ch - 1 - 1 < 0 || Solnonix.device.listMBData[ch - 1 - 1].registerCount.value != 0)
                     {
                         if (GetTotalRegisterCountModbusMaster() != 30)
                         {
@@ -749,7 +749,7 @@ namespace WorkBench.UserControls.Configurator
                 // again until the name changes.
                 if (currSNC.pnlButton.Tag == null || currSNC.pnlButton.Tag.ToString() != x.ToString() + ":" + backgroundImage)
                 {
-                    try { currSNC.pnlButton.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + backgroundImage); }
+                    try { Image oldImg = currSNC.pnlButton.BackgroundImage; currSNC.pnlButton.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + backgroundImage); oldImg?.Dispose(); }
                     catch (Exception) { }
 
                     currSNC.pnlButton.Tag = x.ToString() + ":" + backgroundImage;
@@ -800,7 +800,9 @@ namespace WorkBench.UserControls.Configurator
                             tcd.currentState = arrState[x] == InputState.NORMAL ? tcd.currentState : channelState.ALARM;
 
                             string modeIcon = GetModeIcon(tcd.mode);
+                            Image oldIcon = currSNC.pnlState.BackgroundImage;
                             currSNC.pnlState.BackgroundImage = Image.FromFile(Solnonix.filePath_WorkBench + modeIcon);
+                            oldIcon?.Dispose();
                             currSNC.pnlState.Tag = modeIcon;
 
                             // The mode icon is hidden for DISABLED, so only the cooling, heating
