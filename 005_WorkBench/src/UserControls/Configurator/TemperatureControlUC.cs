@@ -441,7 +441,7 @@ namespace WorkBench.UserControls.Configurator
                     radOn.Checked = true;
                     break;
                 case TCOverride.DUAL_HEAT:
-                    if (tcData.mode == TCMode.DUAL)
+                    if (DataClassHelper.GetMostRecentTCData(selChannel, Solnonix.device, Solnonix.deviceAlt).mode == TCMode.DUAL)
                         radDualOn.Checked = true;
                     else
                         radDisabled.Checked = true;
