@@ -122,6 +122,7 @@ namespace WorkBench.UserControls.Configurator
                 {
                     WorkBench.MyMessageBox.Show("WorkBench now uses IANA time zones. \r\nPlease select a new time zone.", WorkBench.MyMessageBox.Icons.EXCLAMATION);
                     timeZoneBox.SelectedIndex = 0;
+                    setTimeZone(timeZoneBox.Items[0].ToString());
                 }
                 else 
                 {
@@ -141,6 +142,7 @@ namespace WorkBench.UserControls.Configurator
                 }
 
                 // The Return-key lookup becomes active only once the tab has been loaded.
+                timeZoneBox.KeyDown -= new KeyEventHandler(timeZoneBox_KeyDown);
                 timeZoneBox.KeyDown += new KeyEventHandler(timeZoneBox_KeyDown);
 
                 return true;
@@ -161,11 +163,11 @@ namespace WorkBench.UserControls.Configurator
         /// <param name="selectedItem"></param>
         private void setTimeZone(string selectedItem)
         {
-            // Takes the first zone, in full-list order, whose name occurs anywhere in the item
-            // text. If none does, the previous selection is kept.
+            // Takes the first zone, in full-list order, whose name equals the item text. If none
+            // does, the previous selection is kept.
             foreach (IanaTimeZone zone in IanaTimeZoneList)
             {
-                if (selectedItem.Contains(zone.Name))
+                if (selectedItem == zone.Name)
                 {
                     IanaTimeZone = zone;
                     break;
@@ -235,6 +237,10 @@ namespace WorkBench.UserControls.Configurator
         /// <param name="e"></param>
         private void timeZoneBox_IndexChanged(object sender, EventArgs e)
         {
+            if (timeZoneBox.SelectedIndex < 0)
+            {
+                return;
+            }
             // Don't allow the user to select the divider (space between common time zones and full list)
             if (timeZoneBox.SelectedItem.ToString() == "")
             {
