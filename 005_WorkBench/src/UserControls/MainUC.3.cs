@@ -661,6 +661,12 @@ namespace WorkBench.UserControls
 
         private void AddTabsAndGetClickCoords_WorkBench(List<Tab> listTabs, Tab selTab)
         {
+            foreach (object[] coords in tabClickCoords)
+            {
+                Image oldImg = coords[1] as Image;
+                if (oldImg != null)
+                    oldImg.Dispose();
+            }
             tabClickCoords.Clear();
             int yPos = 0;
 
@@ -794,6 +800,12 @@ namespace WorkBench.UserControls
 
         private void AddTabsAndGetClickCoords_ToolBox(List<Tab> listTabs, Tab selTab)
         {
+            foreach (object[] coords in tabClickCoords)
+            {
+                Image oldImg = coords[1] as Image;
+                if (oldImg != null)
+                    oldImg.Dispose();
+            }
             tabClickCoords.Clear();
             int xPos = 0;
 
@@ -965,6 +977,8 @@ namespace WorkBench.UserControls
                 if (!ComClasses.Config_ReadWrites.TestForWorkBenchDevices(ref productInfo) || !Solnonix.fieldDevice.isZen)
                 {
                     MyMessageBox.Show("Error bridging to field device", false);
+                    Solnonix.device.UndoBridge(isRS485);
+                    TogglePolling(true);
                     return false;
                 }
 
