@@ -160,7 +160,11 @@ namespace WorkBench.UserControls
 			UserControl currUC = GetUCFromClickedTab (tab);
             BaseTabClassUC currTabUC = currUC as BaseTabClassUC;
 			//set apply footer images
-			if (currTabUC.applyImage != "") pnlApply.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + currTabUC.applyImage);
+			if (currTabUC.applyImage != "") {
+				Image oldApplyImage = pnlApply.BackgroundImage;
+				pnlApply.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + currTabUC.applyImage);
+				oldApplyImage?.Dispose();
+			}
 			//set apply footer colors
 			pnlApplyFooter.BackColor = currTabUC.footerColor;
 			lblUnappliedChanges.ForeColor = currTabUC.applyTextColor;
@@ -198,7 +202,7 @@ namespace WorkBench.UserControls
 					}
 				}
 			}
-            loadingUC.UpdateBanner(bannerText, ucInUse.Visible, ucInUse.Width);
+            loadingUC.UpdateBanner(bannerText, ucInUse != null && ucInUse.Visible, ucInUse != null ? ucInUse.Width : 0);
             ShowUCinPanel(pnlContent, loadingUC, true); // shows loader
 
 			SuspendDrawing(this);
@@ -227,7 +231,7 @@ namespace WorkBench.UserControls
 				if (success && !device.allChannelDecimalsHaveBeenRead)
 					success = device.ReadAllDecimalPlaces ();
 
-				if (reReadMbSlots && tab == Tab.MODBUS)
+				if (success && reReadMbSlots && tab == Tab.MODBUS)
 					success = Config_ReadWrites.ReadMbSlots ();
             }
 
