@@ -66,12 +66,12 @@ namespace WorkBench.UserControls
 
         private void managePlugins_WriteCustom(object sender, EventArgs e)
         {
-            UpdatePlugin(BaseMacro.NONE, BaseMacroSubGroup.NONE, PluginComms.customMacroUpdatePath);
+            UpdatePlugin(Solnonix.device.baseMacro, Solnonix.device.baseMacroSubGroup, PluginComms.customMacroUpdatePath);
         }
 
         private bool UpdatePlugin(BaseMacro baseMacro, BaseMacroSubGroup baseMacroSubGroup, string customAppliationMacro = "", ApplyMode applyMode = ApplyMode.FULL)
         {
-            if (Solnonix.isSimMode) Solnonix.device.AssignMacroStringsFromPlugin(managePlugins.selectedBaseMacro, managePlugins.selectedBaseMacroSubGroup);
+            if (Solnonix.isSimMode) Solnonix.device.AssignMacroStringsFromPlugin(baseMacro, baseMacroSubGroup);
             else
             {
                 TogglePolling(false);
@@ -542,7 +542,9 @@ namespace WorkBench.UserControls
                 string imgPath_Error = Solnonix.filePath_Gen + imgStatusError;
                 if (pnlConnStatus.Tag == null || pnlConnStatus.Tag.ToString() != imgPath_Error)
                 {
+                    Image oldImg = pnlConnStatus.BackgroundImage;
                     pnlConnStatus.BackgroundImage = Image.FromFile(imgPath_Error);
+                    oldImg?.Dispose();
                     pnlConnStatus.Tag = imgPath_Error;
                 }
 
@@ -553,7 +555,9 @@ namespace WorkBench.UserControls
                 string imgPath_OK = Solnonix.filePath_Gen + imgStatusConnected;
                 if (pnlConnStatus.Tag == null || pnlConnStatus.Tag.ToString() != imgPath_OK)
                 {
+                    Image oldImg = pnlConnStatus.BackgroundImage;
                     pnlConnStatus.BackgroundImage = Image.FromFile(imgPath_OK);
+                    oldImg?.Dispose();
                     pnlConnStatus.Tag = imgPath_OK;
                 }
 
@@ -803,7 +807,7 @@ namespace WorkBench.UserControls
                     wifiSetupUC.UpdateStatus();
                     if (Solnonix.device.wifiData?.ipMode.value != IP_Mode.STATIC) wifiSetupUC.UpdateDynamicIPSettings();
                 }
-                else if (Solnonix.device.baseMacro == BaseMacro.XPORT_PRO)
+                else if (currTab == Tab.XPORT_PRO && Solnonix.device.baseMacro == BaseMacro.XPORT_PRO)
                 {
                     xportProSetupUC.UpdateDynamicIPSettings();
                     xportProSetupUC.UpdateStatus();
