@@ -346,6 +346,7 @@ namespace WorkBench.UserControls
         /// </summary>
         void UpdateStatusIconToMatchDVSource(object sender, Define.Utilities.EventArgs<WorkBench.UserControls.Configurator.DataViewer.DVSourceType> e)
         {
+            Image oldStatusImg = this.pnlConnStatus.BackgroundImage;
             if (e.value == DVSourceType.ONLINE)
             {
                 this.pnlConnStatus.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + imgStatusConnected);
@@ -375,6 +376,11 @@ namespace WorkBench.UserControls
                 pnlOfflineDataSource.BringToFront();
             }
 
+            if (oldStatusImg != null && oldStatusImg != this.pnlConnStatus.BackgroundImage)
+            {
+                oldStatusImg.Dispose();
+            }
+
             Helper.InvalidateAndRefreshControl(this.pnlConnStatus);
             Helper.InvalidateAndRefreshControl(this.pnlHeaderControls);
             Helper.InvalidateAndRefreshControl(this.pnlOfflineDataSource);
@@ -398,7 +404,9 @@ namespace WorkBench.UserControls
 
             lockConfigUC.LockClicked += fc.btnOK_Click;
             lockConfigUC.CancelClicked += fc.btnCancel_Click;
-            if (fc.ShowDialog() == DialogResult.OK)
+            DialogResult lockResult = fc.ShowDialog();
+            fc.Dispose();
+            if (lockResult == DialogResult.OK)
             {
                 ToggleViewConfigureMode();
                 if (currTab == WorkBench.Tab.DATAVIEWER)
@@ -431,7 +439,9 @@ namespace WorkBench.UserControls
 
             fc.ShowDialog();
 
-            if (unlockConfigUC.successfulPassword)
+            bool unlocked = unlockConfigUC.successfulPassword;
+            fc.Dispose();
+            if (unlocked)
             {
                 // For a locked device, the stored password must be found and must match the
                 // device's lock string. If not, ValidateDeviceLockPass must succeed, or the method
@@ -497,7 +507,9 @@ namespace WorkBench.UserControls
 
             fc.ShowDialog();
 
-            if (unlockConfigUC.successfulPassword)
+            bool unlocked = unlockConfigUC.successfulPassword;
+            fc.Dispose();
+            if (unlocked)
             {
                 this.SetupContentPanel_RepairConnection();
             }
