@@ -101,6 +101,7 @@ namespace WorkBench.UserControls
 				if (Solnonix.device.listMBData.Count > 0)
 				{
 					genMbConfigPortsUC = new Configurator.GenModbus_ConfigPortsUC(pnlContent);
+					genericModbus_TopNavUC.Tab_Click -= genericModbus_TopNavUC_Tab_Click;
 					genericModbus_TopNavUC.Tab_Click += genericModbus_TopNavUC_Tab_Click;
 					genMbConfigPortsUC.EnableApply += new EventHandler(Gen_EnableApply);
 					genMbConfigPortsUC.WriteCustom += new EventHandler(managePlugins_WriteCustom);
@@ -113,6 +114,7 @@ namespace WorkBench.UserControls
 					genMbMessagesUC.ScrollToDivEvent += new EventHandler<Define.Utilities.EventArgs<string>>(TabGen_ScrollToDiv);
 
 					genMbConfigTCPUC = new Configurator.GenModbus_ConfigTCPUC(pnlContent);
+					genericModbus_TopNavUC.Tab_Click -= genericModbus_TopNavUC_Tab_Click;
 					genericModbus_TopNavUC.Tab_Click += genericModbus_TopNavUC_Tab_Click;
 					genMbConfigTCPUC.EnableApply += new EventHandler(Gen_EnableApply);
 					genMbConfigTCPUC.WriteCustom += new EventHandler(managePlugins_WriteCustom);
@@ -137,11 +139,11 @@ namespace WorkBench.UserControls
 				lblConnectionInfo.Text = "Simulating " + Solnonix.device.modelName;
 			}
 
-			else if ((TcpRtuWrap.conType == ConType.RTU) || (TcpRtuWrap.conType == ConType.TCP))
+			else if ((TcpRtuWrap.conType == ConType.ProgPort) || (TcpRtuWrap.conType == ConType.RTU) || (TcpRtuWrap.conType == ConType.USBNim) || (TcpRtuWrap.conType == ConType.USBFTDI))
 			{
 				lblConnectionInfo.Text = "Connected: " + TcpRtuWrap.comPort;
 			}
-			else if ((TcpRtuWrap.conType == ConType.USBNim) || (TcpRtuWrap.conType == ConType.USBFTDI))
+			else if (TcpRtuWrap.conType == ConType.TCP)
 			{
 				lblConnectionInfo.Text = "Connected:  " + TcpRtuWrap.ipAdd;
 			}
@@ -153,7 +155,9 @@ namespace WorkBench.UserControls
 			//Change Connection Status UI.
 			string imgFullFilePath = Solnonix.filePath_Gen;
 			imgFullFilePath += Solnonix.isSimMode ? imgStatusConnectedSim : imgStatusConnected;
+			Image oldConnStatusImg = pnlConnStatus.BackgroundImage;
 			pnlConnStatus.BackgroundImage = Image.FromFile(imgFullFilePath);
+			oldConnStatusImg?.Dispose();
 			pnlConnStatus.Tag = imgFullFilePath; //used to store cur img
 
 			if (Solnonix.device.isMerlinSentry)
@@ -174,7 +178,9 @@ namespace WorkBench.UserControls
 			imgFullFilePath += Solnonix.isSimMode ? "btn23_ExitSimulation.png" : "btn23_Disconnect.png";
 			Image imgToSetDC = Image.FromFile(imgFullFilePath);
 			pnlDisconnect.Size = imgToSetDC.Size;
+			Image oldDisconnectImg = pnlDisconnect.BackgroundImage;
 			pnlDisconnect.BackgroundImage = imgToSetDC;
+			oldDisconnectImg?.Dispose();
 			pnlDisconnect.Location = new System.Drawing.Point(pnlHeaderControls.Width - pnlDisconnect.Width - 10, pnlDisconnect.Location.Y);	//set x to be the far right of page
 
 			//set status & HC panel location for all screen sizes
@@ -339,6 +345,7 @@ namespace WorkBench.UserControls
 			uc.UnlockClicked += formContainer.btnOK_Click;
 			uc.CancelClicked += formContainer.btnCancel_Click;
 			formContainer.ShowDialog();
+			formContainer.Dispose();
 
 			return uc.successfulPassword;
 		}
@@ -616,7 +623,7 @@ namespace WorkBench.UserControls
 
             System.Drawing.Text.PrivateFontCollection appFontCollection = new System.Drawing.Text.PrivateFontCollection();
             appFontCollection.AddMemoryFont(appFontData, appFontDataLength);
-            Marshal.FreeCoTaskMem(appFontData);
+            this.Disposed += (s, e) => { Marshal.FreeCoTaskMem(appFontData); appFontData = IntPtr.Zero; };
             var fontFamA = appFontCollection.Families[0];
             try { new Font(fontFamA, 1f).GetHeight(); } catch (ArgumentException) { fontFamA = new FontFamily(fontFamA.Name); } // libgdiplus draws no private family: use the installed one of that name
             return fontFamA;
