@@ -565,7 +565,7 @@ namespace Define.ProductInfo
         public String GetFullStampableProductCode_Zens(DeviceType deviceType, PowerSupplyType powerSupplyType, PortType port1Type, DeviceGeneration deviceGeneration)
         {
             String stampCode = productStringVersion + ":" + GetShortProductCode(deviceType) + ":";
-            if(productStringVersion == 2)
+            if(productStringVersion >= 2)
             {
                 stampCode += deviceGeneration.ToString() + ":";
             }
@@ -610,7 +610,8 @@ namespace Define.ProductInfo
             }
             else
             {
-                idText += "-" + productInfo.powerSupply;                                 
+                if (productInfo.powerSupply != PowerSupplyType.NULL)
+                    idText += "-" + productInfo.powerSupply;                                 
             }
 
             idText += GetDisplayablePortString(productInfo.deviceType, productInfo.listPortTypes);
