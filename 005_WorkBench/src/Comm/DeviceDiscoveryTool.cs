@@ -134,15 +134,18 @@ namespace WorkBench.Comm
         {
             try
             {
-                // Remove any existing device with the same name
-                var existing = discovered.Find((dev) => dev.Name == conn.Name);
-                if (existing != null)
+                lock (discovered)
                 {
-                    discovered.Remove(existing);
-                }
+                    // Remove any existing device with the same name
+                    var existing = discovered.Find((dev) => dev.Name == conn.Name);
+                    if (existing != null)
+                    {
+                        discovered.Remove(existing);
+                    }
 
-                discovered.Add(conn);
-                discovered.Sort((a, b) => String.Compare(a.Name, b.Name));
+                    discovered.Add(conn);
+                    discovered.Sort((a, b) => String.Compare(a.Name, b.Name));
+                }
                 DeviceInformationUpdated?.Invoke(this, new DeviceDiscoveryEventArgs() { ConnectionDetails = conn });
             }
             catch( Exception ex)
