@@ -79,6 +79,34 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
+		public void UpdateInstaller_AFailedInstallOrFileRead_GivesTheFileSystemLockBack()
+		{
+			FileInterface files;
+			SimpleModbusMaster mbs;
+			TcpSlave slave = StandIn(out files, out mbs);
+			try
+			{
+				Nim3UpdateInstaller installer = new Nim3UpdateInstaller(Driver(mbs), false);
+				files.Files["/spiflash/notes.txt"] = Encoding.ASCII.GetBytes("kept");
+
+				// The macro file chosen is gone by the time it is sent
+				string macro = Path.Combine(Path.GetTempPath(), "Missing App v1.00.cmp");
+				var ex = Assert.Throws<ApplicationException>(() => installer.InstallUpdate(new Nim3UpdateArgs { CustomMacroFile = macro }, false));
+				Assert.Contains("Download Custom Macro", ex.Message);
+				Assert.Equal("kept", Encoding.ASCII.GetString(installer.ReadFile("/spiflash/notes.txt")));
+
+				// A file the device does not hold
+				Assert.ThrowsAny<Exception>(() => installer.ReadFile("/spiflash/missing.txt"));
+				Assert.Equal("kept", Encoding.ASCII.GetString(installer.ReadFile("/spiflash/notes.txt")));
+			}
+			finally
+			{
+				mbs.Disconnect();
+				slave.Stop();
+			}
+		}
+
+		[Fact]
 		public void UpdateInstaller_UserSignedMacroFeatureBits_AreWrittenAsU32LowWordFirst()
 		{
 			FileInterface files;
