@@ -39,6 +39,19 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
+		public void StampableProductCode_AfterAVersion3String_ParsesBackToTheSameProduct()
+		{
+			ProductInfo info = new ProductInfo(SoftwareType.WORKBENCH, OEM_Comp.DEFINE);
+			StampProductInfo stamp = null;
+			Assert.True(info.ParseProductInfo("3:ZEN:G3:LV2:RTU", ref stamp));
+
+			string code = info.GetFullStampableProductCode_Zens(stamp.deviceType, stamp.powerSupply, stamp.listPortTypes[0], stamp.deviceGeneration);
+			Assert.Equal("3:ZEN-RTU:G3:LV2:NO_PORT", code);
+			Assert.True(info.ParseProductInfo(code, ref stamp));
+			Assert.Equal(DeviceType.ZEN_RTU_G3, stamp.deviceType);
+		}
+
+		[Fact]
 		public void SupportedDevices_DependOnSoftwareAndOem()
 		{
 			ProductInfo workbench = new ProductInfo(SoftwareType.WORKBENCH, OEM_Comp.DEFINE);
