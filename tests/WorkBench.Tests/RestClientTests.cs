@@ -68,6 +68,13 @@ namespace WorkBench.Tests
 				Assert.True(client.Execute(post, ref json));
 				Assert.Equal("POST /devices  {\"name\":\"Zen\",\"tags\":[1,2]}", served.Result);
 
+				// Text beyond Latin-1 arrives in the body as it was given
+				post = new RestRequest("devices", Method.POST);
+				post.AddParameter("name", "\u0396\u03b5\u03bd");
+				served = ServeOne(listener);
+				Assert.True(client.Execute(post, ref json));
+				Assert.Equal("POST /devices  {\"name\":\"\u0396\u03b5\u03bd\"}", served.Result);
+
 				// An HTTP error status is a failed request
 				served = ServeOne(listener);
 				Assert.False(client.Execute(new RestRequest("missing", Method.GET), ref json));
