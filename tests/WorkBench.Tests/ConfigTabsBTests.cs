@@ -78,6 +78,11 @@ namespace WorkBench.Tests
 				Assert.Equal(1, (alt.counterMode.value & 0x38) >> 3);   // counter mode
 				Assert.Equal(0x04, alt.counterMode.value & 0x04);       // debounced pulse
 				Assert.Equal(0xC0, alt.counterMode.value & 0xC0);       // reset at power up
+				// the device's own channel keeps its values until they are applied
+				DIDataClass dev = Solnonix.device.GetDIData("A");
+				Assert.Equal(1.0f, dev.scalar.value);
+				Assert.Equal(0, dev.offset.value);
+				Assert.Equal(0, dev.counterMode.value);
 			}
 			finally
 			{
