@@ -880,7 +880,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
            if ( show )
            {
               lblMqttError.Text = plugin.mqttErrorMessage;
-              lblMqttError.Size = new Size( lblMqttError.Width, lblMqttError.Location.Y + lblMqttError.Height + 6 );
+              pnlMqttError.Size = new Size( pnlMqttError.Width, lblMqttError.Location.Y + lblMqttError.Height + 6 );
            }
 
            showMqttError = show;
