@@ -157,6 +157,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
             TimeSpan time = new TimeSpan( 0, currentPluginBase.serverUpdateTime.value, 0 );
             DateTime timeNow = DateTime.Now;
             DateTime today12am = new DateTime( timeNow.Year, timeNow.Month, timeNow.Day );
+            dtpUpdateTime.MaxDate = DateTimePicker.MaximumDateTime;
             dtpUpdateTime.MinDate = today12am;  // earliest time is associated with midnight 
             // MaxDate is 23:59:59 today, so a stored value of 1440 or more would put Value past
             // MaxDate.
