@@ -549,6 +549,22 @@ namespace WorkBench.Tests
 			Assert.Contains("Sydney", name);
 		}
 
+		// a zone whose name holds an earlier listed zone's name (Etc/GMT-12 holds Etc/GMT) is kept whole
+		[Fact]
+		public void C3_TimeZoneWhoseNameHoldsAnotherZonesName_IsTheOneSaved()
+		{
+			Solnonix.deviceAlt = new Device(Solnonix.device, false, false);
+			Solnonix.device.deviceTimeZone = "Europe/London";
+			using (TimeZoneSelector selector = new TimeZoneSelector())
+			{
+				Assert.True(selector.LoadUC());
+				ComboBox zones = Field<ComboBox>(selector, "timeZoneBox");
+				zones.SelectedIndex = zones.Items.IndexOf("Etc/GMT-12");
+				Assert.True(selector.SaveUItoDataClass());
+			}
+			Assert.Equal("Etc/GMT-12", Solnonix.deviceAlt.deviceTimeZone);
+		}
+
 		[Fact]
 		public void C4_ChangingLoggedChannels_DownloadFirst_StoresTheLogThenErasesIt()
 		{
