@@ -259,5 +259,21 @@ namespace WorkBench.Tests
 				Assert.Equal((int)TemperatureScale.DEG_F, Find<ComboBox>(uc, "cmbTempScale").SelectedIndex);
 			}
 		}
+
+		[Fact]
+		public void B23_IaqSensor_VocUpdateRateTheListDoesNotOffer_LoadsAndIsKeptWhenTheScaleIsApplied()
+		{
+			Connect("zen16-iaq.seed");
+			image.Set(1, 5326, 3);                                                         // sensor 1 config: degC, VOC update rate 3
+			Connect();
+			using (SensorsUC uc = Load(new SensorsUC(), "1"))
+			{
+				Assert.Equal(-1, Find<ComboBox>(uc, "cmbVocUpdateRate").SelectedIndex);
+				Find<ComboBox>(uc, "cmbTempScale").SelectedIndex = (int)TemperatureScale.DEG_F;
+				Save(uc);
+			}
+			Apply();
+			Assert.Equal((int)TemperatureScale.DEG_F << 3 | 3, Reg(5326) & 0x3F);
+		}
 	}
 }
