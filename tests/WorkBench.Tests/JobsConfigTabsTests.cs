@@ -249,6 +249,12 @@ namespace WorkBench.Tests
 				Click(uc, "pnlRelay_SP3");
 				Save(uc);
 			}
+			// back on relay A before Apply: the edited selection is shown, and saved again it keeps its mask register
+			using (RelaysUC uc = Load(new RelaysUC(), "A"))
+			{
+				Assert.Equal("1", Find<Panel>(uc, "pnlRelay_SP3").Tag.ToString());
+				Save(uc);
+			}
 			RelayDataClass alt = Solnonix.deviceAlt.listRelayData[0];
 			int mask = Solnonix.deviceAlt.GetSetpointMaskIndexFromRegisterNumber(alt.dataSource.value);
 			Assert.Equal(0, mask);                                         // the first free mask register
