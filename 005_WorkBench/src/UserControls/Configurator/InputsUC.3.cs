@@ -180,6 +180,7 @@ namespace WorkBench.UserControls.Configurator
                     cmbSecondaryInputRange.SelectedIndex = mapSecondaryInputRange.GetItemIndexOf(secData.sensorRange);
 
                     #region Linearization
+                    pnlSecondaryLinearizationEnabled.BackgroundImage?.Dispose();
                     pnlSecondaryLinearizationEnabled.BackgroundImage = (secData.secondaryLinearizationEnabled == true) ? Image.FromFile(Solnonix.filePath_Gen + "switch_On.png") : Image.FromFile(Solnonix.filePath_Gen + "switch_Off.png");
                     chkSecondaryFlowRateInput.Checked = secData.isSensorRangeFlow;
                     pnlSecondaryLinearizationEnabled.Tag = secData.secondaryLinearizationEnabled;
@@ -244,6 +245,7 @@ namespace WorkBench.UserControls.Configurator
                     || Solnonix.device.deviceType == Define.ProductInfo.DeviceType.MERLIN_SENTRY_HTTP_TCP))
                     {
                         DPChanged_MerlinSentry(imData.decimalPlaces);
+                        pnlAutoRangingEnabled.BackgroundImage?.Dispose();
                         pnlAutoRangingEnabled.BackgroundImage = imData.enableRounding_Merlin ? Image.FromFile(Solnonix.filePath_Gen + "switch_On.png") : Image.FromFile(Solnonix.filePath_Gen + "switch_Off.png");
                         pnlAutoRangingEnabled.Tag = imData.enableRounding_Merlin ? "1" : "0";
                     }
@@ -298,6 +300,7 @@ namespace WorkBench.UserControls.Configurator
                 #region Fail Control
                 if (Solnonix.device.isSentryOrMerlinV2Plus)
                 {
+                    pnlPrimaryEnableZeroSwitch.BackgroundImage?.Dispose();
                     pnlPrimaryEnableZeroSwitch.BackgroundImage = (Solnonix.deviceAlt.enableTare == true) ? Image.FromFile(Solnonix.filePath_Gen + "switch_On.png") : Image.FromFile(Solnonix.filePath_Gen + "switch_Off.png");
                     pnlPrimaryEnableZeroSwitch.Tag = Solnonix.deviceAlt.enableTare ? "1" : "0";
                     cmbPrimarySaveZero.SelectedIndex = (Solnonix.deviceAlt.saveTareValOnReset) ? 1 : 0;
