@@ -118,6 +118,7 @@ namespace WorkBench.UserControls.Configurator
             pbChanNum.Visible = true;
             // For example, channel "A" loads title_A.png as the channel heading.
             string fileName = "title_" + this.selChannel + ".png";
+            pbChanNum.BackgroundImage?.Dispose();
             pbChanNum.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + fileName);
 
             // name
@@ -192,6 +193,7 @@ namespace WorkBench.UserControls.Configurator
                 if (selSPs[i]) { arrPnlRef_RelaySPs[i].Tag = "1"; file_Gfx_Heatmap_Prefix += "_Selected"; }
                 else { arrPnlRef_RelaySPs[i].Tag = "0"; }
                 file_Gfx_Heatmap_Prefix += ".png";
+                arrPnlRef_RelaySPs[i].BackgroundImage?.Dispose();
                 arrPnlRef_RelaySPs[i].BackgroundImage = Image.FromFile(Solnonix.filePath_ModemWiFiGen + file_Gfx_Heatmap_Prefix);
             }
         }
@@ -402,6 +404,7 @@ namespace WorkBench.UserControls.Configurator
             imgPrefix += ".png";
             // Only this selector's image is reloaded, using the same file-name rule as
             // UpdateRelaySetpointImages.
+            arrPnlRef_RelaySPs[selSPIndex].BackgroundImage?.Dispose();
             arrPnlRef_RelaySPs[selSPIndex].BackgroundImage = Image.FromFile(Solnonix.filePath_ModemWiFiGen + imgPrefix);
 
             ValueChanged();
