@@ -90,6 +90,7 @@ namespace WorkBench.UserControls.Configurator
         private void LoadData(TotDataClass totData)
         {
             pbChanNum.Visible = true;
+            pbChanNum.BackgroundImage?.Dispose();
             pbChanNum.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "title_" + selChannel + ".png");
 
             totData.name.SetupTextBoxValueAndMaxLength(txtName);
