@@ -98,6 +98,7 @@ namespace WorkBench.UserControls.Configurator
         private void LoadData(DIDataClass diData)
         {
             pbChanNum.Visible = true;
+            pbChanNum.BackgroundImage?.Dispose();
             pbChanNum.BackgroundImage = Image.FromFile(Solnonix.filePath_Gen + "title_" + selChannel + ".png");
 
             diData.name.SetupTextBoxValueAndMaxLength(txtName);
