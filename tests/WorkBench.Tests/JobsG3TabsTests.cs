@@ -215,6 +215,31 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
+		public void B16_DigitalIO_OutputSwitchedOnButNotForDcs_OpensItsLabelDialogWithDcsUnchecked()
+		{
+			Connect("zen16-g3io.seed");
+			image.Set(1, 4451, 1);                                                         // module 1 output 1 on
+			Connect();
+			using (Digital_IOUC uc = Load(new Digital_IOUC()))
+			{
+				bool? dcs = null;
+				Timer timer = new Timer { Interval = 100 };
+				timer.Tick += (s, e) =>
+				{
+					ChangeLabelDialog dlg = Application.OpenForms.OfType<ChangeLabelDialog>().FirstOrDefault();
+					if (dlg == null) return;
+					timer.Stop();
+					dcs = Find<CheckBox>(dlg, "chkDCS").Checked;
+					Find<Button>(dlg, "btnCancel").PerformClick();
+				};
+				timer.Start();
+				Invoke(uc, "StatusOutputClick", Find<Label>(uc, "lblDO0"), new MouseEventArgs(MouseButtons.Right, 1, 0, 0, 0));
+				timer.Dispose();
+				Assert.False(dcs);
+			}
+		}
+
+		[Fact]
 		public void B18_TemperatureControl_HeatingModeAndSetpointApplied_AreReadBack()
 		{
 			Connect("zen16-g3io.seed");
