@@ -467,6 +467,26 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
+		public void C1_LoggingSetup_IntervalOfMoreThanADay_IsShownAndSavedWhole()
+		{
+			Solnonix.device.logInterval.value = 900000;                   // 25 h in tenths of a second
+			Solnonix.deviceAlt = new Device(Solnonix.device, false, false);
+			using (Panel content = new Panel())
+			using (LoggingUC uc = new LoggingUC(content))
+			{
+				string err = "";
+				uc.isLoading = true;
+				Assert.True(uc.LoadUI(ref err));
+				uc.isLoading = false;
+				Assert.Equal(25, Find<NumericUpDown>(uc, "numHours").Value);
+
+				Find<NumericUpDown>(uc, "numSeconds").Value = 5;
+				Assert.True(uc.SaveUI(ref err), err);
+			}
+			Assert.Equal(900050u, Solnonix.deviceAlt.logInterval.value);
+		}
+
+		[Fact]
 		public void C2_DeleteLog_AfterConfirming_ZeroesTheWritePointerAndTheStoredReadPointer()
 		{
 			DownloadLog();
