@@ -336,6 +336,19 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
+		public void E3_ModbusMasterMessage_StoredForTcp_IsShownOnADeviceWithoutTheTcpPort()
+		{
+			RegisterImage image = Connect("zen16-mbmaster.seed");
+			image.Set(1, 5352, 0x1033);                                    // slot 1 polled over Modbus TCP (port 1)
+			using (UserControls.MainUC main = JobsModemWiFiTabsTests.OpenModbusTab(UserControls.Configurator.GenericModbusTopTab.MESSAGE))
+			{
+				UserControls.Configurator.GenModbus_MessagesUC uc = main.genMbMessagesUC;
+				Assert.Equal(3m, Find<NumericUpDown>(uc, "numStationAddress").Value);
+				Assert.Equal(2m, Find<NumericUpDown>(uc, "numRegisterCount").Value);
+			}
+		}
+
+		[Fact]
 		public void D12_RemoteIOSetup_LinkStatusReadThenApplyWritesTheApplicationAndAWrongIPIsRefused()
 		{
 			RegisterImage image = Connect("zen16-remio.seed");
