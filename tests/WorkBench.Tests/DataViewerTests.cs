@@ -100,6 +100,30 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
+		public void DataLogCollection_StoredTwice_DuplicatesRemoved_EveryInputChannelKept()
+		{
+			Assert.True(DBMethods.InsertNewRowIntoDataViewerSettingsTable(false, "", "Card C"));
+			int id = -1;
+			Assert.True(DBMethods.GetDataSourceIDForSDCard("Card C", ref id));
+			sources.Add(id);
+			string table = DBMethods.dataTablePrefix + id.ToString();
+			DBMethods.CreateNewDeviceDataTable(table);
+
+			SingleDataLogEntry entry = Entry(new DateTime(2024, 3, 5, 10, 0, 0), "1.5", null);
+			entry.listLogValues.Add(new DataLogValue(new DataLogTypeInfo(DataLogType.INPUT, 17), "8.5"));
+			DataLogCollection collection = new DataLogCollection();
+			collection.AddLogIfTriggerIsSupported(entry);
+			Assert.True(DBMethods.InsertDataLogCollectionIntoTable(table, collection));
+			Assert.True(DBMethods.InsertDataLogCollectionIntoTable(table, collection));   // the same sample read again
+
+			Assert.True(DBMethods.RemoveDuplicatesFromTable(table));
+			DataTable rows = null;
+			Assert.True(DBMethods.GenericDBread("SELECT Ch1, Ch17 FROM [" + table + "]", ref rows));
+			Assert.Equal(1, rows.Rows.Count);
+			Assert.Equal(new object[] { "1.5", "8.5" }, rows.Rows[0].ItemArray);
+		}
+
+		[Fact]
 		public void DataViewerSettings_SavedToTbDVSett_AreReadBack()
 		{
 
