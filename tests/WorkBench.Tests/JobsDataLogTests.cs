@@ -644,6 +644,12 @@ namespace WorkBench.Tests
 				Assert.True(DBMethods.GetViewModeStateAndPass(ref viewMode, ref pass));
 				Assert.False(viewMode);
 				Assert.Equal("", pass);
+
+				// a password with a hyphen is read back whole
+				Assert.True(DBMethods.UpdateViewModeStateAndPass(true, "tank-7"));
+				Assert.True(DBMethods.GetViewModeStateAndPass(ref viewMode, ref pass));
+				Assert.True(viewMode);
+				Assert.Equal("tank-7", pass);
 			}
 			finally
 			{
