@@ -48,7 +48,7 @@ namespace Modbus
 
 namespace Modbus.Data
 {
-	// 005 imports this namespace (InputsUC.4.cs) but uses nothing from it; this type only makes the namespace exist.
+	// 005 imports this namespace (InputsUC.ModuleLayout.cs) but uses nothing from it; this type only makes the namespace exist.
 	internal static class NamespaceMarker
 	{
 	}
