@@ -16,7 +16,7 @@ using Xunit;
 
 namespace WorkBench.Tests
 {
-	// Issue 14 jobs: a Zen16 read from the stand-in (tests/data/zen16.seed), a tab's LoadUI/SaveUI, then
+	// Configuration tab jobs: a Zen16 read from the stand-in (tests/data/zen16.seed), a tab's LoadUI/SaveUI, then
 	// ReadWriteStatus CONFIG_WRITE as the Apply button runs it; the registers it writes are logged on the way.
 	// They set Solnonix.device/deviceAlt and TcpRtuWrap (static): they run in the ConfigTabsA collection.
 	[Collection("ConfigTabsA")]

@@ -25,7 +25,7 @@ using Xunit;
 
 namespace WorkBench.Tests
 {
-	// Connect, discover, unlock, reconnect, disconnect, view-mode auto-connect and the simulator (issue 13), against the
+	// Connect, discover, unlock, reconnect, disconnect, view-mode auto-connect and the simulator, against the
 	// device stand-in seeded as a Zen16 (tests/data/zen16.seed: serial 123456, station name "Example Site", not locked).
 	// They set TcpRtuWrap, Solnonix and the database: one collection, run alone.
 	[CollectionDefinition("Solnonix", DisableParallelization = true)]

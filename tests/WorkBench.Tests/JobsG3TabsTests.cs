@@ -13,7 +13,7 @@ using Xunit;
 
 namespace WorkBench.Tests
 {
-	// Issue 14 jobs on a Zen IoT G3 (tests/data/zen16-g3io.seed: feature masks, one digital I/O module, one
+	// Configuration tab jobs on a Zen IoT G3 (tests/data/zen16-g3io.seed: feature masks, one digital I/O module, one
 	// temperature controller) and on the IAQ sensor application (zen16-iaq.seed): the tab's LoadUI/SaveUI
 	// over a Device read from the stand-in, then ReadWriteStatus CONFIG_WRITE as the Apply button runs it.
 	// They set Solnonix.device/deviceAlt and TcpRtuWrap (static): same collection as JobsConfigTabsTests.

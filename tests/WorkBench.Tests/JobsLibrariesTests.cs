@@ -12,7 +12,7 @@ using Xunit;
 
 namespace WorkBench.Tests
 {
-	// Issue 17, library jobs: the 004 update installer, file transfer and bootloader, and 003's ConnectControl,
+	// Library jobs: the 004 update installer, file transfer and bootloader, and 003's ConnectControl,
 	// against the device stand-in (tests/data/nim3.seed with its file interface) or in-memory Modbus callbacks.
 	public class JobsLibrariesTests
 	{

@@ -14,7 +14,7 @@ using Xunit;
 
 namespace WorkBench.Tests
 {
-	// Issue 16, E1's second half: the MODBUS tab installing the Modbus master application (cmp/Misc. Custom) when
+	// E1's second half: the MODBUS tab installing the Modbus master application (cmp/Misc. Custom) when
 	// master mode is chosen on a device without it. Against the stand-in seeded with tests/data/zen16-mbmaster.seed.
 	[Collection("JobsCommsSetup")]
 	public class JobsModemWiFiTabsTests : IDisposable
@@ -131,7 +131,7 @@ namespace WorkBench.Tests
 			Assert.Equal((ushort)UserControls.Configurator.GenModbus_ConfigUC.ModbusMode.MASTER, Solnonix.deviceAlt.listMBData[0].modbusMode.value);
 		}
 
-		// Issue 16, D6-D10: the sub tabs of the XPORT_PRO tab (ModemWiFi_TopNavUC), against the stand-in seeded with
+		// D6-D10: the sub tabs of the XPORT_PRO tab (ModemWiFi_TopNavUC), against the stand-in seeded with
 		// tests/data/zen16-xpp-apps.seed: the XPort Pro device on port 3 running the custom application with all parts.
 
 		// Connected as the program connects (ReadWriteStatus CONFIG_READ_WORKBENCH: fresh plugin data classes for the
@@ -181,7 +181,7 @@ namespace WorkBench.Tests
 			return main;
 		}
 
-		// Issue 21, E1-E4: the MODBUS side tab clicked on a MainUC connected as the program connects, then a header of
+		// E1-E4: the MODBUS side tab clicked on a MainUC connected as the program connects, then a header of
 		// its top nav (MainUC's handler of GenericModbus_TopNavUC.Tab_Click). A message box (e.g. "An error occurred
 		// loading Modbus.") fails the test.
 		internal static UserControls.MainUC OpenModbusTab(UserControls.Configurator.GenericModbusTopTab subTab)

@@ -18,7 +18,7 @@ using Xunit;
 
 namespace WorkBench.Tests
 {
-	// Issue 17: plugins and macros (F1-F3), the product stamp (F6), About (H1) and the version check (H3), each
+	// Plugins and macros (F1-F3), the product stamp (F6), About (H1) and the version check (H3), each
 	// through the program's own code against the device stand-in (tests/data/zen16.seed) and the cmp/ files.
 	// They use the one Modbus link (TcpRtuWrap) and Solnonix.device.
 	[Collection("Solnonix")]
