@@ -228,7 +228,7 @@ namespace WorkBench
 		/// <summary>
 		/// Holds the space-separated form of the name; the field below holds the underscore form.
 		/// </summary>
-		public static string stMaroMath_genericModbusString = "RTU MB Master";
+		public static string stMacroMatch_genericModbusString = "RTU MB Master";
         public static string stMacroMatch_GenericModbus = "RTU_MB_Master";
         public static string stMacroMatch_IAQSensor = "IAQ Sensor App";
         #region Connection State

@@ -338,7 +338,7 @@ namespace WorkBench.DataClasses
         {
             get
             {
-                return customMacroRawString.Contains(Solnonix.stMaroMath_genericModbusString);
+                return customMacroRawString.Contains(Solnonix.stMacroMatch_genericModbusString);
             }
         }
         public bool isCustomMacroIAQSensor
