@@ -657,7 +657,7 @@ namespace WorkBench
                         }
                         if (Solnonix.device.isZen && modulesChanged > 0)
                         {
-                            if (!TcpRtuWrap.WriteRegisterBlock(WorkBench.RegMaps.RegMap_Zen16.modules_SaveFlash, 1, new ushort[] { (ushort)modulesChanged }))
+                            if (!TcpRtuWrap.WriteRegisterBlock(WorkBench.RegMaps.RegMap_Zen16.modules_SaveFlash, 1, new ushort[] { modulesChanged }))
                             {
                                 return false;
                             }

@@ -231,12 +231,12 @@ namespace Nim3DeviceUtilities
             }
         }
 
-        public ushort ReadPageSize() => this.mbs.ReadU16((ushort)BL_REG_PAGE_SIZE, 1, slaveId: this.BOOTLOADER_ADDR)[0];
-        public ushort ReadPageCount() => this.mbs.ReadU16((ushort)BL_REG_PAGE_COUNT, 1, slaveId: this.BOOTLOADER_ADDR)[0];
-        public ushort ReadFirstPage() => this.mbs.ReadU16((ushort)BL_REG_FIRST_PAGE, 1, slaveId: this.BOOTLOADER_ADDR)[0];
+        public ushort ReadPageSize() => this.mbs.ReadU16(BL_REG_PAGE_SIZE, 1, slaveId: this.BOOTLOADER_ADDR)[0];
+        public ushort ReadPageCount() => this.mbs.ReadU16(BL_REG_PAGE_COUNT, 1, slaveId: this.BOOTLOADER_ADDR)[0];
+        public ushort ReadFirstPage() => this.mbs.ReadU16(BL_REG_FIRST_PAGE, 1, slaveId: this.BOOTLOADER_ADDR)[0];
         public ushort[] ReadInfo()
         {
-            return this.mbs.ReadU16((ushort)BL_REG_INFO_1, 8, slaveId: this.BOOTLOADER_ADDR);
+            return this.mbs.ReadU16(BL_REG_INFO_1, 8, slaveId: this.BOOTLOADER_ADDR);
         }
     }
 }

@@ -839,8 +839,8 @@ namespace WorkBench.ComClasses
                                     + fullIn.ToString("0.###") + " X " + scaleOut.ToString("0.###") + ")");
 
                 int globalOffset = (int)imDataAlt.offset;
-                decimal globalScale = (decimal)scaleOut * (decimal)imDataAlt.scalar;
-                int globalOffset2 = (int)(offsetOut + globalOffset);
+                decimal globalScale = scaleOut * (decimal)imDataAlt.scalar;
+                int globalOffset2 = offsetOut + globalOffset;
 
                 Console.WriteLine("\n\n## Writing IM's Global Scaling/Offset");
                 Console.WriteLine("IM: " + imDataAlt.channel);

@@ -272,7 +272,7 @@ namespace WorkBench.Comm
         {
             if ((val) < 0)
             {
-                return val | (((long)-1) << ((int)bits));
+                return val | (((long)-1) << bits);
             }
             else
                 return (long)MaskUInt((ulong)val, bits);

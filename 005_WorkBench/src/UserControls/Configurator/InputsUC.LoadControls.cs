@@ -427,15 +427,15 @@ namespace WorkBench.UserControls.Configurator
                     {
                         if (Solnonix.device.deviceType == Define.ProductInfo.DeviceType.TR_IXTAVIACF_I || imData.outputMode == DataClasses.AOMode.mA_0to20 || imData.outputMode == DataClasses.AOMode.mA_4to20)
                         {
-                            numInZero_Output.Value = Solnonix.deviceAlt.inputZeroAO_mA / (decimal)primaryPrecision;
-                            numInFull_Output.Value = Solnonix.deviceAlt.inputFullAO_mA / (decimal)primaryPrecision;
+                            numInZero_Output.Value = Solnonix.deviceAlt.inputZeroAO_mA / primaryPrecision;
+                            numInFull_Output.Value = Solnonix.deviceAlt.inputFullAO_mA / primaryPrecision;
                             numOutZero_Output.Value = Solnonix.deviceAlt.outputZeroAO_mA / 1000m;
                             numOutFull_Output.Value = Solnonix.deviceAlt.outputFullAO_mA / 1000m;
                         }
                         else
                         {
-                            numInZero_Output.Value = Solnonix.deviceAlt.inputZeroAO_mV / (decimal)primaryPrecision;
-                            numInFull_Output.Value = Solnonix.deviceAlt.inputFullAO_mV / (decimal)primaryPrecision;
+                            numInZero_Output.Value = Solnonix.deviceAlt.inputZeroAO_mV / primaryPrecision;
+                            numInFull_Output.Value = Solnonix.deviceAlt.inputFullAO_mV / primaryPrecision;
                             numOutZero_Output.Value = Solnonix.deviceAlt.outputZeroAO_mV / 1000m;
                             numOutFull_Output.Value = Solnonix.deviceAlt.outputFullAO_mV / 1000m;
                         }
