@@ -335,9 +335,7 @@ namespace WorkBench.Comm
         public virtual string ReadBuildString()
         {
             const byte BUILD_STRING_READ_COUNT = 15;
-            string deviceType = RegisterValueAsString(16803, "L_" + BUILD_STRING_READ_COUNT * 2 + "_T")[0];
-
-            return deviceType;
+            return RegisterValueAsString(16803, "L_" + BUILD_STRING_READ_COUNT * 2 + "_T")[0];
         }
 
         public virtual string ReadFirmwareVersion()
@@ -349,32 +347,24 @@ namespace WorkBench.Comm
 
         public virtual string ReadStationName()
         {
-            string deviceType = RegisterValueAsString(16823, "L_" + 30 + "_T")[0];
-
-            return deviceType;
+            return RegisterValueAsString(16823, "L_" + 30 + "_T")[0];
         }
 
         public virtual string ReadBaseMacroName()
         {
             const byte BASE_MACRO_NAME_READ_COUNT = 15;
-            string deviceType = RegisterValueAsString(16821, "L_" + BASE_MACRO_NAME_READ_COUNT * 2 + "_T")[0];
-
-            return deviceType;
+            return RegisterValueAsString(16821, "L_" + BASE_MACRO_NAME_READ_COUNT * 2 + "_T")[0];
         }
 
         public virtual string ReadCustomMacroName()
         {
             const byte CUSTOM_MACRO_NAME_READ_COUNT = 15;
-            string deviceType = RegisterValueAsString(16825, "L_" + CUSTOM_MACRO_NAME_READ_COUNT * 2 + "_T")[0];
-
-            return deviceType;
+            return RegisterValueAsString(16825, "L_" + CUSTOM_MACRO_NAME_READ_COUNT * 2 + "_T")[0];
         }
 
         public virtual string ReadSerialNumber()
         {
-            string devType = RegisterValueAsString(541, "U_32")[0];
-
-            return devType;
+            return RegisterValueAsString(541, "U_32")[0];
         }
 
         /// <summary>
