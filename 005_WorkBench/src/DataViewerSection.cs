@@ -35,9 +35,9 @@ namespace WorkBench
 
 			switch (dvSectionType)
 			{
-				case DVSectionType.CHANNELS: {numChans = 19; break;}
-				case DVSectionType.DI_TOT: {numChans = 14; break;}
-				case DVSectionType.AUX: {numChans = 16; break;}
+				case DVSectionType.CHANNELS: {numChans = Solnonix.MAX_NUM_IM_CHANS; break;}
+				case DVSectionType.DI_TOT: {numChans = Solnonix.MAX_NUM_DI_TOT_CHANS; break;}
+				case DVSectionType.AUX: {numChans = Solnonix.MAX_NUM_AUX_CHANS; break;}
 				case DVSectionType.DEVICE: {numChans = 1; break;}
 				default: {break;}
 			}
