@@ -659,7 +659,8 @@ namespace WorkBench.UserControls
 
         #region Tab Bar Images
 
-        private void AddTabsAndGetClickCoords_WorkBench(List<Tab> listTabs, Tab selTab)
+        // The tab bar's images are copies drawn for it: dispose them before the bar is rebuilt
+        private void ClearTabClickCoords()
         {
             foreach (object[] coords in tabClickCoords)
             {
@@ -668,6 +669,11 @@ namespace WorkBench.UserControls
                     oldImg.Dispose();
             }
             tabClickCoords.Clear();
+        }
+
+        private void AddTabsAndGetClickCoords_WorkBench(List<Tab> listTabs, Tab selTab)
+        {
+            ClearTabClickCoords();
             int yPos = 0;
 
             for (int i = 0; i < listTabs.Count; i += 1)
@@ -800,13 +806,7 @@ namespace WorkBench.UserControls
 
         private void AddTabsAndGetClickCoords_ToolBox(List<Tab> listTabs, Tab selTab)
         {
-            foreach (object[] coords in tabClickCoords)
-            {
-                Image oldImg = coords[1] as Image;
-                if (oldImg != null)
-                    oldImg.Dispose();
-            }
-            tabClickCoords.Clear();
+            ClearTabClickCoords();
             int xPos = 0;
 
             for (int i = 0; i < listTabs.Count; i += 1)
