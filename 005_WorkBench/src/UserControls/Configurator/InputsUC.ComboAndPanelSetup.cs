@@ -127,7 +127,7 @@ namespace WorkBench.UserControls.Configurator
                 case SensorType.RTD:
                     {
                         this.lblPrimaryInputRange.Text = "Sensor Type";
-                        this.AddRTDTypesToComboBox();
+                        this.AddRTDTypesToComboBox(this.mapPrimaryInputRange);
                         break;
                     }
                 case SensorType.NTC:
@@ -277,7 +277,7 @@ namespace WorkBench.UserControls.Configurator
                 case SensorType.RTD:
                     {
                         this.lblSecondaryInputRange.Text = "Sensor Type";
-                        this.AddRTDTypesToSecondaryComboBox();
+                        this.AddRTDTypesToComboBox(this.mapSecondaryInputRange);
                         break;
                     }
                 case SensorType.NTC:
@@ -352,62 +352,35 @@ namespace WorkBench.UserControls.Configurator
 
             this.mapSecondaryInputRange.AddItemsToCombobox();
         }
-        private void AddRTDTypesToComboBox()
+        private void AddRTDTypesToComboBox(UI.Configurator.ComboBoxMapper<SensorRange> map)
         {
             IMDataClass im = DataClassHelper.GetMostRecentIMdata(selChannel, WorkBench.Solnonix.device, WorkBench.Solnonix.deviceAlt);
-            this.mapPrimaryInputRange.ClearItems();
+            map.ClearItems();
             if (WorkBench.Solnonix.device.isMerlinSentry)
             {
-                this.mapPrimaryInputRange.AddItem("Pt100 - 0.1 resolution", SensorRange.PT100_1dp);
-                this.mapPrimaryInputRange.AddItem("Pt1000 - 0.1 resolution", SensorRange.PT1000_1dp);
+                map.AddItem("Pt100 - 0.1 resolution", SensorRange.PT100_1dp);
+                map.AddItem("Pt1000 - 0.1 resolution", SensorRange.PT1000_1dp);
             }
             else if (WorkBench.Solnonix.device.isTransmitter)
             {
-                this.mapPrimaryInputRange.AddItem("Pt100 DIN", SensorRange.PT100_1dp_DIN);
-                this.mapPrimaryInputRange.AddItem("Pt100 JIS", SensorRange.PT100_1dp_JIS);
-                this.mapPrimaryInputRange.AddItem("CU10", SensorRange.PT100_1dp_CN10);
-                this.mapPrimaryInputRange.AddItem("Pt1000 DIN", SensorRange.PT1000_1dp_DIN);
-                this.mapPrimaryInputRange.AddItem("Pt1000 JIS", SensorRange.PT1000_1dp_JIS);
+                map.AddItem("Pt100 DIN", SensorRange.PT100_1dp_DIN);
+                map.AddItem("Pt100 JIS", SensorRange.PT100_1dp_JIS);
+                map.AddItem("CU10", SensorRange.PT100_1dp_CN10);
+                map.AddItem("Pt1000 DIN", SensorRange.PT1000_1dp_DIN);
+                map.AddItem("Pt1000 JIS", SensorRange.PT1000_1dp_JIS);
             }
             else if (WorkBench.Solnonix.device.isZenOrZigBeeInputOrTransmitter)
             {
                 if (im.imType == IMtype.IN_ISO)
                 {
-                    this.mapPrimaryInputRange.AddItem("Pt100 - 0.1 resolution", SensorRange.PT100_1dp);
-                    this.mapPrimaryInputRange.AddItem("Pt1000 - 0.1 resolution", SensorRange.PT1000_1dp);
+                    map.AddItem("Pt100 - 0.1 resolution", SensorRange.PT100_1dp);
+                    map.AddItem("Pt1000 - 0.1 resolution", SensorRange.PT1000_1dp);
                 }
-                this.mapPrimaryInputRange.AddItem("Pt100 - 0.01 resolution", SensorRange.PT100_2dp);
-                this.mapPrimaryInputRange.AddItem("Pt1000 - 0.01 resolution", SensorRange.PT1000_2dp);
+                map.AddItem("Pt100 - 0.01 resolution", SensorRange.PT100_2dp);
+                map.AddItem("Pt1000 - 0.01 resolution", SensorRange.PT1000_2dp);
             }
 
-            this.mapPrimaryInputRange.AddItemsToCombobox();
-        }
-        private void AddRTDTypesToSecondaryComboBox()
-        {
-            IMDataClass im = DataClassHelper.GetMostRecentIMdata(selChannel, WorkBench.Solnonix.device, WorkBench.Solnonix.deviceAlt);
-            if (WorkBench.Solnonix.device.isMerlinSentry)
-            {
-                this.mapSecondaryInputRange.AddItem("Pt100 - 0.1 resolution", SensorRange.PT100_1dp);
-                this.mapSecondaryInputRange.AddItem("Pt1000 - 0.1 resolution", SensorRange.PT1000_1dp);
-            }
-            else if (WorkBench.Solnonix.device.isTransmitter)
-            {
-                this.mapSecondaryInputRange.AddItem("Pt100 DIN", SensorRange.PT100_1dp_DIN);
-                this.mapSecondaryInputRange.AddItem("Pt100 JIS", SensorRange.PT100_1dp_JIS);
-                this.mapSecondaryInputRange.AddItem("CU10", SensorRange.PT100_1dp_CN10);
-                this.mapSecondaryInputRange.AddItem("Pt1000 DIN", SensorRange.PT1000_1dp_DIN);
-                this.mapSecondaryInputRange.AddItem("Pt1000 JIS", SensorRange.PT1000_1dp_JIS);
-            }
-            else if (WorkBench.Solnonix.device.isZenOrZigBeeInputOrTransmitter)
-            {
-                if (im.imType == IMtype.IN_ISO)
-                {
-                    this.mapSecondaryInputRange.AddItem("Pt100 - 0.1 resolution", SensorRange.PT100_1dp);
-                    this.mapSecondaryInputRange.AddItem("Pt1000 - 0.1 resolution", SensorRange.PT1000_1dp);
-                }
-                this.mapSecondaryInputRange.AddItem("Pt100 - 0.01 resolution", SensorRange.PT100_2dp);
-                this.mapSecondaryInputRange.AddItem("Pt1000 - 0.01 resolution", SensorRange.PT1000_2dp);
-            }
+            map.AddItemsToCombobox();
         }
         private void SetupFailStateCombo(AOMode aoMode, bool isFailHigh)
         {
