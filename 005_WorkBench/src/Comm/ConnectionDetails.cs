@@ -38,7 +38,7 @@ namespace WorkBench.Comm
         public string Name = "";
 
         public string ComPort = "";
-        public int Baud = 112500;
+        public int Baud = 115200;
 
         public string Hostname = "192.168.4.1";
         public int TcpPort = 502;
