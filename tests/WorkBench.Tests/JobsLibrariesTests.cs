@@ -131,7 +131,7 @@ namespace WorkBench.Tests
 
 		// Data writes through in-memory callbacks. fault(n) says what befalls the n-th data write: null (nothing),
 		// "lost reply" (stored, then no answer), "lost request" (not stored, no answer), "partial" (one byte
-		// stored, no answer) or "exception" (a Modbus exception reply)
+		// stored, no answer), "twice" (stored twice, answered) or "exception" (a Modbus exception reply)
 		private static ModbusDriver FaultyFile(List<byte> stored, Func<int, string> fault, List<int> dataWrites)
 		{
 			mbsWMR_CB wmr = (slave, readReg, readLen, writeReg, tx, arg, timeout, retries) =>
@@ -147,8 +147,8 @@ namespace WorkBench.Tests
 					if (what == "exception") throw new ApplicationException("modbus exception 4");
 					if (what == "lost request") throw new TimeoutException();
 					if (what == "partial") { stored.Add(0xEE); throw new TimeoutException(); }
-					for (int i = 0; i < tx[2]; i++)
-						stored.Add((byte)(tx[3 + i / 2] >> (i % 2 == 0 ? 8 : 0)));
+					for (int i = 0; i < tx[2] * (what == "twice" ? 2 : 1); i++)
+						stored.Add((byte)(tx[3 + i % tx[2] / 2] >> (i % 2 == 0 ? 8 : 0)));
 					if (what == "lost reply") throw new TimeoutException();
 					rx[1] = (ushort)stored.Count;
 				}
@@ -180,6 +180,12 @@ namespace WorkBench.Tests
 			var ex = Assert.Throws<ApplicationException>(() =>
 				new Nim3FileTransfer(FaultyFile(stored, n => n == 2 ? "partial" : null, writes), false).WriteFile(5, 1, data));
 			Assert.Contains("Partial data write", ex.Message);
+			Assert.Equal(2, writes.Count);
+
+			// The device took a chunk twice: the write stops instead of going on after the repeat
+			stored.Clear(); writes.Clear();
+			ex = Assert.Throws<ApplicationException>(() =>
+				new Nim3FileTransfer(FaultyFile(stored, n => n == 2 ? "twice" : null, writes), false).WriteFile(5, 1, data));
 			Assert.Equal(2, writes.Count);
 
 			// A Modbus exception is reported as it is, without a second try

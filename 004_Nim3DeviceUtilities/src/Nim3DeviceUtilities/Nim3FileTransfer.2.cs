@@ -192,20 +192,20 @@ namespace Nim3DeviceUtilities
 						Console.WriteLine("Single Modbus Write Time: " + single_write_time_ms.ToString("F1") + "ms");
 					}
 					// Verify that handle and write position increased as expected
-					writePos += len;
 					ushort response_hdl = rx[0];
 					long response_pos = rx[1] + (rx[2] << 16) + rx[3] + (rx[4] << 16);
 					if (response_hdl != handle) {
 						// A handle mismatch is unexpected. Report error なんちゃって。
 						throw new ApplicationException("File handle doesn't match. Write failed.");
 					}
-					if (response_pos < writePos) {
+					if (response_pos < writePos + len) {
 						// Write pointer is behind, maybe written chunk in the middle of the file
 						throw new ApplicationException("File write pointer position is less than expected. Write failed.");
-					} else if (response_pos > writePos) {
-						// Write pointer is ahead. Maybe write happened twice. Could be annoying, but shouldn't create a real problem
+					} else if (response_pos > writePos + len) {
+						// Write pointer is ahead. Maybe write happened twice
 						throw new ApplicationException("File write pointer position is greather than expected. Write may have occured more than once.");
 					}
+					writePos += len;
 				} catch (Exception err) {
 					// Re-read file info to get details and look for specific errors
 					info = this.ReadFileInfo(fsLock, handle);
