@@ -540,12 +540,16 @@ namespace WorkBench.Tests
 		[Fact]
 		public void ApnFiles_ProvidersSharingDomainAndApnAreToldApartByTheDevicesCountry()
 		{
+			Connect("zen16-modem.seed");
+			Assert.True(Solnonix.device.modemData.ReadAllProperties());
 			string root = Path.Combine(Path.GetTempPath(), "j16-apn-" + Guid.NewGuid().ToString("N"));
 			try
 			{
 				foreach (string country in new[] { "Aland", "Borduria" })
 					WriteBas(Path.Combine(root, country), "Shared.bas", "title = \"Shared " + country + "\"", "&APN = \"s.example\"",
 						"&DOMAIN = \"shared.example\"", "&MAINTENANCE_APN = \"m.example\"", "&NETWORK_COUNTRY = \"" + country.Substring(0, 2).ToUpper() + "\"");
+				WriteBas(Path.Combine(root, "Carpania"), "Other.bas", "title = \"Other\"", "&APN = \"o.example\"",
+					"&DOMAIN = \"other.example\"", "&MAINTENANCE_APN = \"m.example\"", "&NETWORK_COUNTRY = \"CA\"");
 				WorkBench.UI.Configurator.ModemWiFi.ModemApnAndTechPh uc;
 				ComboBox[] combos = ProviderCombos(root, out uc);
 				using (uc)
@@ -554,6 +558,17 @@ namespace WorkBench.Tests
 					Assert.Equal("Borduria", combos[0].SelectedItem);
 					Assert.Equal("Shared Borduria", combos[1].SelectedItem);
 					Assert.False(uc.currentUIaltered);
+
+					// the device's country is neither (another country chosen, then the tab loaded again): the
+					// first of them is shown with its country, and the save writes that provider
+					combos[0].SelectedIndex = combos[0].Items.IndexOf("Carpania");
+					Assert.True(uc.LoadInfo("shared.example", "s.example", "ZZ"));
+					ModemData alt = Solnonix.deviceAlt.modemData;
+					Assert.True(uc.SaveInfo(ref alt));
+					Assert.Equal("s.example", alt.apn.value);
+					Assert.Equal("Shared " + combos[0].SelectedItem, combos[1].SelectedItem);
+					Assert.Equal("shared.example", alt.domain.value);
+					Assert.Equal(((string)combos[0].SelectedItem).Substring(0, 2).ToUpper(), alt.networkCountry.value);
 				}
 			}
 			finally { Directory.Delete(root, true); }

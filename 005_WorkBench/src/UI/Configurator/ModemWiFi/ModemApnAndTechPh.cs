@@ -115,7 +115,7 @@ namespace WorkBench.UI.Configurator.ModemWiFi
         /// <summary>
         /// The first pass counts providers whose domain and APN both match and notes whether any of
         /// them also has the given country. The second pass takes the first provider that meets the
-        /// chosen rule, refills the provider list from its country and selects it. Example: two
+        /// chosen rule, selects its country, refills the provider list from it and selects it. Example: two
         /// providers in different countries share the domain and APN, and the country matches the
         /// second; the count is 2 and matchCountry is true, so the country is also required and the
         /// second provider is chosen.
@@ -154,16 +154,12 @@ namespace WorkBench.UI.Configurator.ModemWiFi
                     bool match = Solnonix.device.isZenIotG3 ? (title == MODEM_SERV_PROV.title && apn == MODEM_SERV_PROV.apn && country == MODEM_SERV_PROV.networkCountry) : (repeateCount > 1 && matchCountry) ? (domain == MODEM_SERV_PROV.domain && apn == MODEM_SERV_PROV.apn && country == MODEM_SERV_PROV.networkCountry) : (domain == MODEM_SERV_PROV.domain && apn == MODEM_SERV_PROV.apn);
                     if (match)
                     {
-                        // With several domain/APN hits and no country match, the country selection
-                        // is left alone and only the provider list is rebuilt from the first hit's
-                        // country.
-                        if (repeateCount == 1 || (repeateCount > 1 && matchCountry))
-                        {
-                            // This fires cmbCountry_SelectedIndexChanged, which selects provider
-                            // 0; the lines below then rebuild the list and select the matched
-                            // provider.
-                            this.cmbCountry.SelectedIndex = iCountry;
-                        }
+                        // With several domain/APN hits and no country match, the first hit is
+                        // taken. Selecting its country, when another was selected, fires
+                        // cmbCountry_SelectedIndexChanged, which selects provider 0 and sizes the
+                        // panel; the lines below then rebuild the list and select the matched
+                        // provider.
+                        this.cmbCountry.SelectedIndex = iCountry;
                         this.cmbServiceProviders.Items.Clear();
                         foreach (ModemServiceProvider provider2 in this.listProvidersByCountry[iCountry])
                         {
