@@ -472,6 +472,23 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
+		public void B10_Inputs_QuadMaSecondaryRangeChanged_ResetsTheSecondaryFlowRateInput_NotThePrimary()
+		{
+			Solnonix.appState = APPSTATE.CONNECTED;
+			using (UserControls.MainUC main = InMain(new Panel()).Parent.Parent as UserControls.MainUC)
+			{
+				Assert.True(TcpRtuWrap.WriteTextRegisters("1:ZEN-IOT:Standard:RS232", 16802));   // a Zen Mini: its modules have secondaries
+				Assert.True(TcpRtuWrap.WriteRegisterBlock(3144, 2, new ushort[] { 1, (ushort)SensorRange.mA_4to20 }));
+				InputsUC uc = OpenModule3(main, ModuleSource_Zen16.rio_quad_4_20mA);
+				Find<CheckBox>(uc, "chkPrimaryFlowRateInput").Checked = true;
+				Find<CheckBox>(uc, "chkSecondaryFlowRateInput").Checked = true;
+				Find<ComboBox>(uc, "cmbSecondaryInputRange").SelectedIndex = 0;     // 0-20mA
+				Assert.True(Find<CheckBox>(uc, "chkPrimaryFlowRateInput").Checked);
+				Assert.False(Find<CheckBox>(uc, "chkSecondaryFlowRateInput").Checked);
+			}
+		}
+
+		[Fact]
 		public void B3_LockStringWrittenAsTheLockButtonDoes_IsReadAsLockedWithItsPassword_AndZeroUnlocks()
 		{
 			// Overview LockChangePassGen writes "1-" + password, pnlLockUnlock_Click "0", at lockReg 16818

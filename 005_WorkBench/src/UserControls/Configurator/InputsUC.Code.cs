@@ -835,15 +835,14 @@ namespace WorkBench.UserControls.Configurator
             {
                 if (inputType == SensorType.PULSE && inputRange == SensorRange.FlowRate)
                 {
-                    this.cmbPrimaryEngUnits_Unit.SelectedIndex = 0;
-                    this.cmbPrimaryEngUnits_Rate.SelectedIndex = 0;
+                    this.cmbSecondaryEngUnits_Unit.SelectedIndex = 0;
+                    this.cmbSecondaryEngUnits_Rate.SelectedIndex = 0;
                 }
                 else if (inputType == SensorType.Current)
                 {
-                    switchCurrentSensorRange(inputRange);
-                    cmbPrimaryJumpRange.SelectedIndex = 0;
+                    cmbSecondaryJumpRange.SelectedIndex = 0;
                 }
-                chkPrimaryFlowRateInput.Checked = false;
+                chkSecondaryFlowRateInput.Checked = false;
             }
 
             string tempMsg = "";
