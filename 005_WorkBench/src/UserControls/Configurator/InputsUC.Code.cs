@@ -785,9 +785,8 @@ namespace WorkBench.UserControls.Configurator
 
             if (inputMode == SensorType.Current)
             {
-                switchCurrentSensorRange(this.mapPrimaryInputRange.selectedItem);
-                cmbPrimaryJumpRange.SelectedIndex = 0;
-                cmbPrimaryEngUnits.SelectedIndex = 0;
+                cmbSecondaryJumpRange.SelectedIndex = 0;
+                cmbSecondaryEngUnits.SelectedIndex = 0;
             }
 
             isLoading = false;
