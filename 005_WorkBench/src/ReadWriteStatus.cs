@@ -651,7 +651,7 @@ namespace WorkBench
                     if (configDataAlt.listSecData.Count > 0)
                     {
                         ushort modulesChanged = 0;
-                        if (!ComClasses.Config_ReadWrites.WriteAlteredSecondary(configDataInit, configDataAlt))
+                        if (!ComClasses.Config_ReadWrites.WriteAlteredSecondary(configDataInit, configDataAlt, ref modulesChanged))
                         {
                             return false;
                         }

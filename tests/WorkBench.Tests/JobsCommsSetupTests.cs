@@ -333,6 +333,7 @@ namespace WorkBench.Tests
 			Assert.Equal(9, Reg(image, 5320));
 			Assert.Equal(2, Reg(image, 5368));
 			Assert.Equal(0x0033, Reg(image, 5352));
+			Assert.Equal(1, Reg(image, 3146));                              // the slot's secondaries saved to flash (modules_SaveFlash)
 		}
 
 		[Fact]

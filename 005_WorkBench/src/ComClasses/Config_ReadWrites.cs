@@ -2484,7 +2484,7 @@ namespace WorkBench.ComClasses
             return true;
         }
 
-        public static bool WriteAlteredSecondary(Device configDataInit, Device configDataAlt)
+        public static bool WriteAlteredSecondary(Device configDataInit, Device configDataAlt, ref UInt16 saveToFlashFlag)
         {
             foreach (SecondaryDataClass secDataAlt in configDataAlt.listSecData)
             {
@@ -2550,6 +2550,7 @@ namespace WorkBench.ComClasses
                 {
                     return false;
                 }
+                saveToFlashFlag = 0x0001;
             }
             return true;
         }
