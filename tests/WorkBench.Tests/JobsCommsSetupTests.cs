@@ -314,6 +314,18 @@ namespace WorkBench.Tests
 				main.ApplyChanges();
 			}
 			Assert.Equal(45, Reg(image, 5486));
+
+			// firmware older than 3.4.21 (no coil status mode): the macro's TCP timeout is still read and written
+			image.Set(1, 4105, 3420);
+			Identify();
+			using (UserControls.MainUC main = JobsModemWiFiTabsTests.OpenModbusTab(UserControls.Configurator.GenericModbusTopTab.TCP))
+			{
+				NumericUpDown timeout = Find<NumericUpDown>(main.genMbConfigTCPUC, "numTCPTimeout");
+				Assert.Equal(4.5m, timeout.Value);
+				timeout.Value = 2.0m;
+				main.ApplyChanges();
+			}
+			Assert.Equal(20, Reg(image, 5486));
 		}
 
 		[Fact]

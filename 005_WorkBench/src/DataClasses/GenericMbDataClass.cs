@@ -193,10 +193,10 @@ namespace WorkBench.DataClasses
                 allProperties.AddRange(new IDeviceProperty[] {
                     bitModeDestination, bitModeIndex, relayMask, alarmMask, dioMask, gpfMask
             });
-                if(Solnonix.device.IsCustomMacroAtLeast(4, 6))
-                {
-                    allProperties.AddRange(new IDeviceProperty[] { timeoutPort3, timeoutTCP });
-                }
+            }
+            if(Solnonix.device.IsCustomMacroAtLeast(4, 6))
+            {
+                allProperties.AddRange(new IDeviceProperty[] { timeoutPort3, timeoutTCP });
             }
         }
 
