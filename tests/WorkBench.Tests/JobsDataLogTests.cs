@@ -694,6 +694,37 @@ namespace WorkBench.Tests
 		}
 
 		[Fact]
+		public void Start_TheCardRemovedDuringTheRead_EndsItAsFailed_AndACapacityReadRefusedFailsTheStart()
+		{
+			DataViewerUC.PrepareOnlineSource(Solnonix.devSerial);
+			DeviceType zen = Solnonix.device.deviceType;
+			Solnonix.device.deviceType = DeviceType.IMF;                   // a model that logs to a memory card
+			Assert.True(TcpRtuWrap.WriteSingleRegister(0x20EA, 0x81));     // card in (bit 0) and not to be removed (bit 7)
+			Assert.True(TcpRtuWrap.WriteSingleRegister(0x20EF, 1));        // not transferring
+			ReadCompleteData done = null;
+			DataLogHelper helper = new DataLogHelper();
+			helper.Complete += (s, e) => done = e.value;
+			using (MessageBoxAnswers answers = new MessageBoxAnswers())
+			{
+				// the read's worker waits for the link until the card is out: its card check throws
+				lock (typeof(TcpRtuWrap).GetField("commsLock", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null))
+				{
+					Assert.True(helper.Start(PollType.START, int.MaxValue / 4, 0));
+					Assert.True(TcpRtuWrap.WriteSingleRegister(0x20EA, 0x01));
+				}
+				PumpUntil(() => done != null, 30);
+				Assert.Equal(new[] { "SD Card not found.\nPlease insert SD Card into device and try again." }, answers.texts);
+			}
+			Assert.True(done.readFailed);
+			Assert.False(helper.isReading);
+
+			Field<Dictionary<byte, Dictionary<ushort, ushort>>>(Field<RegisterImage>(standIn, "image"), "stations")[1].Remove(8610);
+			Solnonix.device.deviceType = zen;
+			Assert.False(helper.Start(PollType.START, int.MaxValue / 4, 0));   // the logging capacity (8610) refused
+			Assert.False(helper.isReading);
+		}
+
+		[Fact]
 		public void Pointers_WrappedLog_ReadsOnPastTheEnd_OrSkipsTheOverwrittenRecords()
 		{
 			DataViewerUC.PrepareOnlineSource(Solnonix.devSerial);

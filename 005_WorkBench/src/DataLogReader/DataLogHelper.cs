@@ -209,7 +209,10 @@ namespace WorkBench.DataLogReader
                 }
                 else// start
                 {
-                    GenInit();
+                    if (!GenInit())
+                    {
+                        return false;
+                    }
 
                     DBMethods.ReadRPFromDB(Solnonix.devSerial, ref this.gDbRp);
                     Define.Logging.LogToFile("dbRp: " + this.gDbRp.ToString());
@@ -414,7 +417,8 @@ namespace WorkBench.DataLogReader
 
         void bwRead_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
-            ReadCompleteData data = (ReadCompleteData)e.Result;
+            ReadCompleteData data = e.Error == null ? (ReadCompleteData)e.Result
+                                                    : new ReadCompleteData(PollType.NONE, 0, null, false, true, false);
 
             this._isReading = false;
 
