@@ -1673,7 +1673,7 @@ namespace WorkBench
 
          try
          {
-            uint chanPrefsInt = Convert.ToUInt32(dt.Rows[0][0].ToString());
+            long chanPrefsInt = Convert.ToInt64(dt.Rows[0][0].ToString());
             uint diTotPrefsInt = Convert.ToUInt32(dt.Rows[0][1].ToString());
             uint auxPrefsInt = Convert.ToUInt32(dt.Rows[0][2].ToString());
 
@@ -1714,7 +1714,7 @@ namespace WorkBench
 
       public static void UpdatePrefUI(int dataSourceID, bool[] chMain, bool[] chSub, bool[] diTotMain, bool[] diTotSub, bool[] auxMain, bool[] auxSub)
       {
-         uint chPrefUI = 0;
+         long chPrefUI = 0;
          uint diTotPrefUI = 0;
          uint auxPrefUI = 0;
 

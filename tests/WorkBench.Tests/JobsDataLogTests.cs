@@ -348,6 +348,14 @@ namespace WorkBench.Tests
 			Assert.False(chMain[1]);
 			Assert.True(chSub[1]);
 
+			// the sub-graph flags of inputs 14-19 are bits 32-37: kept apart from the master-graph flags
+			chMain[5] = false;
+			chSub[18] = true;
+			DBMethods.UpdatePrefUI(id, chMain, chSub, diTotMain, diTotSub, auxMain, auxSub);
+			DBMethods.GetPrefUIFromDB(id, ref chMain, ref chSub, ref diTotMain, ref diTotSub, ref auxMain, ref auxSub);
+			Assert.False(chMain[5]);
+			Assert.True(chSub[18]);
+
 			using (DataViewerUC dv = OpenOffline(id))
 				Assert.Equal(1, Field<DataViewerSection[]>(dv, "sections")[0].masterGraphUC.zgcMaster.GraphPane.CurveList.Count);
 		}

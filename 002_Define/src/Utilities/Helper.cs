@@ -91,6 +91,11 @@ namespace Define.Utilities
 			value |= (1u << bitNumber);
 		}
 
+		public static void SetBit(int bitNumber, ref long value)
+		{
+			value |= (1L << bitNumber);
+		}
+
 		public static void SetBit(int bitNumber, ref ushort value)
 		{
 			value = (ushort)(value | (1 << bitNumber));
