@@ -794,6 +794,15 @@ namespace WorkBench.Tests
 					Assert.Equal(2, channel);
 				}
 
+			// the supply voltage, logged as the device's channel 1
+			int supply = -1;
+			Assert.True(DataLogHelper.GetDataLogSourceReg(RegType.F32, DataLogType.DEVICE, 1, ref supply));
+			DataLogType device = DataLogType.NULL;
+			int one = -1;
+			Assert.True(DataLogHelper.GetDataLogTypeAndChannelNumberFromSourceReg(supply, ref device, ref one));
+			Assert.Equal(DataLogType.DEVICE, device);
+			Assert.Equal(1, one);
+
 			int none = 0;
 			Assert.False(DataLogHelper.GetDataLogSourceReg(RegType.U16, DataLogType.INPUT, 1, ref none));
 			DataLogType t = DataLogType.INPUT;

@@ -910,7 +910,7 @@ namespace WorkBench.DataLogReader
                 type = DataLogType.SECONDARY;
                 channelNumber = (sourceRegister - 735 - onboardAnalogRegLength) / 2;
             }
-            else if (sourceRegister == RegMaps.RegMap_Zen16.supplyVoltage)
+            else if (sourceRegister == RegMaps.RegMap_Zen16.supplyVoltage + 1)
             {
                 type = DataLogType.DEVICE;
                 channelNumber = 1;
