@@ -2085,11 +2085,6 @@ namespace WorkBench
                string tmr1 = "";
                for (int j = 0; j < logEntry.listLogValues.Count; j++)
                {
-                  if (j > 0)
-                  {
-                     sqlStatement += " ,";
-                     tmr1 += " ,";
-                  }
                   string stColumn;
                   switch (logEntry.listLogValues[j].dataLogTypeInfo.dataLogType)
                   {
@@ -2108,6 +2103,11 @@ namespace WorkBench
                      default:
                         stColumn = "";
                         continue;
+                  }
+                  if (tmr1 != "")
+                  {
+                     sqlStatement += " ,";
+                     tmr1 += " ,";
                   }
 
                   sqlStatement += stColumn + logEntry.listLogValues[j].dataLogTypeInfo.channelNumber.ToString();

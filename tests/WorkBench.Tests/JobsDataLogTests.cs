@@ -775,6 +775,19 @@ namespace WorkBench.Tests
 			Assert.True(helper.ProcessLogData(record, DataLogHelper.TransferMethod.SD_CARD, -1, ref entry));
 			Assert.Equal("-1.234", entry.listLogValues[0].value);
 
+			// the supply voltage (F32 at 1291) logged between them: read in its place, and the record stored without it
+			byte[] withSupply = { 21, 19, 1, 0x56, 0, 0, 0x02, 0x85, 0x50, 3, 0, 0x05, 0x0B, 0x70, 1, 0, 0x06, 0x21, 0x70, 1, 0 };
+			Assert.True(helper.ProcessInfoResponse(withSupply));
+			byte[] supplied = { 26, 31, 12, 25, 0x83, 0xD5, 0x9C, 0xFF, 0xFF, 0xFB, 0x2E, 0x41, 0xC0, 0x00, 0x00 /* 24 */, 0x40, 0xF0, 0x00, 0x00 };
+			Assert.True(helper.ProcessLogData(supplied, DataLogHelper.TransferMethod.COM, 8, ref entry));
+			Assert.Equal(DataLogType.DEVICE, entry.listLogValues[1].dataLogTypeInfo.dataLogType);
+			Assert.Equal("7.5", entry.listLogValues[2].value);
+			DataLogCollection log = new DataLogCollection();
+			log.listLogEntries.Add(entry);
+			string table = DBMethods.dataTablePrefix + DataViewerUC.PrepareOnlineSource(Solnonix.devSerial);
+			Assert.True(DBMethods.InsertDataLogCollectionIntoTable(table, log));
+			Assert.Equal(new object[] { "-12.34", DBNull.Value, DBNull.Value, "7.5" }, Rows(table).Rows[0].ItemArray);
+
 			record[1] = 32;   // 32 December
 			Assert.False(helper.ProcessLogData(record, DataLogHelper.TransferMethod.COM, 8, ref entry));
 		}
