@@ -11,7 +11,8 @@ mkdir -p test-results
 export MONO_IOMAP=all
 # lets Mono's SerialPort open the pty that stands in for the device's serial line (stubs/DeviceStandIn/ptymodem.c)
 preload="$PWD/stubs/DeviceStandIn/bin/Debug/net48/libptymodem.so"
-xvfb-run -a env LD_PRELOAD="$preload" mono "$runner" "$out/WorkBench.Tests.dll" -noshadow -xml test-results/results.xml
+# a run that hangs is stopped (and counted as failed) well inside the CI's time
+xvfb-run -a timeout 2400 env LD_PRELOAD="$preload" mono "$runner" "$out/WorkBench.Tests.dll" -noshadow -xml test-results/results.xml
 rc=$?
 [ -f test-results/results.xml ] || { echo "0 passed, 1 failed"; exit 1; }
 python3 - <<'PY'

@@ -89,6 +89,14 @@ namespace WorkBench.Tests
 			Solnonix.country = Country.UNKNOWN;
 		}
 
+		// The read's completion as on the program's UI thread: through the message loop (PumpUntil). Through xunit's
+		// context it can come after the test's end; xunit then waits for it and runs the next tests on another thread,
+		// where WinForms under Mono (bound to the first thread) delivers no completion and a dialog never closes.
+		private static void UiContext()
+		{
+			System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+		}
+
 		// Runs the message loop (timers, the download's completion) until done says so
 		private static void PumpUntil(Func<bool> done, int seconds)
 		{
@@ -168,6 +176,7 @@ namespace WorkBench.Tests
 			ReadCompleteData done = null;
 			DataLogHelper helper = new DataLogHelper();
 			helper.Complete += (s, e) => done = e.value;
+			UiContext();
 			Assert.True(helper.Start(PollType.START, int.MaxValue / 4, 0));
 			PumpUntil(() => done != null, 30);
 			Assert.True(DataViewerUC.StoreReadData(Solnonix.devSerial, id, done));
@@ -673,6 +682,7 @@ namespace WorkBench.Tests
 			ReadCompleteData done = null;
 			DataLogHelper helper = new DataLogHelper();
 			helper.Complete += (s, e) => done = e.value;
+			UiContext();
 			Assert.True(helper.Start(PollType.START, int.MaxValue / 4, 0));
 			PumpUntil(() => done != null, 30);
 			Assert.False(done.readFailed);
@@ -712,6 +722,7 @@ namespace WorkBench.Tests
 			ReadCompleteData done = null;
 			DataLogHelper helper = new DataLogHelper();
 			helper.Complete += (s, e) => done = e.value;
+			UiContext();
 			using (MessageBoxAnswers answers = new MessageBoxAnswers())
 			{
 				// the read's worker waits for the link until the card is out: its card check throws
