@@ -89,16 +89,16 @@ namespace WorkBench.Tests
 			Solnonix.country = Country.UNKNOWN;
 		}
 
-		// The read's completion as on the program's UI thread: through the message loop (PumpUntil). Through xunit's
+		// The read's (or the poll's) completion as on the program's UI thread: through the message loop (PumpUntil). Through xunit's
 		// context it can come after the test's end; xunit then waits for it and runs the next tests on another thread,
 		// where WinForms under Mono (bound to the first thread) delivers no completion and a dialog never closes.
-		private static void UiContext()
+		internal static void UiContext()
 		{
 			System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
 		}
 
 		// Runs the message loop (timers, the download's completion) until done says so
-		private static void PumpUntil(Func<bool> done, int seconds)
+		internal static void PumpUntil(Func<bool> done, int seconds)
 		{
 			DateTime end = DateTime.Now.AddSeconds(seconds);
 			while (!done() && DateTime.Now < end)

@@ -255,12 +255,9 @@ namespace WorkBench.Tests
 			ManualResetEventSlim done = new ManualResetEventSlim();
 			polling.Completed += (s, e) => done.Set();
 
-			// the poll's completion through the message loop, as on the program's UI thread (JobsDataLogTests.UiContext)
-			SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+			JobsDataLogTests.UiContext();
 			Assert.True(polling.StartPolling(new ConfigPollingInfo { currTab = Tab.INPUTS }));
-			for (DateTime end = DateTime.Now.AddSeconds(10); !done.IsSet && DateTime.Now < end; Thread.Sleep(20))
-				Application.DoEvents();
-			Assert.True(done.IsSet);
+			JobsDataLogTests.PumpUntil(() => done.IsSet, 10);
 			Assert.True(polling.success);
 			IMDataClass ch1 = Solnonix.device.listIMdata.First(im => im.channelAsInt == 1);
 			IMDataClass ch2 = Solnonix.device.listIMdata.First(im => im.channelAsInt == 2);
